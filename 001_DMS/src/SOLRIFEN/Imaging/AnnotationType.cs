@@ -1,0 +1,25 @@
+namespace SOLRIFEN.Imaging
+{
+    /// <summary>
+    /// These members take their default values starting at 0, so adding or reordering one changes
+    /// the number of every member after it.
+    /// </summary>
+    public enum AnnotationType
+    {
+        Callout,
+        Line,
+        Lines,
+        Ellipse,
+        Rectangle,
+        Freehand,
+        RectangleHighlighter,
+        FreehandHighlighter,
+        EmbeddedImage,
+        ReferencedImage,
+        Polygon,
+        Text,
+        StickyNote,
+        Redaction,
+        RubberStamp
+    }
+}

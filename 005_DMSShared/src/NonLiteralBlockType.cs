@@ -1,0 +1,17 @@
+using System.Runtime.InteropServices;
+
+namespace DMS.Shared
+{
+    /// <summary>
+    /// Summary description for NonLiteralBlockType.
+    /// </summary>
+    [ComVisible(false)]
+    public enum NonLiteralBlockType
+    {
+        /// <summary>
+        /// SlidingQuotes is 0 and the default value; SquareBrackets is 1.
+        /// </summary>
+        SlidingQuotes,
+        SquareBrackets
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace DMS.Shared
+{
+	/// <summary>
+	/// Summary description for ResultType.
+	/// </summary>
+	[ComVisible(false)]
+	public enum ResultType
+	{
+		/// <summary>
+		/// Success is 0 and the default; Processing, declared last, is 7.
+		/// </summary>
+		Success,Fail,Exception,Starting,Started,Finishing,Finished,Processing
+	}
+}

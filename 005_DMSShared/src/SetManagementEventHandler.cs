@@ -1,0 +1,6 @@
+namespace DMS.Shared
+{
+  /// <remarks/>
+  [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+  public delegate void SetManagementEventHandler(SetManagementEventArgs e);
+}

@@ -1,0 +1,16 @@
+using System.Runtime.InteropServices;
+
+namespace DMS.Shared
+{
+	/// <summary>
+	/// Summary description for TableColumnAlterType.
+	/// </summary>
+	[ComVisible(false)]
+	public enum TableColumnAlterType
+	{
+		/// <summary>
+		/// Implicit values: Add 0, Modify 1, Rename 2, Drop 3; reordering renumbers them.
+		/// </summary>
+		Add,Modify,Rename,Drop
+	}
+}

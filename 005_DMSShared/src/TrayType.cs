@@ -1,0 +1,16 @@
+using System.Runtime.InteropServices;
+
+namespace DMS.Shared
+{
+	/// <summary>
+	/// Summary description for TrayType.
+	/// </summary>
+	[ComVisible(false)]
+	public enum TrayType
+	{
+		/// <summary>
+		/// Intray is 0 and the default value; Misc, declared last, is 3.
+		/// </summary>
+		Intray,Shared,Forwarded,Misc
+	}
+}
