@@ -1,22 +1,22 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using SOLRIFEN.Components;
-using SOLRIFEN.Components.Toolkit;
-using SOLRIFEN.Components.Navigator;
-using SOLRIFEN.Shared;
-using SOLRIFEN.Network;
+using DMS.Components;
+using DMS.Components.Toolkit;
+using DMS.Components.Navigator;
+using DMS.Shared;
+using DMS.Network;
 
-namespace SOLRIFEN.Checker
+namespace DMS.Checker
 {
 	partial class Checker
 	{
 		private System.ComponentModel.IContainer components = null;
 		#region Component Designer generated code
 
-		private SOLRIFEN.Components.Toolkit.KryptonButton _btn_update;
-		private SOLRIFEN.Components.Toolkit.KryptonButton _btn_close;
-		private SOLRIFEN.Components.Toolkit.KryptonButton _btn_check;
+		private DMS.Components.Toolkit.KryptonButton _btn_update;
+		private DMS.Components.Toolkit.KryptonButton _btn_close;
+		private DMS.Components.Toolkit.KryptonButton _btn_check;
 
 		private System.Windows.Forms.ColumnHeader columnHeader1;
 		private System.Windows.Forms.ColumnHeader columnHeader2;
@@ -41,12 +41,12 @@ namespace SOLRIFEN.Checker
             this._lvw_updates = new System.Windows.Forms.ListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
-            this._btn_update = new SOLRIFEN.Components.Toolkit.KryptonButton();
-            this._btn_close = new SOLRIFEN.Components.Toolkit.KryptonButton();
-            this._btn_check = new SOLRIFEN.Components.Toolkit.KryptonButton();
+            this._btn_update = new DMS.Components.Toolkit.KryptonButton();
+            this._btn_close = new DMS.Components.Toolkit.KryptonButton();
+            this._btn_check = new DMS.Components.Toolkit.KryptonButton();
             this._sts_status = new System.Windows.Forms.StatusStrip();
             this._tsl_status = new System.Windows.Forms.ToolStripStatusLabel();
-            this.kryptonNavigator1 = new SOLRIFEN.Components.Navigator.KryptonNavigator();
+            this.kryptonNavigator1 = new DMS.Components.Navigator.KryptonNavigator();
             this._sts_status.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.kryptonNavigator1)).BeginInit();
             this.SuspendLayout();
@@ -128,20 +128,20 @@ namespace SOLRIFEN.Checker
             // 
             // kryptonNavigator1
             // 
-            this.kryptonNavigator1.Button.ButtonDisplayLogic = SOLRIFEN.Components.Navigator.ButtonDisplayLogic.Context;
-            this.kryptonNavigator1.Button.CloseButtonAction = SOLRIFEN.Components.Navigator.CloseButtonAction.RemovePageAndDispose;
-            this.kryptonNavigator1.Button.CloseButtonDisplay = SOLRIFEN.Components.Navigator.ButtonDisplay.Logic;
-            this.kryptonNavigator1.Button.ContextButtonAction = SOLRIFEN.Components.Navigator.ContextButtonAction.SelectPage;
-            this.kryptonNavigator1.Button.ContextButtonDisplay = SOLRIFEN.Components.Navigator.ButtonDisplay.Logic;
-            this.kryptonNavigator1.Button.ContextMenuMapImage = SOLRIFEN.Components.Navigator.MapKryptonPageImage.Small;
-            this.kryptonNavigator1.Button.ContextMenuMapText = SOLRIFEN.Components.Navigator.MapKryptonPageText.TextTitle;
-            this.kryptonNavigator1.Button.NextButtonAction = SOLRIFEN.Components.Navigator.DirectionButtonAction.ModeAppropriateAction;
-            this.kryptonNavigator1.Button.NextButtonDisplay = SOLRIFEN.Components.Navigator.ButtonDisplay.Logic;
-            this.kryptonNavigator1.Button.PreviousButtonAction = SOLRIFEN.Components.Navigator.DirectionButtonAction.ModeAppropriateAction;
-            this.kryptonNavigator1.Button.PreviousButtonDisplay = SOLRIFEN.Components.Navigator.ButtonDisplay.Logic;
+            this.kryptonNavigator1.Button.ButtonDisplayLogic = DMS.Components.Navigator.ButtonDisplayLogic.Context;
+            this.kryptonNavigator1.Button.CloseButtonAction = DMS.Components.Navigator.CloseButtonAction.RemovePageAndDispose;
+            this.kryptonNavigator1.Button.CloseButtonDisplay = DMS.Components.Navigator.ButtonDisplay.Logic;
+            this.kryptonNavigator1.Button.ContextButtonAction = DMS.Components.Navigator.ContextButtonAction.SelectPage;
+            this.kryptonNavigator1.Button.ContextButtonDisplay = DMS.Components.Navigator.ButtonDisplay.Logic;
+            this.kryptonNavigator1.Button.ContextMenuMapImage = DMS.Components.Navigator.MapKryptonPageImage.Small;
+            this.kryptonNavigator1.Button.ContextMenuMapText = DMS.Components.Navigator.MapKryptonPageText.TextTitle;
+            this.kryptonNavigator1.Button.NextButtonAction = DMS.Components.Navigator.DirectionButtonAction.ModeAppropriateAction;
+            this.kryptonNavigator1.Button.NextButtonDisplay = DMS.Components.Navigator.ButtonDisplay.Logic;
+            this.kryptonNavigator1.Button.PreviousButtonAction = DMS.Components.Navigator.DirectionButtonAction.ModeAppropriateAction;
+            this.kryptonNavigator1.Button.PreviousButtonDisplay = DMS.Components.Navigator.ButtonDisplay.Logic;
             this.kryptonNavigator1.Location = new System.Drawing.Point(0, 0);
             this.kryptonNavigator1.Name = "kryptonNavigator1";
-            this.kryptonNavigator1.NavigatorMode = SOLRIFEN.Components.Navigator.NavigatorMode.BarTabGroup;
+            this.kryptonNavigator1.NavigatorMode = DMS.Components.Navigator.NavigatorMode.BarTabGroup;
             this.kryptonNavigator1.TabIndex = 0;
             // 
             // Checker

@@ -1,13 +1,13 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
-using SOLRIFEN.Components;
-using SOLRIFEN.Components.Toolkit;
-using SOLRIFEN.Components.Navigator;
-using SOLRIFEN.Shared;
-using SOLRIFEN.Network;
+using DMS.Components;
+using DMS.Components.Toolkit;
+using DMS.Components.Navigator;
+using DMS.Shared;
+using DMS.Network;
 
-namespace SOLRIFEN.Checker
+namespace DMS.Checker
 {
 	public partial class Checker : KryptonForm
 	{
@@ -77,7 +77,7 @@ namespace SOLRIFEN.Checker
 
 			// fromupdater is true when this form has no MDI parent, that is when it runs
 			// standalone, so no confirmation is asked.
-			master.UpdateSOLRIFEN(null, _auto_update, MdiParent == null, _force_update);
+			master.UpdateDMS(null, _auto_update, MdiParent == null, _force_update);
 		}
 
 		private void _btn_close_Click(object sender, EventArgs e)

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using SOLRIFEN.Shared;
+using DMS.Shared;
 
-namespace SOLRIFEN.Checker
+namespace DMS.Checker
 {
 	static class Program
 	{

@@ -2,11 +2,11 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics;
-using SOLRIFEN.Components;
-using SOLRIFEN.Shared;
-using SOLRIFEN.Network;
+using DMS.Components;
+using DMS.Shared;
+using DMS.Network;
 
-namespace SOLRIFEN.Checker
+namespace DMS.Checker
 {
 	/// <summary>
 	/// Runs the hand-off from this tool to the separate updater program, which always ends with the
@@ -20,7 +20,7 @@ namespace SOLRIFEN.Checker
 		{
 		}
 
-		public void UpdateSOLRIFEN(Form checkerform, bool autoupdate, bool fromupdater, bool forceupdate)
+		public void UpdateDMS(Form checkerform, bool autoupdate, bool fromupdater, bool forceupdate)
 		{
 			DialogResult answer;
 
@@ -28,9 +28,9 @@ namespace SOLRIFEN.Checker
 			// the standalone checker skip the prompt.
 			if (!autoupdate && !fromupdater)
 			{
-				answer = SOLRIFENMessage.ShowMessage(string.Format(System.Globalization.CultureInfo.InvariantCulture,
+				answer = DMSMessage.ShowMessage(string.Format(System.Globalization.CultureInfo.InvariantCulture,
 					"{0} will now be updated. This requires {0} to be restarted.\nAny unsaved information will be lost.\nDo you wish to continue?", ProductSettings.ProductName),
-					"SOLRIFEN 5", "Update " + ProductSettings.ProductName, MessageResponseType.YesNo, false);
+					"DMS 5", "Update " + ProductSettings.ProductName, MessageResponseType.YesNo, false);
 
 				if (answer == DialogResult.No)
 				{
@@ -41,7 +41,7 @@ namespace SOLRIFEN.Checker
 				}
 			}
 
-			string file = Path.Combine(Application.StartupPath, "SOLRIFEN.Updater.exe");
+			string file = Path.Combine(Application.StartupPath, "DMS.Updater.exe");
 
 			// Raised before the updater starts so listeners can shut down first.
 			if (ForceTerminate != null)

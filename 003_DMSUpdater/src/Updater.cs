@@ -99,6 +99,7 @@ namespace DMS.Updater
 
                 // Handlers are attached first, and Patch() runs only when the manager's data flags
                 // a patch.
+                _manager.Data = XMLSerializer.ReadXML<UpdateData>(Path.Combine(DownloadPath, "info.mgu"));
                 if (_manager.Data.Patch)
                     _manager.Patch();
             }

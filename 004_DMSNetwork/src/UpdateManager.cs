@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Configuration;
 using System.Windows.Forms;
 using DMS.Shared;
 using System.Xml.Serialization;using System.Reflection;
@@ -37,6 +38,7 @@ namespace DMS.Network
         {
             Online = 0,
             Offline = 1,
+            Check = 2,
         }
 
         protected UpdateManager.Mode UpdateMode { get; set; }
@@ -119,7 +121,7 @@ namespace DMS.Network
             this.Status = new UpdateStatus();
 
             // Url
-            this.UpdateURL = ProductSettings.ProductUpdateURL + "info.mgu";
+            this.UpdateURL = (ConfigurationManager.AppSettings["ProductUpdateURL"] ?? ProductSettings.ProductUpdateURL) + "info.mgu";
 
             //startup path
             this.StartupPath = Application.StartupPath;
@@ -146,9 +148,12 @@ namespace DMS.Network
         {
 			UpdateMode = updateMode;
 			UpdateUrlOrPath = updateUrlOrPath;
-			if (UpdateMode == Mode.Offline)
-				UpdateDirectory = updateUrlOrPath;
 			Setup();
+			if (UpdateMode != Mode.Online)
+			{
+				UpdateDirectory = updateUrlOrPath;
+				UpdateFile = Path.Combine(UpdateDirectory, "info.mgu");
+			}
 		}
 
 		/// <summary>
@@ -278,6 +283,9 @@ namespace DMS.Network
                 }
                 this.Status.ExtraInfo.Add("CURRENT VERSION", this.CurrentVersion.ToString());
                 this.Status.ExtraInfo.Add("UPDATE VERSION", this.Data.Version.ToString());
+                if (canUpdate)
+                    for (int i = 0; i < this.Data.UpdateFiles.Count; i++)
+                        this.Status.ExtraInfo.Add("FILE " + (i + 1), Path.Combine(this.Data.UpdateFiles[i].Destination, this.Data.UpdateFiles[i].Source));
                 
                 // This builds a backward compatible update txt file
                 this.BuildLegacyUpdateFile();

@@ -52,6 +52,10 @@ namespace DMS.Shared
         /// unset holds Application, not None.
         /// </summary>
         None,
+        /// <summary>
+        /// A document's image: the same entity as Document
+        /// </summary>
+        Image = Document,
     }
 
     /// <summary>
@@ -191,6 +195,10 @@ namespace DMS.Shared
         /// Annotate Multiple documents
         /// </summary>
         Annotate,
+        /// <summary>
+        /// The annotations of one document's image were saved
+        /// </summary>
+        ImageAnnotated,
     }
 
     /// <summary>

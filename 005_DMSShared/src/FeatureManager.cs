@@ -59,7 +59,7 @@ namespace DMS.Shared
             string productfile = Path.Combine(Application.StartupPath, "FeatureSet.xml");
             if (File.Exists(productfile))
                 return;
-            XMLSerializer.SaveXML(GetProductSet(), productfile);
+            XMLSerializer.SaveXML<Collection<Product>>(GetProductSet(), productfile);
         }
 
         /// <summary>

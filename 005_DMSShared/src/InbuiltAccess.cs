@@ -9,8 +9,13 @@ namespace DMS.Shared
     public enum InbuiltAccess
     {
         /// <summary>
-        /// SysAdmin is the only member, so it is also the default value.
+        /// SysAdmin is 0, so it is also the default value.
         /// </summary>
-        SysAdmin
+        SysAdmin,
+        /// <summary>
+        /// Names of the inbuilt accounts and groups that the forms reserve or hide; None names the
+        /// inbuilt administrators' group.
+        /// </summary>
+        None, Admin, Administrator, AccessStaff, Prufung
     }
 }

@@ -12,6 +12,7 @@ namespace DMS.Shared
 		/// OK sits on the same line as YesNo but is its own member, value 2.
 		/// </summary>
 		YesNoCancel,
-		YesNo,OK
+		YesNo,OK,
+		Ok, Yes_No, Warning_Question_YesNo, Confirmation, Option, Conditional, Information, Warning, Error, ErrorOK, Critical, EmailSupport
 	}
 }

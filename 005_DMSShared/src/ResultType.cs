@@ -12,6 +12,10 @@ namespace DMS.Shared
 		/// <summary>
 		/// Success is 0 and the default; Processing, declared last, is 7.
 		/// </summary>
-		Success,Fail,Exception,Starting,Started,Finishing,Finished,Processing
+		Success,Fail,Exception,Starting,Started,Finishing,Finished,Processing,
+		/// <summary>
+		/// Other spellings of Success that the callers use; they are the same value.
+		/// </summary>
+		Successfull = Success, Successful = Success, Succeeded = Success, Succeed = Success, Ok = Success
 	}
 }

@@ -1,4 +1,4 @@
-namespace SOLRIFEN.Checker.Properties {
+namespace DMS.Checker.Properties {
     
     
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]

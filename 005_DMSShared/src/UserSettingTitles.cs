@@ -1,0 +1,67 @@
+using System.Runtime.InteropServices;
+
+namespace DMS.Shared
+{
+    /// <summary>
+    /// The names of a user's settings; each is stored under its name.
+    /// </summary>
+    [ComVisible(false)]
+    public enum UserSettingTitles
+    {
+        ACTION_TOOLSTRIP_DISPLAY_STYLE,
+        AUTOZOOM_MODE,
+        AdvanceScaning,
+        Advanced_Scan,
+        ApplicationSettings,
+        AutoZoomMode,
+        BACKGROUND_IMAGE,
+        BackgroundImage,
+        BackgroundImageLayout,
+        Background_Color,
+        CabinetIntelligentCreationList2,
+        CabinetStyle,
+        DATE_FORMAT_CUSTOM,
+        DATE_FORMAT_STRING,
+        DefaultCabinet,
+        DefaultZoomMode,
+        DisableDocumentViewerToolbars,
+        DisplayFormCabinetHeadersInSave,
+        EnableHorizontalViewing,
+        FieldIntelligentList,
+        Flat_Search,
+        Folder_To_Monitor,
+        FormToolStrip,
+        HIDE_CABINET,
+        HIDE_HEADERPANEL,
+        HIDE_PDFVIEWER_TOOLSTRIP,
+        HIDE_QUICKSEARCH,
+        HIDE_STATUS_BAR,
+        HIDE_THUMBNAIL_VIEW,
+        HideHeader,
+        HideToolBarViewer,
+        Hide_Folders,
+        Hide_Quick_Search,
+        Hide_Scan_Thumbnails,
+        IMAGE_LAYOUT,
+        MONITOR_EXPLORER_FOLDER_PATH,
+        MonitorFolder,
+        PERMISSION_TO_DELETE_OBJECT_TYPES,
+        PERMISSION_TO_INSERT_FILES,
+        PaletteModeManager,
+        Record_Window_Location,
+        Record_Window_Size,
+        SAVE_USE_CLICKABLE_DATETIME,
+        SEARCH_USE_CLICKABLE_DATETIME,
+        SearchUsesAutoIntegerValues,
+        Setting_ImageViewFocusEnabled,
+        TABBED_LAYOUT_STYLE,
+        THEME_MODE,
+        Textbox_Accessibility,
+        ToolStripItemDisplayStyle,
+        ToolstripMenuDisplayStyle,
+        USE_SIDE_PANEL_EDITING,
+        UpdateAsVersion,
+        VIEWER_BACKGROUND_COLOR,
+        Zoom_Mode,
+    }
+}
