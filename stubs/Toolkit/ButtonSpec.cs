@@ -1,4 +1,4 @@
-// Stand-in for the UI toolkit's button specs: small buttons docked inside the owning input control or header.
+// Stand-in for the UI toolkit's button specs: small clickable glyphs placed inside the owning input control or header.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -6,11 +6,11 @@ using System.Windows.Forms;
 
 namespace DMS.Components.Toolkit
 {
-    /// <summary>A small extra button of a control; shown as a flat Button inside its owner when the owner can host it.</summary>
+    /// <summary>A small extra button of a control; shown as a clickable label inside its owner when the owner can host it.</summary>
     public abstract class ButtonSpec : Component
     {
         static readonly ToolTip Tip = new ToolTip();
-        Button _b;
+        Label _b;
         string _text = "", _tipTitle, _tipBody;
         Image _image;
         PaletteButtonSpecStyle _type;
@@ -58,14 +58,14 @@ namespace DMS.Components.Toolkit
             _ => "\u25be",
         };
 
-        internal Button Button
+        // A label, not a Button: Mono draws no text in a Button as small as these.
+        internal Label Button
         {
             get
             {
                 if (_b == null)
                 {
-                    _b = new Button { FlatStyle = FlatStyle.Flat, TabStop = false, Cursor = Cursors.Default, Margin = Padding.Empty, Padding = Padding.Empty, BackColor = SystemColors.Control };
-                    _b.FlatAppearance.BorderSize = 0;
+                    _b = new Label { TextAlign = ContentAlignment.MiddleCenter, ImageAlign = ContentAlignment.MiddleCenter, Cursor = Cursors.Hand, BackColor = SystemColors.ControlLight };
                     _b.Click += (s, e) => PerformClick();
                     Sync();
                 }
@@ -114,7 +114,7 @@ namespace DMS.Components.Toolkit
             int h = Math.Max(16, Math.Min(_owner.ClientSize.Height - 2, 24));
             for (int i = Count - 1; i >= 0; i--)
             {
-                Button b = this[i].Button;
+                Label b = this[i].Button;
                 if (!this[i].Visible) continue;
                 int w = Math.Max(h, TextRenderer.MeasureText(b.Text, b.Font).Width + 6);
                 x -= w;

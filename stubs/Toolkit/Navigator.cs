@@ -84,7 +84,8 @@ namespace DMS.Components.Navigator
     {
         readonly KryptonNavigator _n;
         internal NavigatorBar(KryptonNavigator n) { _n = n; }
-        public BarMultiline BarMultiline { get => _n.Multiline ? BarMultiline.Multiline : BarMultiline.Singleline; set => _n.Multiline = value == BarMultiline.Multiline; }
+        BarMultiline _multiline;
+        public BarMultiline BarMultiline { get => _multiline; set { _multiline = value; _n.Multiline = value == BarMultiline.Multiline; } }
         public VisualOrientation BarOrientation { get => _n.Alignment == TabAlignment.Bottom ? VisualOrientation.Bottom : VisualOrientation.Top; set => _n.Alignment = value == VisualOrientation.Bottom ? TabAlignment.Bottom : TabAlignment.Top; }
         public MapKryptonPageText BarMapText { get; set; }
         public MapKryptonPageText BarMapExtraText { get; set; }

@@ -1,6 +1,7 @@
 // Stand-in for the UI toolkit's ribbon (DMS.Components.Ribbon): a strip of tab selectors over one ToolStrip per tab,
 // whose groups become tool strip buttons, split and drop-down buttons, check boxes, combo boxes, text boxes and labels.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -42,7 +43,7 @@ namespace DMS.Components.Ribbon
         bool _visible = true;
         public bool Visible { get => _visible; set { _visible = value; Touch(); } }
         internal virtual void Touch() => Up?.Touch();
-        internal virtual void Fill(ToolStripItemCollection into, bool large) { }
+        internal virtual void Fill(List<ToolStripItem> into, bool large) { }
         internal virtual bool Shortcut(Keys k) => false;
         internal ItemList<T> Kids<T>() where T : RibbonElement => new ItemList<T> { Added = x => x.Up = this, Changed = () => Touch() };
     }
@@ -67,12 +68,13 @@ namespace DMS.Components.Ribbon
 
         internal void Fill()
         {
-            Strip.Items.Clear();
+            var want = new List<ToolStripItem>();
             foreach (var g in Groups.Where(g => g.Visible))
             {
-                if (Strip.Items.Count > 0) Strip.Items.Add(g.Separator);
-                g.Fill(Strip.Items, true);
+                if (want.Count > 0) want.Add(g.Separator);
+                g.Fill(want, true);
             }
+            KryptonRibbon.SyncItems(Strip.Items, want);
         }
     }
 
@@ -84,7 +86,7 @@ namespace DMS.Components.Ribbon
         public string TextLine1 { get; set; }
         public Image Image { get; set; }
         public bool DialogBoxLauncher { get; set; }
-        internal override void Fill(ToolStripItemCollection into, bool large) { foreach (var c in Items.Where(c => c.Visible)) c.Fill(into, large); }
+        internal override void Fill(List<ToolStripItem> into, bool large) { foreach (var c in Items.Where(c => c.Visible)) c.Fill(into, large); }
         internal override bool Shortcut(Keys k) => Items.Any(c => c.Visible && c.Shortcut(k));
     }
 
@@ -97,7 +99,7 @@ namespace DMS.Components.Ribbon
         public KryptonRibbonGroupTriple() { Items = Kids<KryptonRibbonGroupItem>(); }
         public ItemList<KryptonRibbonGroupItem> Items { get; }
         public GroupItemSize MaximumSize { get; set; }
-        internal override void Fill(ToolStripItemCollection into, bool large) { foreach (var i in Items.Where(i => i.Visible)) i.Fill(into, MaximumSize == GroupItemSize.Large); }
+        internal override void Fill(List<ToolStripItem> into, bool large) { foreach (var i in Items.Where(i => i.Visible)) i.Fill(into, MaximumSize == GroupItemSize.Large); }
         internal override bool Shortcut(Keys k) => Items.Any(i => i.Visible && i.Shortcut(k));
     }
 
@@ -106,14 +108,14 @@ namespace DMS.Components.Ribbon
     {
         public KryptonRibbonGroupLines() { Items = Kids<KryptonRibbonGroupItem>(); }
         public ItemList<KryptonRibbonGroupItem> Items { get; }
-        internal override void Fill(ToolStripItemCollection into, bool large) { foreach (var i in Items.Where(i => i.Visible)) i.Fill(into, false); }
+        internal override void Fill(List<ToolStripItem> into, bool large) { foreach (var i in Items.Where(i => i.Visible)) i.Fill(into, false); }
         internal override bool Shortcut(Keys k) => Items.Any(i => i.Visible && i.Shortcut(k));
     }
 
     public class KryptonRibbonGroupSeparator : KryptonRibbonGroupContainer
     {
         readonly ToolStripSeparator _s = new ToolStripSeparator();
-        internal override void Fill(ToolStripItemCollection into, bool large) => into.Add(_s);
+        internal override void Fill(List<ToolStripItem> into, bool large) => into.Add(_s);
     }
 
     /// <summary>A push, check, split or drop-down button; Split and Gallery open KryptonContextMenu from their arrow, DropDown from the button.</summary>
@@ -182,7 +184,7 @@ namespace DMS.Components.Ribbon
             if (_item is ToolStripDropDownItem d) d.DropDown = _menu?.Strip;
         }
 
-        internal override void Fill(ToolStripItemCollection into, bool large)
+        internal override void Fill(List<ToolStripItem> into, bool large)
         {
             _isLarge = large;
             into.Add(Item);
@@ -198,7 +200,7 @@ namespace DMS.Components.Ribbon
 
     public class KryptonRibbonGroupCheckBox : KryptonRibbonGroupItem
     {
-        readonly CheckBox _box = new CheckBox { AutoSize = true, BackColor = Color.Transparent };
+        readonly CheckBox _box = new CheckBox { AutoSize = true };
         readonly ToolStripControlHost _host;
         public KryptonRibbonGroupCheckBox()
         {
@@ -207,8 +209,8 @@ namespace DMS.Components.Ribbon
         }
         public event EventHandler CheckedChanged;
         public bool Checked { get => _box.Checked; set => _box.Checked = value; }
-        public string TextLine1 { get => _box.Text; set => _box.Text = value; }
-        internal override void Fill(ToolStripItemCollection into, bool large) => into.Add(_host);
+        public string TextLine1 { get => _box.Text; set { _box.Text = value; _host.Size = _box.PreferredSize; } }
+        internal override void Fill(List<ToolStripItem> into, bool large) => into.Add(_host);
     }
 
     public class KryptonRibbonGroupComboBox : KryptonRibbonGroupItem
@@ -231,7 +233,7 @@ namespace DMS.Components.Ribbon
         public int SelectedIndex { get => _box.SelectedIndex; set => _box.SelectedIndex = value; }
         public object SelectedItem { get => _box.SelectedItem; set => _box.SelectedItem = value; }
         public string Text { get => _box.Text; set => _box.Text = value; }
-        internal override void Fill(ToolStripItemCollection into, bool large) => into.Add(_host);
+        internal override void Fill(List<ToolStripItem> into, bool large) => into.Add(_host);
     }
 
     public class KryptonRibbonGroupTextBox : KryptonRibbonGroupItem
@@ -241,7 +243,7 @@ namespace DMS.Components.Ribbon
         public event KeyEventHandler KeyDown;
         public string Text { get => _box.Text; set => _box.Text = value; }
         public Size MaximumSize { get => _box.Size; set => _box.Size = new Size(value.Width, _box.Height); }
-        internal override void Fill(ToolStripItemCollection into, bool large) => into.Add(_box);
+        internal override void Fill(List<ToolStripItem> into, bool large) => into.Add(_box);
     }
 
     public class KryptonRibbonGroupLabel : KryptonRibbonGroupItem
@@ -250,7 +252,7 @@ namespace DMS.Components.Ribbon
         public KryptonRibbonGroupLabel() { StateNormal.Changed = () => _label.ForeColor = StateNormal.TextColor; }
         public PaletteText StateNormal { get; } = new PaletteText();
         public string TextLine1 { get => _label.Text; set => _label.Text = value; }
-        internal override void Fill(ToolStripItemCollection into, bool large) => into.Add(_label);
+        internal override void Fill(List<ToolStripItem> into, bool large) => into.Add(_label);
     }
 
     /// <summary>
@@ -300,7 +302,7 @@ namespace DMS.Components.Ribbon
         internal void Relayout()
         {
             if (_init) return;
-            _tabs.Items.Clear();
+            var tabs = new List<ToolStripItem>();
             if (RibbonAppButton.AppButtonVisible)
             {
                 _app.Image = RibbonAppButton.AppButtonImage;
@@ -308,7 +310,7 @@ namespace DMS.Components.Ribbon
                 _app.DropDownItems.Clear();
                 foreach (var spec in RibbonAppButton.AppButtonSpecs.Where(s => s.Visible))
                     _app.DropDownItems.Add(spec.Text, spec.Image, (s, e) => spec.PerformClick());
-                _tabs.Items.Add(_app);
+                tabs.Add(_app);
             }
             if (_selected != null && !(RibbonTabs.Contains(_selected) && Shown(_selected))) _selected = null;
             foreach (var t in RibbonTabs.Where(Shown))
@@ -316,8 +318,9 @@ namespace DMS.Components.Ribbon
                 _selected = _selected ?? t;
                 var context = RibbonContexts.FirstOrDefault(c => t.ContextName.Length > 0 && c.ContextName == t.ContextName);
                 t.Selector.BackColor = context == null || context.ContextColor.IsEmpty ? Color.Empty : ControlPaint.LightLight(context.ContextColor);
-                _tabs.Items.Add(t.Selector);
+                tabs.Add(t.Selector);
             }
+            SyncItems(_tabs.Items, tabs);
             foreach (var t in RibbonTabs)
             {
                 t.Selector.Checked = t == _selected;
@@ -326,6 +329,15 @@ namespace DMS.Components.Ribbon
                 t.Strip.Visible = t == _selected;
             }
             PerformLayout();
+        }
+
+        /// <summary>Makes the strip hold these items, moving only what differs (Mono loses hosted controls on Clear).</summary>
+        internal static void SyncItems(ToolStripItemCollection items, List<ToolStripItem> want)
+        {
+            for (int i = items.Count - 1; i >= 0; i--)
+                if (!want.Contains(items[i])) items.RemoveAt(i);
+            for (int i = 0; i < want.Count; i++)
+                if (i >= items.Count || items[i] != want[i]) { items.Remove(want[i]); items.Insert(i, want[i]); }
         }
 
         protected override void OnLayout(LayoutEventArgs e)
