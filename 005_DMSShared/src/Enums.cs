@@ -66,6 +66,10 @@ namespace DMS.Shared
     {
         File,
         Server,
+        /// <summary>
+        /// A database file on this machine, the same value as File.
+        /// </summary>
+        Local = File,
     }
 
     /// <summary>
@@ -137,6 +141,12 @@ namespace DMS.Shared
         /// Field value is not equal to this value
         /// </summary>
         NotEqual,
+        /// <summary>
+        /// Other names that the callers use for the comparisons above; they are the same values.
+        /// </summary>
+        Contains = Like, EndsWith = LikePre, EndsWidth = LikePre, StartsWith = LikePost, StartsWidth = LikePost,
+        EqualTo = Equal, Equals = Equal, EqualComparism = Equal, And = Equal,
+        GreaterThanOrEquals = GreaterThanOrEqualTo, BetweenLeftComparism = GreaterThanOrEqualTo, BetweenRightComparism = LessThanOrEqualTo,
     }
 
     /// <summary>
@@ -281,6 +291,10 @@ namespace DMS.Shared
         Delete,
         Insert,
         ALL,
+        /// <summary>
+        /// The same value as ALL.
+        /// </summary>
+        Full = ALL,
     }
 
     [ComVisibleAttribute(false)]

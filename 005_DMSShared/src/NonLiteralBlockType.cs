@@ -12,6 +12,10 @@ namespace DMS.Shared
         /// SlidingQuotes is 0 and the default value; SquareBrackets is 1.
         /// </summary>
         SlidingQuotes,
-        SquareBrackets
+        SquareBrackets,
+        /// <summary>
+        /// Names stand bare; only text literals are enclosed, in single quotes.
+        /// </summary>
+        SingleQuote
     }
 }

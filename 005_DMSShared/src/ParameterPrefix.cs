@@ -11,6 +11,10 @@ namespace DMS.Shared
 		/// <summary>
 		/// Implicit values run from AtSign at 0 to CharacterOpenSB at 3.
 		/// </summary>
-		AtSign,QuestionMark,Character,CharacterOpenSB
+		AtSign,QuestionMark,Character,CharacterOpenSB,
+		/// <summary>
+		/// The same value as QuestionMark.
+		/// </summary>
+		Question = QuestionMark
 	}
 }

@@ -11,6 +11,6 @@ namespace DMS.Shared
 		/// <summary>
 		/// System is 0, so an unassigned PluginType reads as System.
 		/// </summary>
-		System,Generic,Custom
+		System,Generic,Custom,Other
 	}
 }

@@ -17,6 +17,10 @@ namespace DMS.Shared
 		Online=701, Online_Simple = 801,
 		Developer=901,
 		/// <summary>
+		/// Products that a data host names among its supported products.
+		/// </summary>
+		Master=1001, PupilFile=1101, Finance=1201, Webinterface=1301, GroupBooking=1401, Default=1501,
+		/// <summary>
 		/// Unknown is 0, so an unassigned ProductType reads as Unknown.
 		/// </summary>
 		Unknown=0

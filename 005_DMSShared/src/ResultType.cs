@@ -16,6 +16,10 @@ namespace DMS.Shared
 		/// <summary>
 		/// Other spellings of Success that the callers use; they are the same value.
 		/// </summary>
-		Successfull = Success, Successful = Success, Succeeded = Success, Succeed = Success, Ok = Success
+		Successfull = Success, Successful = Success, Succeeded = Success, Succeed = Success, Ok = Success,
+		/// <summary>
+		/// What was looked for (a table or a record) is not there.
+		/// </summary>
+		NotFound = Processing + 1
 	}
 }

@@ -11,6 +11,10 @@ namespace DMS.Shared
 		/// <summary>
 		/// Create is 0 and the default value; Drop is 1.
 		/// </summary>
-		Create,Drop
+		Create,Drop,
+		/// <summary>
+		/// The script that sets up a new database; its name is the name of the script resource.
+		/// </summary>
+		Setup
 	}
 }

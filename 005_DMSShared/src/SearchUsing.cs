@@ -11,6 +11,10 @@ namespace DMS.Shared
 		/// <summary>
 		/// NOTHING is 2, so an unassigned SearchUsing is AND, not NOTHING.
 		/// </summary>
-		AND,OR,NOTHING
+		AND,OR,NOTHING,
+		/// <summary>
+		/// The same value as AND.
+		/// </summary>
+		And = AND
 	}
 }

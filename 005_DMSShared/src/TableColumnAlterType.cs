@@ -11,6 +11,10 @@ namespace DMS.Shared
 		/// <summary>
 		/// Implicit values: Add 0, Modify 1, Rename 2, Drop 3; reordering renumbers them.
 		/// </summary>
-		Add,Modify,Rename,Drop
+		Add,Modify,Rename,Drop,
+		/// <summary>
+		/// Other names for Add, Modify and Drop; they are the same values.
+		/// </summary>
+		New = Add, NewType = Modify, Delete = Drop
 	}
 }

@@ -198,7 +198,7 @@ namespace DMS.Forms
             #region Data Calculations...
 
             string DataPath = "";
-            DataSource DataSource = DataSourceManager.GetDataSourceConfiguration();
+            DMS.Shared.DataSource DataSource = DataSourceManager.GetDataSourceConfiguration();
             if (DataSource != null)
                 DataPath = DataSource.Path;
 

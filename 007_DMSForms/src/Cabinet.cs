@@ -7,7 +7,6 @@ using System.Xml.XPath;
 using System.Data;
 using System.Drawing;
 using System.Xml.Serialization;
-using Atalasoft.dotImage.Lib;
 using System.Globalization;
 using Microsoft.Win32;
 using System.Collections;
@@ -20,9 +19,7 @@ using DMS.Components;
 using DMS.Imaging;
 using DMS.Network;
 using DMS.Components.Workspace;
-using DMS.Checker.Settings;
 
-using Document = DMS.Components.Document;
 
 namespace DMS.Forms {
     public partial class Cabinet : KryptonForm {
@@ -33,6 +30,9 @@ namespace DMS.Forms {
         public event CabinetManagementEventHandler CabinetModified;
         public event CabinetManagementEventHandler CabinetDeleted;
         public event System.Data.StateChangeEventHandler StatusChanged;
+        private CabinetManagementEventHandler _cabinetmanagementevent => CabinetModified;
+        private void jv(CabinetManagementEventArgs e) { if (CabinetModified != null) CabinetModified(e); }
+        private void jw(CabinetManagementEventArgs e) { if (CabinetDeleted != null) CabinetDeleted(e); }
 
         #endregion
 

@@ -29,6 +29,20 @@ using DMS.Core;
 
 namespace DMS.Forms {
 	public partial class Workspace : KryptonForm, ISeachForm, ISearchResultForm, IDocumentViewerForm, ISettingModifier, IWorkspaceForm, IScanWindow, IWorkspace, IWatchWindow {
+		private GenericObjectStatusEventHandler u, v, w, y, z;
+		private NotifyTrayRefeshEventHandler aa;
+		private NotifyScanFileProcessedEventHandler ab;
+		private Control ae, af, ai, bg;
+		private DMS.Shared.ICabinet ag;
+		private StatusStrip ah, bu;
+		private ListView aj;
+		private ToolStrip ak, bh, bi;
+		private ToolStripButton al, am, an, ao, ap, aq, ar, at, au, bl, bm, bn, bo, bp, bq, br, bs;
+		private ContextMenuStrip av;
+		private MenuItem aw, ax, ay, az, ba, bb, bc, bd, be;
+		private SlimDocument bf, bt;
+		private KryptonPageEx bj;
+		private SupportedFileTypeCategory bk;
 		#region Public Event Handlers...
 		public event GenericObjectStatusEventHandler ImageAcquired {
 			add { u += value; }
@@ -367,11 +381,11 @@ namespace DMS.Forms {
 		/// disabled.
 		/// </summary>
 		public void RefreshTrays() {
-			base.SendStatus(0, "Loading Intray Items...");
+			SendStatus(0, "Loading Intray Items...", null);
 			this._btn_refresh.Text = "Loading Tray Items, Please Wait...";
 			this._btn_refresh.Enabled = false;
 			this.LoadAllTrays();
-			base.SendStatus(0, "Ready...");
+			SendStatus(0, "Ready...", null);
 			this._btn_refresh.Text = "Refresh Trays";
 			this._btn_refresh.Enabled = true;
 		}
@@ -380,7 +394,7 @@ namespace DMS.Forms {
 		/// never posts "Ready..."; LoadIntray is left to restore them.
 		/// </summary>
 		public void RefreshIntray() {
-			base.SendStatus(0, "Loading Intray Items...");
+			SendStatus(0, "Loading Intray Items...", null);
 			this._btn_refresh.Text = "Loading Tray Items, Please Wait...";
 			this._btn_refresh.Enabled = false;
 			this.LoadIntray();

@@ -10,11 +10,9 @@ using System.IO;
 using System.Windows.Forms;
 
 using DMS.Components;
-using DMS.Components.Document.Conversion;
 using DMS.Components.Navigator;
 using DMS.Components.Toolkit;
 using DMS.Components.Workspace;
-using DMS.Contracts;
 using DMS.Core;
 using DMS.Imaging.Components;
 using DMS.Shared;

@@ -601,7 +601,7 @@ namespace DMS.Forms
             spr.Alignment = ToolStripItemAlignment.Left;
 
             Imaging.Components.Bigview bigview = new Imaging.Components.Bigview();
-            DMSUIFunctionalities UISideFunctions = Jalnotec.GetUIManagementItems();
+            DMSUIFunctionalities UISideFunctions = Globus.GetUIManagementItems();
             IDMSUIFunctions uiFunctions = bigview;
             uiFunctions.UISideFunctions = UISideFunctions;
             // Server builds reuse the audit and settings managers already registered with

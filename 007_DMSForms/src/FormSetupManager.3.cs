@@ -7,7 +7,6 @@ namespace DMS.Forms
     using System.Drawing;
     using DMS.Core;
     using DMS.Components;
-    using DMS.Properties;
     using DMS.Shared;
     using DMS.Imaging.Components;
     using DMS.Pdf.Viewing;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Atalasoft.dotImage.WinControls;
 using DMS.Core;
 using DMS.Shared;
 

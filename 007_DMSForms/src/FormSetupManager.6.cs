@@ -11,7 +11,6 @@ namespace DMS.Forms
   using System.Globalization;
   using Imaging.PDF;
   using System.IO;
-  using DMSCheck;
   using DMS.Components.Toolkit;
   using DMS.Components.Navigator;
   using DMS.Components;
@@ -662,7 +661,7 @@ namespace DMS.Forms
         if (_doc != null)
         {
           var _category = SupportedFileTypeCategory.Unknown;
-          if (DMSFileType.IsCompatibleType(_doc.Type, ref _category))
+          if (DMSFileType.IsCompatibleType(_doc.Type, out _category))
           {
             if (_category == SupportedFileTypeCategory.Image) // one image selected
             {

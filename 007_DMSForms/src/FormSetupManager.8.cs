@@ -29,13 +29,8 @@ using DMS.Imaging;
 using DMS.Components.Navigator;
 using DMS.Imaging.Components;
 using DMS.Components.Toolkit;
-using DMS.Imaging.Shared;
-using DMS.Components.Shared;
 using DMS.Components.Ribbon;
 using DMS.Pdf.Viewing;
-using DMS.Test;
-using DMS.Components.Ribbon.Helpers;
-using DMS.Spooling;
 
 #endregion
 

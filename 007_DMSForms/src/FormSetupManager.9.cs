@@ -12,7 +12,6 @@ using DMS.Components.Toolkit;
 using DMS.Components.Workspace;
 using DMS.Core;
 using DMS.Imaging.Components;
-using DMS.Imaging.Utils;
 using DMS.Shared;
 using Mail;
 

@@ -61,6 +61,11 @@ namespace DMS.Forms
         public event EventHandler RefreshButtonClicked;
         public event KeyEventHandler ControlKeyUp;
         public event EventHandler ListViewProcessed;
+        private EventHandler ke => SearchButtonClicked;
+        private EventHandler kf => CancelButtonClicked;
+        private EventHandler kg => RefreshButtonClicked;
+        private KeyEventHandler kh => ControlKeyUp;
+        private EventHandler ki => ListViewProcessed;
 
         /// <summary>
         /// The passed-in panel is replaced, never used, so callers must take the returned panel.
@@ -73,7 +78,7 @@ namespace DMS.Forms
             // The user's UpdateAsVersion setting becomes the clickabledate argument of
             // SetupInputPanel, so it decides whether update forms use date pickers or masked date
             // boxes.
-            bool _post_as_new_setting = this.Globus.GetUserConfiguration<bool>(_Shared.UserSettingTitles.UpdateAsVersion);
+            bool _post_as_new_setting = Globus.GetUserConfiguration<bool>(_Shared.UserSettingTitles.UpdateAsVersion);
 
             // The cabinet is loaded again by ID through CabinetManager. The panel is built from
             // that copy rather than from the SlimDocument.

@@ -11,7 +11,6 @@ using DMS.Components.Toolkit;
 using DMS.Core;
 using DMS.Imaging;
 using DMS.Shared;
-using Globus = DMS.Globals.Globals;
 
 namespace DMS.Forms
 {

@@ -7,7 +7,6 @@ using DMS.Shared;
 using DMS.Forms.Helper;
 using System.IO;
 using System.Reflection;
-using DMS.Shared.Misc;
 using DMS.Shared.Util;
 using DMS.Core;
 using System.Collections.ObjectModel;

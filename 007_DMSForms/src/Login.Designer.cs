@@ -1,4 +1,4 @@
-namespace SOLRIFEN.Forms {
+namespace DMS.Forms {
     partial class Login {
         private System.ComponentModel.IContainer components = null;
 
@@ -12,21 +12,21 @@ namespace SOLRIFEN.Forms {
         #region Windows Form Designer generated code
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
-            this._cmb_username = new SOLRIFEN.Components.Toolkit.KryptonComboBox();
-            this._btn_login = new SOLRIFEN.Components.Toolkit.KryptonButton();
-            this._btn_cancel = new SOLRIFEN.Components.Toolkit.KryptonButton();
+            this._cmb_username = new DMS.Components.Toolkit.KryptonComboBox();
+            this._btn_login = new DMS.Components.Toolkit.KryptonButton();
+            this._btn_cancel = new DMS.Components.Toolkit.KryptonButton();
             this._erp_error = new System.Windows.Forms.ErrorProvider(this.components);
             this._lbl_username = new System.Windows.Forms.Label();
             this._lbl_password = new System.Windows.Forms.Label();
             this._pan_login = new System.Windows.Forms.Panel();
             this._lnk_activate_now = new System.Windows.Forms.LinkLabel();
-            this._txt_password = new SOLRIFEN.Components.Toolkit.KryptonTextBox();
+            this._txt_password = new DMS.Components.Toolkit.KryptonTextBox();
             this._lnk_forgot_my_password = new System.Windows.Forms.LinkLabel();
             this._pan_password = new System.Windows.Forms.Panel();
-            this._txt_password_answer = new SOLRIFEN.Components.Toolkit.KryptonTextBox();
+            this._txt_password_answer = new DMS.Components.Toolkit.KryptonTextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.Label2 = new System.Windows.Forms.Label();
-            this._cmb_password_question = new SOLRIFEN.Components.Toolkit.KryptonComboBox();
+            this._cmb_password_question = new DMS.Components.Toolkit.KryptonComboBox();
             this._tim_timer = new System.Windows.Forms.Timer(this.components);
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this._lbl_info = new System.Windows.Forms.Label();
@@ -36,49 +36,49 @@ namespace SOLRIFEN.Forms {
             this._tsp_auto_login = new System.Windows.Forms.ToolStripProgressBar();
             this._tsl_version = new System.Windows.Forms.ToolStripStatusLabel();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.btn_Login = new SOLRIFEN.Components.Toolkit.KryptonDropButton();
+            this.btn_Login = new DMS.Components.Toolkit.KryptonDropButton();
             this.cntxtMenuWin = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.mnuChangeDataSource = new System.Windows.Forms.ToolStripMenuItem();
-            this.cntxtMenu = new SOLRIFEN.Components.Toolkit.KryptonContextMenu();
+            this.cntxtMenu = new DMS.Components.Toolkit.KryptonContextMenu();
             this._tmr_idle_time = new System.Windows.Forms.Timer(this.components);
-            this._hdp_header = new SOLRIFEN.Components.HeaderPanel(this.components);
+            this._hdp_header = new DMS.Components.HeaderPanel(this.components);
             this._pic_warning = new System.Windows.Forms.PictureBox();
-            this.kryptonContextMenuItems1 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItems();
-            this.kryptonContextMenuItems2 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItems();
-            this.kryptonContextMenuItem1 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItem();
-            this.kryptonContextMenuHeading1 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuHeading();
-            this.kryptonContextMenuItems3 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItems();
-            this.kryptonContextMenuItem2 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItem();
-            this.kryptonContextMenuItems4 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItems();
-            this.kryptonContextMenuItems5 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItems();
-            this.kryptonContextMenuLinkLabel1 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuLinkLabel();
-            this.kryptonContextMenuHeading2 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuHeading();
-            this.kryptonContextMenuItems6 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItems();
-            this.kryptonContextMenuItems7 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItems();
-            this.kryptonContextMenuItems8 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItems();
-            this.kryptonContextMenuItems9 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItems();
-            this.kryptonContextMenuSeparator1 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuSeparator();
-            this.kryptonContextMenuCheckButton1 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuCheckButton();
-            this.kryptonContextMenuCheckBox1 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuCheckBox();
-            this.kryptonContextMenuSeparator2 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuSeparator();
-            this.kryptonContextMenuSeparator3 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuSeparator();
-            this.kryptonContextMenuHeading3 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuHeading();
-            this.kryptonContextMenuItems10 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItems();
-            this.kryptonContextMenuItem3 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItem();
-            this.kryptonContextMenuItem4 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItem();
-            this.kryptonContextMenuItem5 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItem();
-            this.kryptonContextMenuItem6 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItem();
-            this.kryptonContextMenuItem7 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItem();
-            this.kryptonContextMenuItem8 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItem();
-            this.kryptonContextMenuHeading4 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuHeading();
-            this.kryptonContextMenuItems11 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItems();
-            this.kryptonContextMenuItem9 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItem();
-            this.kryptonContextMenuItem10 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItem();
-            this.kryptonContextMenuItem11 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItem();
-            this.kryptonContextMenuItem12 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItem();
-            this.kryptonContextMenuItem13 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItem();
-            this.kryptonContextMenuItem14 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItem();
-            this.kryptonContextMenuItem15 = new SOLRIFEN.Components.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItems1 = new DMS.Components.Toolkit.KryptonContextMenuItems();
+            this.kryptonContextMenuItems2 = new DMS.Components.Toolkit.KryptonContextMenuItems();
+            this.kryptonContextMenuItem1 = new DMS.Components.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuHeading1 = new DMS.Components.Toolkit.KryptonContextMenuHeading();
+            this.kryptonContextMenuItems3 = new DMS.Components.Toolkit.KryptonContextMenuItems();
+            this.kryptonContextMenuItem2 = new DMS.Components.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItems4 = new DMS.Components.Toolkit.KryptonContextMenuItems();
+            this.kryptonContextMenuItems5 = new DMS.Components.Toolkit.KryptonContextMenuItems();
+            this.kryptonContextMenuLinkLabel1 = new DMS.Components.Toolkit.KryptonContextMenuLinkLabel();
+            this.kryptonContextMenuHeading2 = new DMS.Components.Toolkit.KryptonContextMenuHeading();
+            this.kryptonContextMenuItems6 = new DMS.Components.Toolkit.KryptonContextMenuItems();
+            this.kryptonContextMenuItems7 = new DMS.Components.Toolkit.KryptonContextMenuItems();
+            this.kryptonContextMenuItems8 = new DMS.Components.Toolkit.KryptonContextMenuItems();
+            this.kryptonContextMenuItems9 = new DMS.Components.Toolkit.KryptonContextMenuItems();
+            this.kryptonContextMenuSeparator1 = new DMS.Components.Toolkit.KryptonContextMenuSeparator();
+            this.kryptonContextMenuCheckButton1 = new DMS.Components.Toolkit.KryptonContextMenuCheckButton();
+            this.kryptonContextMenuCheckBox1 = new DMS.Components.Toolkit.KryptonContextMenuCheckBox();
+            this.kryptonContextMenuSeparator2 = new DMS.Components.Toolkit.KryptonContextMenuSeparator();
+            this.kryptonContextMenuSeparator3 = new DMS.Components.Toolkit.KryptonContextMenuSeparator();
+            this.kryptonContextMenuHeading3 = new DMS.Components.Toolkit.KryptonContextMenuHeading();
+            this.kryptonContextMenuItems10 = new DMS.Components.Toolkit.KryptonContextMenuItems();
+            this.kryptonContextMenuItem3 = new DMS.Components.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItem4 = new DMS.Components.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItem5 = new DMS.Components.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItem6 = new DMS.Components.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItem7 = new DMS.Components.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItem8 = new DMS.Components.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuHeading4 = new DMS.Components.Toolkit.KryptonContextMenuHeading();
+            this.kryptonContextMenuItems11 = new DMS.Components.Toolkit.KryptonContextMenuItems();
+            this.kryptonContextMenuItem9 = new DMS.Components.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItem10 = new DMS.Components.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItem11 = new DMS.Components.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItem12 = new DMS.Components.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItem13 = new DMS.Components.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItem14 = new DMS.Components.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItem15 = new DMS.Components.Toolkit.KryptonContextMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this._cmb_username)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this._erp_error)).BeginInit();
             this._pan_login.SuspendLayout();
@@ -110,7 +110,7 @@ namespace SOLRIFEN.Forms {
             // 
             this._btn_login.Location = new System.Drawing.Point(161, 280);
             this._btn_login.Name = "_btn_login";
-            this._btn_login.PaletteMode = SOLRIFEN.Components.Toolkit.PaletteMode.Office2007Blue;
+            this._btn_login.PaletteMode = DMS.Components.Toolkit.PaletteMode.Office2007Blue;
             this._btn_login.Size = new System.Drawing.Size(88, 30);
             this._btn_login.TabIndex = 0;
             this._btn_login.Values.Text = "Login";
@@ -120,7 +120,7 @@ namespace SOLRIFEN.Forms {
             // 
             this._btn_cancel.Location = new System.Drawing.Point(314, 280);
             this._btn_cancel.Name = "_btn_cancel";
-            this._btn_cancel.PaletteMode = SOLRIFEN.Components.Toolkit.PaletteMode.Office2007Blue;
+            this._btn_cancel.PaletteMode = DMS.Components.Toolkit.PaletteMode.Office2007Blue;
             this._btn_cancel.Size = new System.Drawing.Size(92, 30);
             this._btn_cancel.TabIndex = 1;
             this._btn_cancel.Values.Text = "Cancel";
@@ -354,7 +354,7 @@ namespace SOLRIFEN.Forms {
             this.btn_Login.ContextMenuStrip = this.cntxtMenuWin;
             this.btn_Login.Location = new System.Drawing.Point(161, 280);
             this.btn_Login.Name = "btn_Login";
-            this.btn_Login.PaletteMode = SOLRIFEN.Components.Toolkit.PaletteMode.Office2007Blue;
+            this.btn_Login.PaletteMode = DMS.Components.Toolkit.PaletteMode.Office2007Blue;
             this.btn_Login.Size = new System.Drawing.Size(88, 30);
             this.btn_Login.TabIndex = 16;
             this.btn_Login.Values.Text = "Login";
@@ -412,7 +412,7 @@ namespace SOLRIFEN.Forms {
             // 
             // kryptonContextMenuItems2
             // 
-            this.kryptonContextMenuItems2.Items.AddRange(new SOLRIFEN.Components.Toolkit.KryptonContextMenuItemBase[] {
+            this.kryptonContextMenuItems2.Items.AddRange(new DMS.Components.Toolkit.KryptonContextMenuItemBase[] {
             this.kryptonContextMenuItem1});
             // 
             // kryptonContextMenuItem1
@@ -425,7 +425,7 @@ namespace SOLRIFEN.Forms {
             // 
             // kryptonContextMenuItems3
             // 
-            this.kryptonContextMenuItems3.Items.AddRange(new SOLRIFEN.Components.Toolkit.KryptonContextMenuItemBase[] {
+            this.kryptonContextMenuItems3.Items.AddRange(new DMS.Components.Toolkit.KryptonContextMenuItemBase[] {
             this.kryptonContextMenuItem2});
             // 
             // kryptonContextMenuItem2
@@ -455,7 +455,7 @@ namespace SOLRIFEN.Forms {
             // 
             // kryptonContextMenuItems10
             // 
-            this.kryptonContextMenuItems10.Items.AddRange(new SOLRIFEN.Components.Toolkit.KryptonContextMenuItemBase[] {
+            this.kryptonContextMenuItems10.Items.AddRange(new DMS.Components.Toolkit.KryptonContextMenuItemBase[] {
             this.kryptonContextMenuItem3,
             this.kryptonContextMenuItem4,
             this.kryptonContextMenuItem5,
@@ -475,7 +475,7 @@ namespace SOLRIFEN.Forms {
             // 
             // kryptonContextMenuItems11
             // 
-            this.kryptonContextMenuItems11.Items.AddRange(new SOLRIFEN.Components.Toolkit.KryptonContextMenuItemBase[] {
+            this.kryptonContextMenuItems11.Items.AddRange(new DMS.Components.Toolkit.KryptonContextMenuItemBase[] {
             this.kryptonContextMenuItem9,
             this.kryptonContextMenuItem10,
             this.kryptonContextMenuItem11,
@@ -534,9 +534,9 @@ namespace SOLRIFEN.Forms {
         }
         #endregion
 
-        private SOLRIFEN.Components.Toolkit.KryptonComboBox _cmb_username;
-        private SOLRIFEN.Components.Toolkit.KryptonButton _btn_login;
-        private SOLRIFEN.Components.Toolkit.KryptonButton _btn_cancel;
+        private DMS.Components.Toolkit.KryptonComboBox _cmb_username;
+        private DMS.Components.Toolkit.KryptonButton _btn_login;
+        private DMS.Components.Toolkit.KryptonButton _btn_cancel;
         private System.Windows.Forms.ErrorProvider _erp_error;
         private System.Windows.Forms.Label _lbl_password;
         private System.Windows.Forms.Label _lbl_username;
@@ -544,61 +544,61 @@ namespace SOLRIFEN.Forms {
         private System.Windows.Forms.Panel _pan_password;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label Label2;
-        private SOLRIFEN.Components.Toolkit.KryptonComboBox _cmb_password_question;
+        private DMS.Components.Toolkit.KryptonComboBox _cmb_password_question;
         private System.Windows.Forms.PictureBox _pic_warning;
         private System.Windows.Forms.Timer _tim_timer;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.LinkLabel _lnk_forgot_my_password;
-        private SOLRIFEN.Components.HeaderPanel _hdp_header;
+        private DMS.Components.HeaderPanel _hdp_header;
         private System.Windows.Forms.Label _lbl_info;
-        private SOLRIFEN.Components.Toolkit.KryptonTextBox _txt_password;
+        private DMS.Components.Toolkit.KryptonTextBox _txt_password;
         private System.Windows.Forms.StatusStrip _sts_status;
         private System.Windows.Forms.ToolStripStatusLabel _tsl_status_info;
         private System.Windows.Forms.ToolStripStatusLabel _tsl_server_status;
         private System.Windows.Forms.ToolStripStatusLabel _tsl_version;
-        private SOLRIFEN.Components.Toolkit.KryptonTextBox _txt_password_answer;
+        private DMS.Components.Toolkit.KryptonTextBox _txt_password_answer;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.LinkLabel _lnk_activate_now;
         private System.Windows.Forms.Timer _tmr_idle_time;
         private System.Windows.Forms.ToolStripProgressBar _tsp_auto_login;
-        private SOLRIFEN.Components.Toolkit.KryptonDropButton btn_Login;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenu cntxtMenu;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems1;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems2;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem1;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuHeading kryptonContextMenuHeading1;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems3;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem2;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems4;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems5;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuLinkLabel kryptonContextMenuLinkLabel1;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuHeading kryptonContextMenuHeading2;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems6;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems7;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems8;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems9;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuSeparator kryptonContextMenuSeparator1;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuCheckButton kryptonContextMenuCheckButton1;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuCheckBox kryptonContextMenuCheckBox1;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuSeparator kryptonContextMenuSeparator2;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuSeparator kryptonContextMenuSeparator3;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuHeading kryptonContextMenuHeading3;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems10;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem3;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem4;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem5;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem6;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem7;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem8;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuHeading kryptonContextMenuHeading4;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems11;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem9;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem10;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem11;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem12;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem13;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem14;
-        private SOLRIFEN.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem15;
+        private DMS.Components.Toolkit.KryptonDropButton btn_Login;
+        private DMS.Components.Toolkit.KryptonContextMenu cntxtMenu;
+        private DMS.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems1;
+        private DMS.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems2;
+        private DMS.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem1;
+        private DMS.Components.Toolkit.KryptonContextMenuHeading kryptonContextMenuHeading1;
+        private DMS.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems3;
+        private DMS.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem2;
+        private DMS.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems4;
+        private DMS.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems5;
+        private DMS.Components.Toolkit.KryptonContextMenuLinkLabel kryptonContextMenuLinkLabel1;
+        private DMS.Components.Toolkit.KryptonContextMenuHeading kryptonContextMenuHeading2;
+        private DMS.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems6;
+        private DMS.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems7;
+        private DMS.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems8;
+        private DMS.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems9;
+        private DMS.Components.Toolkit.KryptonContextMenuSeparator kryptonContextMenuSeparator1;
+        private DMS.Components.Toolkit.KryptonContextMenuCheckButton kryptonContextMenuCheckButton1;
+        private DMS.Components.Toolkit.KryptonContextMenuCheckBox kryptonContextMenuCheckBox1;
+        private DMS.Components.Toolkit.KryptonContextMenuSeparator kryptonContextMenuSeparator2;
+        private DMS.Components.Toolkit.KryptonContextMenuSeparator kryptonContextMenuSeparator3;
+        private DMS.Components.Toolkit.KryptonContextMenuHeading kryptonContextMenuHeading3;
+        private DMS.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems10;
+        private DMS.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem3;
+        private DMS.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem4;
+        private DMS.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem5;
+        private DMS.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem6;
+        private DMS.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem7;
+        private DMS.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem8;
+        private DMS.Components.Toolkit.KryptonContextMenuHeading kryptonContextMenuHeading4;
+        private DMS.Components.Toolkit.KryptonContextMenuItems kryptonContextMenuItems11;
+        private DMS.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem9;
+        private DMS.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem10;
+        private DMS.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem11;
+        private DMS.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem12;
+        private DMS.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem13;
+        private DMS.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem14;
+        private DMS.Components.Toolkit.KryptonContextMenuItem kryptonContextMenuItem15;
         private System.Windows.Forms.ContextMenuStrip cntxtMenuWin;
         private System.Windows.Forms.ToolStripMenuItem mnuChangeDataSource;
     }

@@ -1,13 +1,12 @@
-namespace SOLRIFEN.Forms {
+namespace DMS.Forms {
     using System;
     using System.Collections.ObjectModel;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using SOLRIFEN.Core;
-    using SOLRIFEN.Shared;
-    using SOLRIFEN.Components.Toolkit;
-    using SOLRIFEN.Core.DataImportExport;
+    using DMS.Core;
+    using DMS.Shared;
+    using DMS.Components.Toolkit;
 
     public partial class Login : KryptonForm {
         #region PrepareFor enum
@@ -293,9 +292,9 @@ namespace SOLRIFEN.Forms {
 
             } else if (login_swan == "reset") {
 
-                String encrypted = SOLRIFEN.Shared.Security.SuperCryptor.Decrypt(this.__user.ResetAnswer, "RESET_ANSWER_KEY");
+                String encrypted = DMS.Shared.Security.SuperCryptor.Decrypt(this.__user.ResetAnswer, "RESET_ANSWER_KEY");
                 if (encrypted == this._txt_password_answer.Text && this.__user.ResetQuestion == this._cmb_password_question.Text) {
-                    if (Globus.ShowMessage("LOG001")) SOLRIFEN.Components.SOLRIFENMessage.ShowMessage("Please log in with a new password and reset your password\nreminder question and answer", "LOG001", "Password Reset", MessageResponseType.Ok, false);
+                    if (Globus.ShowMessage("LOG001")) DMS.Components.DMSMessage.ShowMessage("Please log in with a new password and reset your password\nreminder question and answer", "LOG001", "Password Reset", MessageResponseType.Ok, false);
                     this.Clear();
                     this._cmb_username.SelectedItem = this.__user;
                     this.SetForm(PrepareFor.PasswordChange);
@@ -499,7 +498,7 @@ namespace SOLRIFEN.Forms {
             if (this._locked && e.CloseReason == CloseReason.UserClosing) {
                 this._locked = false;
                 DialogResult result = DialogResult.No;
-                if (Globus.ShowMessage("LOG002")) result = SOLRIFEN.Components.SOLRIFENMessage.ShowMessage(string.Format(System.Globalization.CultureInfo.CurrentUICulture, "{1} has been locked by {0}.\nClosing it may result in loss of current work.\n Do you still wish to close {1} ?", new Object[] { CoreSingletonManager.CoreGlobals.Current_User.Username, ProductSettings.ProductName }), "SOLRIFEN 5", "System Locked", MessageResponseType.YesNo, false);
+                if (Globus.ShowMessage("LOG002")) result = DMS.Components.DMSMessage.ShowMessage(string.Format(System.Globalization.CultureInfo.CurrentUICulture, "{1} has been locked by {0}.\nClosing it may result in loss of current work.\n Do you still wish to close {1} ?", new Object[] { CoreSingletonManager.CoreGlobals.Current_User.Username, ProductSettings.ProductName }), "SOLRIFEN 5", "System Locked", MessageResponseType.YesNo, false);
                 if (result == DialogResult.No) {
                     e.Cancel = true;
                     return;
@@ -525,7 +524,7 @@ namespace SOLRIFEN.Forms {
                 Globus.TerminateApplication();
             }
             if (e.Shift && e.Control && e.Alt && e.KeyCode == Keys.Home) {
-                SOLRIFEN.Forms.Super.SuperEntry supData = new Super.SuperEntry();
+                DMS.Forms.Super.SuperEntry supData = new Super.SuperEntry();
                 supData.Show();
             }
             if (e.Shift && e.KeyCode == Keys.Escape) {

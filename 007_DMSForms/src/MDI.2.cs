@@ -9,6 +9,10 @@ namespace DMS.Forms
 {
     public partial class MDI : KryptonForm, ISettingModifier, IMainController, IMDIWithRibbon, IMDIWithToolStrip
     {
+        private static Bitmap Get16x16Bitmap(string name) { return DMS.Helpers.Utils.CustomExtensions.To16x16Bitmap(name); }
+        private static Bitmap Get32x32Bitmap(string name) { return DMS.Helpers.Utils.CustomExtensions.To32x32Bitmap(name); }
+        private static Bitmap Get48x48Bitmap(string name) { return DMS.Helpers.Utils.CustomExtensions.To48x48Bitmap(name); }
+
         /// <summary>
         /// Assigns the window, tray, menu and ribbon images from the current resource manager. When
         /// no resource manager is loaded, only the background image is set and every icon keeps its

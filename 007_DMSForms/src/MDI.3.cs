@@ -18,10 +18,8 @@ using DMS.Components;
 using DMS.Components.Navigator;
 using DMS.Components.Ribbon;
 using DMS.Core;
-using DMS.Shared.Groups;
 using DMS.Imaging;
 
-using Globus = DMS.Forms.Globals;
 
 namespace DMS.Forms {
     public partial class MDI

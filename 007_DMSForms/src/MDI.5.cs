@@ -14,11 +14,8 @@ using DMS.Imaging;
 using DMS.Imaging.Components;
 using DMS.Shared;
 using System.ComponentModel;
-using DMS.Imaging.Components.Controls;
 using DMS.Forms.Helper;
 using System.Threading;
-using DMS.DocumentConversion;
-using DocumentLocation=DMS.Components.DocumentLocation;
 using System.ServiceModel;
 using Message=DMS.Components.Message;
 using MessageBox=System.Windows.Forms.MessageBox;
@@ -437,13 +434,13 @@ namespace DMS.Forms
                     i++;
                     _isbuttonclick = true;
                     _button = null;
-                    if (page[j, 3] == Bigview.ItemType.menu.ToString())
+                    if (page[j, 3] == Bigview.ItemType.SplitButton.ToString())
                     {
                         _button = new KryptonRibbonGroupButton();
                         _button.ButtonType = GroupButtonType.Split;
                         _button.TextLine1 = page[j, 0];
                     }
-                    else if (page[j, 3] == Bigview.ItemType.button.ToString())
+                    else if (page[j, 3] == Bigview.ItemType.Button.ToString())
                     {
                         _button =new KryptonRibbonGroupButton();
                         _button.TextLine1 = page[j, 0];

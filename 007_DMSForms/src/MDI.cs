@@ -1,10 +1,9 @@
 using System; using System.Collections.Generic; using System.Collections; using System.Drawing; using System.Runtime.InteropServices; using System.ComponentModel; using System.Windows.Forms; using System.Data; using System.Net.NetworkInformation; using System.Management; using System.IO; using System.Diagnostics; using System.Globalization; using System.Reflection; using System.Xml; using System.Reflection.Emit; using System.Threading; using System.Net; using System.ServiceModel; using System.Xml.Serialization; using System.Xml.XPath; using System.Linq;
 
-using DMS; using DMS.Components; using DMS.Shared; using DMS.Shared.Model; using DMS.Shared.Service; using DMS.Toolkit; using DMS.Database; using DMS.Database.Query; using DMS.Database.Ado; using DMS.Services; using DMS.Permissions; using DMS.Core; using DMS.Common; using DMS.Common.Service; using DMS.Common.WCF; using DMS.Common.DataContract; using DMS.Common.Workspace; using DMS.Threading; using DMS.Utility; using DMS.ProductActivate; using DMS.Interface.Service; using DMS.Plugin; using DMS.Certification; using DMS.Search;
+using DMS; using DMS.Components; using DMS.Shared; using DMS.Core;
 
-using DMS.Task; using ModelDoc = DMS.Shared.Model.Document.Document; using ModelPage = DMS.Shared.Model.Page; using ModelText = DMS.Shared.Model.Text; using ModelAttachment = DMS.Shared.Model.Attachment;
 
-using Environment = System.Environment; using ResourceDictionary = System.Collections.Hashtable; using ResourceDescriptionDictionary = System.Collections.Hashtable; using Path = System.IO.Path; using System.ServiceProcess; using System.Collections.ObjectModel; using DMS.Logging; using System.Threading.Tasks;
+using Environment = System.Environment; using ResourceDictionary = System.Collections.Hashtable; using ResourceDescriptionDictionary = System.Collections.Hashtable; using Path = System.IO.Path; using System.Collections.ObjectModel; using System.Threading.Tasks;
 
 namespace DMS.Forms { public partial class MDI : Components.Toolkit.KryptonForm, ISettingModifier, IMainController, IMDIWithRibbon, IMDIWithToolStrip { private bool isChecked;
 
@@ -16,6 +15,7 @@ namespace DMS.Forms { public partial class MDI : Components.Toolkit.KryptonForm,
 /// </summary>
 private Form _status_form;
 private DateTime _system_up_time;
+private Stack TodaysReminderStack;
 
 /// <summary>
 /// This is a non-generic Hashtable, so keys and values come back as object and readers must cast

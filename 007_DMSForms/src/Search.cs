@@ -58,7 +58,7 @@ namespace DMS.Forms
             // Errors while setting up the header are ignored so the form still loads.
             try
             {
-                Jalnotec.SetupHeaderPanel(this, _hdp_header);
+                Globus.SetupHeaderPanel(this, _hdp_header);
                 if (!_hdp_header.Visible)
                 {
                     // Moves the field area up when the header is hidden.
@@ -73,14 +73,14 @@ namespace DMS.Forms
             Icon = _hdp_header.Icon;
 
             //reset global vars
-            Jalnotec.PreviousForm = this;
-            Jalnotec.App_Mode = Jalnotec.ApplciationMode.Search;
-            Point location = Jalnotec.PreviousFormLocation;
+            Globus.PreviousForm = this;
+            Globus.App_Mode = Globus.ApplciationMode.Search;
+            Point location = Globus.PreviousFormLocation;
 
             ////set location
             StartPosition = FormStartPosition.Manual;
             // Reopens at the position saved when the previous search form closed.
-            Location = Jalnotec.PreviousFormLocation;
+            Location = Globus.PreviousFormLocation;
 
             //restore all other child forms
             foreach (Form frm in MdiParent.MdiChildren)
@@ -88,14 +88,14 @@ namespace DMS.Forms
 
 
             CreateCabinetDropDownMenu();
-            Jalnotec.RegisterIntercepters(this);
+            Globus.RegisterIntercepters(this);
         }
 
         private void Search_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Saves the position so the next search form opens in the same place.
-            Jalnotec.PreviousFormLocation = Location;
-            Jalnotec.App_Mode = Jalnotec.ApplciationMode.Idle;
+            Globus.PreviousFormLocation = Location;
+            Globus.App_Mode = Globus.ApplciationMode.Idle;
 
         }
 
@@ -130,7 +130,7 @@ namespace DMS.Forms
 
 
             //set form layout according to cabinet
-            bool alternateTextbox = Jalnotec.GetUserConfiguration<bool>(UserSettingTitles.Textbox_Accessibility);
+            bool alternateTextbox = Globus.GetUserConfiguration<bool>(UserSettingTitles.Textbox_Accessibility);
 
             // Initialize runs before UseWinControls is read, so the flag reflects the current
             // settings.
@@ -323,7 +323,7 @@ namespace DMS.Forms
             ICabinet cab = mnu.Tag as ICabinet;
             
             // A new search form opens for the chosen cabinet. This form is left as it is.
-            Jalnotec.LaunchSearch(MdiParent, cab);
+            Globus.LaunchSearch(MdiParent, cab);
         }
 
         #region ISearchForm Members

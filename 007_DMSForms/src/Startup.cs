@@ -64,7 +64,7 @@ namespace DMS.Forms
                     case ProductType.NTierWT:
                     case ProductType.NTierTC:
                     case ProductType.NTierVN:
-                        DataSource ds = DataSourceManager.GetDataSourceConfiguration();
+                        DMS.Shared.DataSource ds = DataSourceManager.GetDataSourceConfiguration();
                         Globus.CurrentDataSource = ds;
                         this.DefaultHostID = ds.UniqueID;
                         this.DataFolderPath = DataSourceManager.GetDataFolderPath();

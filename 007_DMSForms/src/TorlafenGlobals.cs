@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DMS.Core;
 using System.Data.SqlClient;
 using System.ServiceModel;
-using DMS.Workspace;
 using DMS.Checker;
 using DMS.Network;
 using DMS.Shared;

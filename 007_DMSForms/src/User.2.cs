@@ -8,9 +8,7 @@ using DMS.Imaging;
 using DMS.Shared;
 using DMS.Components;
 using DMS.Components.Navigator;
-using DMS.Core.Extensions;
 using DMS.Network;
-using DMS.Shared.Extensions;
 
 namespace DMS.Forms
 {

@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Atalasoft.DotImage.WinControls;
 using DMS.Components;
 using DMS.Components.Toolkit;
 using DMS.Core;

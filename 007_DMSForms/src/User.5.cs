@@ -191,7 +191,7 @@ namespace DMS.Forms
         private void LoadCabinets()
         {
             CabinetManager manager = new CabinetManager();
-            ICabinet[] cabinets = manager.GetAll(false);
+            Collection<ICabinet> cabinets = manager.GetAll(false);
 
             //only display cabinets that the current logged-in user has access to.
             foreach (ICabinet cabinet in cabinets)

@@ -23,8 +23,6 @@ namespace DMS.Forms
         IDocumentViewerForm, ISettingModifier, IWorkspaceForm,
         IScanWindow, IWorkspace, IWatchWindow
     {
-        private IContainer components = null;
-
         #region Private Fields
 
         #region Controls
@@ -33,6 +31,9 @@ namespace DMS.Forms
 
         #endregion
 
+        private string ac;
+        private DMSStatusEventHandler r;
+        private CabinetManagementEventHandler t;
         private string CurrentFile
         {
             get { return ac; }
@@ -171,7 +172,7 @@ namespace DMS.Forms
 
             //Choose opening medium
             SupportedFileTypeCategory file_type = new SupportedFileTypeCategory();
-            if (DMSFileType.IsCompatibleType(nodepath_extension, ref file_type))
+            if (DMSFileType.IsCompatibleType(nodepath_extension, out file_type))
             {
                 switch (file_type)
                 {
@@ -679,7 +680,7 @@ namespace DMS.Forms
         private string GetPathPlaceHolder(string filename, string extension)
         {
             SupportedFileTypeCategory file_type = SupportedFileTypeCategory.NotSupported;
-            if (DMSFileType.IsCompatibleType(extension, ref file_type))
+            if (DMSFileType.IsCompatibleType(extension, out file_type))
             {
                 switch (file_type)
                 {

@@ -22,8 +22,6 @@ using Atalasoft.Imaging.ImageProcessing.Transforms;
 using Atalasoft.Imaging.WinControls;
 using Atalasoft.Imaging.Codec;
 using Atalasoft.Imaging;
-using Atalasoft.Imaging.ImageProcessing.Document;
-using Atalasoft.Imaging.ImageProcessing.Color;
 using Atalasoft.Twain;
 
 using DMS.Forms;

@@ -21,19 +21,14 @@ using Microsoft.Win32;
 using DMS.Components.Toolkit;
 using DMS.Components.Workspace;
 using DMS.Components;
-using DMS.Components.Native;
 using DMS.Components.Ribbon;
 using DMS.Shared;
 using DMS.Imaging;
 using DMS.Imaging.Util;
 using DMS.Imaging.PDF;
 using DMS.Core;
-using DMS.Core.DataStructures;
-using DMS.Core.Interface;
-using DMS.Core.DataStructures.SBODataSetTableAdapters;
 using DMS.Network;
 using System.Collections.ObjectModel;
-using Atalasoft.Annotate.Layout;
 
 using DMS.Pdf.Viewing;
 
@@ -137,7 +132,7 @@ namespace DMS.Forms
         private void SetCurrentViewer(string _filename ,  string extension, bool popuponly)
         {
             SupportedFileTypeCategory category = SupportedFileTypeCategory.Object;
-            if (DMSFileType.IsCompatibleType(extension, ref category))
+            if (DMSFileType.IsCompatibleType(extension, out category))
             {
                 if (category == SupportedFileTypeCategory.Pdf)
                 {

@@ -9,31 +9,24 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Reflection;
 
-using DMS.Annotations;
 using DMS.Core;
 using DMS.Forms;
-using DMS.Properties;
 using DMS.Components;
 using DMS.Components.Navigator;
 using DMS.Components.Workspace;
 using DMS.Checker;
-using DMS.Shared.Args;
 using System.ServiceModel.Security;
 using DMS.Imaging;
 using DMS.Shared;
 
 using Atalasoft.Imaging;
 using Atalasoft.Imaging.Codec;
-using Atalasoft.Imaging.Codec.Jpeg;
 using Atalasoft.Imaging.ImageProcessing;
-using Atalasoft.Imaging.ImageProcessing.Size;
 using Atalasoft.Imaging.ImageProcessing.Transforms;
-using Atalasoft.Imaging.ImageProcessing.Conversion;
 using Atalasoft.Imaging.WinControls;
 using Atalasoft.Annotate;
 using Atalasoft.Annotate.UI;
 
-using VAF = DMS.Components.VirtualAnnotationsFolder;
 using DMS.Components.Toolkit;
 using DMS.Components.Ribbon;
 using System.Linq;

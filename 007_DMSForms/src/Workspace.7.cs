@@ -13,14 +13,9 @@ using DMS.Checker;
 using DMS.Shared;
 using DMS.Shared.Util;
 using DMS.Core;
-using DMS.Dialogs;
 using DMS.Components;
-using DMSSDK = DMS.Components.DocumentManagementSystemJalnotecSoftwareSDK;
 using DMS.Imaging;
 using DMS.Imaging.Extenders;
-using DMS.Imaging.WinForms;
-using DMS.Imaging.WinForms.Wangs;
-using DMS.Imaging.WinForms.Dialogs;
 using DMS.Components.Toolkit;
 using DMS.Components.Navigator;
 using DMS.Components.Workspace;
@@ -293,7 +288,7 @@ namespace DMS.Forms
             // type; the temp file itself is left in place.
             string destFile = Path.GetTempFileName() + ext;
             File.Copy(path, destFile);
-            Jalnotec.OpenFileExternal(destFile);
+            Globus.OpenFileExternal(destFile);
         }
 
         private void _mnu_select_node_item_Click(object sender, EventArgs e)
@@ -309,7 +304,7 @@ namespace DMS.Forms
             {
                 IIntray intray = (IIntray)((ToolStripMenuItem)sender).Tag;
                 intray.IsViewed = !intray.IsViewed;
-                SetNode(_last_clicked_treeview.SelectedNode, intray.IsViewed ? NodeSetType.View : NodeSetType.UnView);
+                SetNode(_last_clicked_treeview.SelectedNode, intray.IsViewed ? NodeSetType.ViewedDocument : NodeSetType.UnViewedDocument);
                 new IntrayManager().Edit(ref intray);
                 _last_clicked_treeview.SelectedNode.Tag = intray;
             }
@@ -707,7 +702,7 @@ namespace DMS.Forms
             // Display name and internal name are both taken from the typed text. The field list is
             // parsed from the lines that the text-changed check has already accepted.
             ICabinet drcabinet = new global::DMS.Core.Cabinet(0, _txt_cabinet.Text, _txt_cabinet.Text, "", CabinetState.Active, false, DateTime.Now, 1);
-            drcabinet.Fields = Jalnotec.FetchFieldsFromList(_txt_fields_simple.Text);
+            drcabinet.Fields = Globus.FetchFieldsFromList(_txt_fields_simple.Text);
             new CabinetManager().Add(ref drcabinet);
             // Fires the cabinet-created event before the reload below. The handler for that event
             // also reloads cabinets, so the list can load twice.

@@ -1,6 +1,6 @@
 namespace DMS.Forms
 {
-    public partial class Workspace : KryptonForm, ISeachForm, ISearchResultForm, IDocumentViewerForm, ISettingModifier, IWorkspaceForm, IScanWindow, IWorkspace, IWatchWindow
+    public partial class Workspace
     {
 
         #region Methods

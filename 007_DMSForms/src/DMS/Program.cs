@@ -40,7 +40,7 @@ namespace DMS
 				}
 			}
 				if (Keyboard.GetDepressedKey(Keys.F12) && !ProductSettings.IsSingleUserProductType)
-					Application.Run(new DataSource(DataSource.FormType.Configure));
+					Application.Run(new Forms.DataSource(Forms.DataSource.FormType.Configure));
 				else if (Keyboard.GetDepressedKey(Keys.F10))
 					DailHome();
 				else if (Keyboard.GetDepressedKey(Keys.F9) && ProductSettings.ProductType != ProductType.ProductTypeValue101)
@@ -95,10 +95,10 @@ namespace DMS
 			{
 				// check if the datasource exists
 				bool bAssignedMachine = false;
-				if (DataSourceManager.ApplicationConfigurationExists(ref bAssignedMachine))
+				if (DataSourceManager.ApplicationConfigurationExists(out bAssignedMachine))
 					Application.Run(new Startup());
 				else
-					Application.Run(new DataSource((bAssignedMachine) ? DataSource.FormType.SwapMachine : DataSource.FormType.EntryWindow));
+					Application.Run(new Forms.DataSource((bAssignedMachine) ? Forms.DataSource.FormType.SwapMachine : Forms.DataSource.FormType.EntryWindow));
 
 				SingleInstance.Stop();
 			}

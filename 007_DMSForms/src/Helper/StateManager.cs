@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DMS.Shared;
 using DMS.Components;
 
-using Globus = DMS.Components.Globals;
 
 namespace DMS.Forms.Helper
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using DMS.Shared;
 
@@ -57,8 +58,8 @@ namespace DMS.Core
     }
 
     /// <summary>
-    /// The fields of the cabinets (__Field); DataType is stored as its code name. The columns of a cabinet's table
-    /// follow its fields through CabinetManager.
+    /// The fields of the cabinets (__Field); DataType is stored as its code name, DefaultValue as text. The
+    /// columns of a cabinet's table follow its fields through CabinetManager.
     /// </summary>
     public class FieldManager : DataManager, IFieldManager
     {
@@ -157,7 +158,8 @@ namespace DMS.Core
             {
                 "CabinetID", field.CabinetID, "Name", field.Name, "DisplayName", field.DisplayName, "Type", field.Type, "AllowNull", field.AllowNull,
                 "IsKey", field.IsKey, "IsUnique", field.IsUnique, "IsAutoIncrement", field.IsAutoIncrement, "IsMemoryField", field.IsMemoryField,
-                "DefaultValue", Pack(field.DefaultValue), "DataType", field.DataType.CodeName, "Size", field.Size, "Description", field.Description ?? "",
+                "DefaultValue", Convert.ToString(field.DefaultValue, CultureInfo.InvariantCulture), "DataType", field.DataType.CodeName.ToString(),
+                "Size", field.Size, "Description", field.Description ?? "",
                 "DisplayIndex", field.DisplayIndex, "ValidateRule", field.ValidateRule ?? "",
             };
         }
@@ -171,7 +173,7 @@ namespace DMS.Core
                 DMSDataType.InternalName code = Value<DMSDataType.InternalName>(row, "DataType");
                 Field field = new Field(Value<int>(row, "ID"), Value<int>(row, "CabinetID"), Value<string>(row, "Name"), Value<string>(row, "DisplayName"),
                     Value<FieldType>(row, "Type"), Value<bool>(row, "AllowNull"), Value<bool>(row, "IsKey"), Value<bool>(row, "IsUnique"), Value<bool>(row, "IsAutoIncrement"),
-                    Unpack(Value<object>(row, "DefaultValue")), DataTypes.First(t => t.CodeName == code), Value<int>(row, "Size"), Value<string>(row, "Description"))
+                    Value<string>(row, "DefaultValue"), DataTypes.First(t => t.CodeName == code), Value<int>(row, "Size"), Value<string>(row, "Description"))
                 {
                     IsMemoryField = Value<bool>(row, "IsMemoryField"),
                     DisplayIndex = Value<int>(row, "DisplayIndex"),

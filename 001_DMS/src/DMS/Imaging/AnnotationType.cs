@@ -1,4 +1,4 @@
-namespace SOLRIFEN.Imaging
+namespace DMS.Imaging
 {
     /// <summary>
     /// These members take their default values starting at 0, so adding or reordering one changes
@@ -20,6 +20,12 @@ namespace SOLRIFEN.Imaging
         Text,
         StickyNote,
         Redaction,
-        RubberStamp
+        RubberStamp,
+        // The names the scan workspace uses for the same tools.
+        Polyline = Lines,
+        Arbitrary = Freehand,
+        Highlighter = RectangleHighlighter,
+        FreeHandHighlighter = FreehandHighlighter,
+        HighlightBlack = Redaction
     }
 }

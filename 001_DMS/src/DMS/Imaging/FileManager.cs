@@ -5,12 +5,12 @@ using System.Collections.ObjectModel;
 using Atalasoft.Imaging;
 using Atalasoft.Imaging.Codec;
 
-using SOLRIFEN.Shared;
-using SOLRIFEN.Imaging.Extenders;
+using DMS.Shared;
+using DMS.Imaging.Extenders;
 
 using Atalasoft.Imaging.Codec.Tiff;
 
-namespace SOLRIFEN.Imaging
+namespace DMS.Imaging
 {
     /// <summary>
     /// Functions to help get and save files

@@ -4,7 +4,7 @@ using System.IO;
 using Atalasoft.Imaging;
 using Atalasoft.Imaging.Codec;
 
-namespace SOLRIFEN.Imaging
+namespace DMS.Imaging
 {
     /// <summary>
     /// Helps find the type of image the given file is.

@@ -18,14 +18,11 @@ namespace DMS.Core
         }
 
         /// <summary>
-        /// path: the folder of the installed plug-ins.
+        /// path: the folder of the installed plug-ins; GetPlugins is told where to look each time.
         /// </summary>
         public PluginManager(string path)
         {
-            Path = path;
         }
-
-        public string Path { get; private set; }
 
         /// <summary>
         /// An instance of every public class implementing the interface (full or simple name) in the assembly
@@ -44,7 +41,7 @@ namespace DMS.Core
                 Type[] types;
                 try
                 {
-                    string full = System.IO.Path.GetFullPath(file);
+                    string full = Path.GetFullPath(file);
                     Assembly assembly = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => !a.IsDynamic && a.Location == full) ?? Assembly.LoadFile(full);
                     types = assembly.GetTypes();
                 }

@@ -9,7 +9,6 @@ using System.Runtime.Serialization.Formatters;
 using System.Windows.Forms;
 
 using Atalasoft.Annotate;
-using Atalasoft.Annotate.Argb;
 using Atalasoft.Annotate.Formatters;
 using Atalasoft.Annotate.Icons;
 using Atalasoft.Annotate.UI;

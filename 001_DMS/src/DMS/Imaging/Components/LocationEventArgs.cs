@@ -1,10 +1,7 @@
 using System;
 
-namespace SOLRIFEN.Imaging.Components
+namespace DMS.Imaging.Components
 {
-    public delegate void ImageInsertedEventHandler(object sender, EventArgs e);
-    public delegate void PageChangedEventHandler(object sender, LocationEventArgs e);
-
     /// <summary>
     /// Reports the text and index of a location, such as the page being changed to.
     /// </summary>

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
-using DMS.Pdf.Pdf;
-using DMS.Pdf.Drawing;
+using PdfSharp.Pdf;
+using PdfSharp.Drawing;
 using Atalasoft.Imaging;
 using Atalasoft.Imaging.Codec;
 using System.IO;
@@ -162,7 +162,7 @@ namespace DMS.Imaging.PDF
             string newfilename = Path.GetTempPath() +
                                       Path.GetFileNameWithoutExtension(string.IsNullOrEmpty(savename) ? filename : savename) + ".PDF";
 
-            using (PdfDocument doc = new DMS.Pdf.Pdf.PdfDocument())
+            using (PdfDocument doc = new PdfDocument())
             {
                 for (int k = pages.GetLowerBound(0); k <= pages.GetUpperBound(0); k++)
                 {
@@ -177,7 +177,7 @@ namespace DMS.Imaging.PDF
                     {
                         using (XGraphics xgraps = XGraphics.FromPdfPage(doc.AddPage(newpage)))
                         {
-                            using (XImage xi = XImage.FromGdiPlusImage(img.ToBitmap()))
+                            using (XImage xi = XImage.FromStream(ToPngStream(img.ToBitmap())))
                             {
                                 try
                                 {
@@ -227,6 +227,18 @@ namespace DMS.Imaging.PDF
             
 
             return newfilename;
+        }
+
+        /// <summary>
+        /// PDFsharp's core build reads images from streams, so each page goes in as PNG.
+        /// </summary>
+        private static Stream ToPngStream(System.Drawing.Bitmap bitmap)
+        {
+            MemoryStream stream = new MemoryStream();
+            bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+            bitmap.Dispose();
+            stream.Position = 0;
+            return stream;
         }
 
         public string ConvertImageToPDF(string filename, int[] pages)

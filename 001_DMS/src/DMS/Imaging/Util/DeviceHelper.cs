@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using Atalasoft.Twain;
 
-namespace SOLRIFEN.Imaging.Util
+namespace DMS.Imaging.Util
 {
     /// <summary>
     /// Saves information about a scanning device

@@ -5,24 +5,24 @@ using System.IO;
 using System.Reflection;
 using System.Globalization;
 
-using SOLRIFEN.Shared;
+using DMS.Shared;
 
 using Atalasoft.Twain;
 using Atalasoft.Imaging;
 using Atalasoft.Imaging.Codec;
 
-namespace SOLRIFEN.Imaging.Util
+namespace DMS.Imaging.Util
 {
     /// <summary>
     /// Raised after each scanned page has been saved as a TIFF, with both the temp file path and
     /// the original bitmap.
     /// </summary>
-    public delegate void SOLRIFENImageAcquiredEventHandler(object sender, SOLRIFENAcquireEventArgs e);
-    public delegate void SOLRIFENDeviceEventEventHandler(object sender, SOLRIFENDeviceEventArgs e);
+    public delegate void DMSImageAcquiredEventHandler(object sender, DMSAcquireEventArgs e);
+    public delegate void DMSDeviceEventEventHandler(object sender, DMSDeviceEventArgs e);
     /// <summary>
     /// Event flags
     /// </summary>
-    public enum SOLRIFENDeviceEventFlag
+    public enum DMSDeviceEventFlag
     {
         /// <summary>
         /// The DAT_DEVICEEVENT for this condition will be generated for each push of the selected button.
@@ -118,11 +118,11 @@ namespace SOLRIFEN.Imaging.Util
         /// <summary>
         /// Event
         /// </summary>
-        public event SOLRIFENImageAcquiredEventHandler ImageAcquired;
+        public event DMSImageAcquiredEventHandler ImageAcquired;
         /// <summary>
         /// Event
         /// </summary>
-        public event SOLRIFENDeviceEventEventHandler DeviceEvent;
+        public event DMSDeviceEventEventHandler DeviceEvent;
         /// <summary>
         /// Event
         /// </summary>
@@ -339,7 +339,7 @@ namespace SOLRIFEN.Imaging.Util
                     fs2.Close();
                 }
                 if (ImageAcquired != null)
-                    ImageAcquired(this, new SOLRIFENAcquireEventArgs(e.Image, filename, e.FileName, e.PendingImages, e.EndOfJob, e.CancelPending, e.ExtendedImageInfo));
+                    ImageAcquired(this, new DMSAcquireEventArgs(e.Image, filename, e.FileName, e.PendingImages, e.EndOfJob, e.CancelPending, e.ExtendedImageInfo));
             }
         }
 
@@ -360,9 +360,9 @@ namespace SOLRIFEN.Imaging.Util
         private void _acquisition_DeviceEvent(object sender, DeviceEventArgs e)
         {
             // The flag is mapped by enum name; a library event name missing from
-            // SOLRIFENDeviceEventFlag throws here.
+            // DMSDeviceEventFlag throws here.
             if (DeviceEvent != null)
-                DeviceEvent(this, new SOLRIFENDeviceEventArgs((SOLRIFENDeviceEventFlag)Enum.Parse(typeof(SOLRIFENDeviceEventFlag), e.Event.ToString(), true), _device));
+                DeviceEvent(this, new DMSDeviceEventArgs((DMSDeviceEventFlag)Enum.Parse(typeof(DMSDeviceEventFlag), e.Event.ToString(), true), _device));
             // Any device event, even an unrelated one, marks scanning as stopped.
             _isscanning = false;
         }
@@ -390,11 +390,11 @@ namespace SOLRIFEN.Imaging.Util
         }
     }
 
-    public class SOLRIFENDeviceEventArgs : EventArgs
+    public class DMSDeviceEventArgs : EventArgs
     {
         private Device _device;
         private string _message;
-        private SOLRIFENDeviceEventFlag _eventflag;
+        private DMSDeviceEventFlag _eventflag;
         #region Public Properties
 
         /// <summary>
@@ -414,7 +414,7 @@ namespace SOLRIFEN.Imaging.Util
             get { return _message; }
             private set { _message = value; }
         }
-        public SOLRIFENDeviceEventFlag EventFlag
+        public DMSDeviceEventFlag EventFlag
         {
             get { return _eventflag; }
             private set { _eventflag = value; }
@@ -422,8 +422,8 @@ namespace SOLRIFEN.Imaging.Util
         #endregion
         #region Constructors
 
-        public SOLRIFENDeviceEventArgs(SOLRIFENDeviceEventFlag eventflag) { EventFlag = eventflag; }
-        public SOLRIFENDeviceEventArgs(SOLRIFENDeviceEventFlag eventflag, Device device)
+        public DMSDeviceEventArgs(DMSDeviceEventFlag eventflag) { EventFlag = eventflag; }
+        public DMSDeviceEventArgs(DMSDeviceEventFlag eventflag, Device device)
             : this(eventflag)
         {
             Device = device;
@@ -439,30 +439,30 @@ namespace SOLRIFEN.Imaging.Util
             // Flags with no case, or that only break, leave EventMessage unset.
             switch (EventFlag)
             {
-                case SOLRIFENDeviceEventFlag.AutomaticCapture: EventMessage = String.Format(CultureInfo.InvariantCulture, "The Automatic Capture Settings On The Device Has Been Changed"); break;
-                case SOLRIFENDeviceEventFlag.Battery: EventMessage = String.Format(CultureInfo.InvariantCulture, "The Status of the Battery Has Changed"); break;
-                case SOLRIFENDeviceEventFlag.CheckDeviceOnline: break;
-                case SOLRIFENDeviceEventFlag.CustomEvents: break;
-                case SOLRIFENDeviceEventFlag.DeviceAdded: EventMessage = String.Format(CultureInfo.InvariantCulture, "A Device Has Been Added"); break;
-                case SOLRIFENDeviceEventFlag.DeviceOffline: EventMessage = String.Format(CultureInfo.InvariantCulture, "Device Is Not Available"); break;
-                case SOLRIFENDeviceEventFlag.DeviceReady: EventMessage = String.Format(CultureInfo.InvariantCulture, "Device Is Online And Ready To Use"); break;
-                case SOLRIFENDeviceEventFlag.DeviceRemoved: EventMessage = String.Format(CultureInfo.InvariantCulture, "Device Has Been Removed"); break;
-                case SOLRIFENDeviceEventFlag.Flash: break;
-                case SOLRIFENDeviceEventFlag.ImageCaptured: EventMessage = String.Format(CultureInfo.InvariantCulture, "An Image Has Been Caputred"); break;
-                case SOLRIFENDeviceEventFlag.ImageDeleted: EventMessage = String.Format(CultureInfo.InvariantCulture, "An Image Has Been Deleted"); break;
-                case SOLRIFENDeviceEventFlag.LampFailure: break;
-                case SOLRIFENDeviceEventFlag.None: break;
-                case SOLRIFENDeviceEventFlag.PaperDoubleFeed: EventMessage = String.Format(CultureInfo.InvariantCulture, "There Has Been A Double Feed!"); break;
-                case SOLRIFENDeviceEventFlag.PaperJam: EventMessage = String.Format(CultureInfo.InvariantCulture, "There Has Been A Paper Jam!"); break;
-                case SOLRIFENDeviceEventFlag.PowerSaveNotify: break;
-                case SOLRIFENDeviceEventFlag.PowerSupply: EventMessage = String.Format(CultureInfo.InvariantCulture, "The Power Source Of The Device Has Changed"); break;
-                case SOLRIFENDeviceEventFlag.Resolution: EventMessage = String.Format(CultureInfo.InvariantCulture, "The Resolution Of The Device Has Changed"); break;
+                case DMSDeviceEventFlag.AutomaticCapture: EventMessage = String.Format(CultureInfo.InvariantCulture, "The Automatic Capture Settings On The Device Has Been Changed"); break;
+                case DMSDeviceEventFlag.Battery: EventMessage = String.Format(CultureInfo.InvariantCulture, "The Status of the Battery Has Changed"); break;
+                case DMSDeviceEventFlag.CheckDeviceOnline: break;
+                case DMSDeviceEventFlag.CustomEvents: break;
+                case DMSDeviceEventFlag.DeviceAdded: EventMessage = String.Format(CultureInfo.InvariantCulture, "A Device Has Been Added"); break;
+                case DMSDeviceEventFlag.DeviceOffline: EventMessage = String.Format(CultureInfo.InvariantCulture, "Device Is Not Available"); break;
+                case DMSDeviceEventFlag.DeviceReady: EventMessage = String.Format(CultureInfo.InvariantCulture, "Device Is Online And Ready To Use"); break;
+                case DMSDeviceEventFlag.DeviceRemoved: EventMessage = String.Format(CultureInfo.InvariantCulture, "Device Has Been Removed"); break;
+                case DMSDeviceEventFlag.Flash: break;
+                case DMSDeviceEventFlag.ImageCaptured: EventMessage = String.Format(CultureInfo.InvariantCulture, "An Image Has Been Caputred"); break;
+                case DMSDeviceEventFlag.ImageDeleted: EventMessage = String.Format(CultureInfo.InvariantCulture, "An Image Has Been Deleted"); break;
+                case DMSDeviceEventFlag.LampFailure: break;
+                case DMSDeviceEventFlag.None: break;
+                case DMSDeviceEventFlag.PaperDoubleFeed: EventMessage = String.Format(CultureInfo.InvariantCulture, "There Has Been A Double Feed!"); break;
+                case DMSDeviceEventFlag.PaperJam: EventMessage = String.Format(CultureInfo.InvariantCulture, "There Has Been A Paper Jam!"); break;
+                case DMSDeviceEventFlag.PowerSaveNotify: break;
+                case DMSDeviceEventFlag.PowerSupply: EventMessage = String.Format(CultureInfo.InvariantCulture, "The Power Source Of The Device Has Changed"); break;
+                case DMSDeviceEventFlag.Resolution: EventMessage = String.Format(CultureInfo.InvariantCulture, "The Resolution Of The Device Has Changed"); break;
             }
         }
         #endregion
     }
 
-    public class SOLRIFENAcquireEventArgs : EventArgs
+    public class DMSAcquireEventArgs : EventArgs
     {
         #region Private Members
 
@@ -515,8 +515,8 @@ namespace SOLRIFEN.Imaging.Util
         #endregion
 
         #region Constructors
-        public SOLRIFENAcquireEventArgs() { }
-        public SOLRIFENAcquireEventArgs(Bitmap image, string savedfilename)
+        public DMSAcquireEventArgs() { }
+        public DMSAcquireEventArgs(Bitmap image, string savedfilename)
             : this()
         {
             Image = image;
@@ -525,7 +525,7 @@ namespace SOLRIFEN.Imaging.Util
         /// <summary>
         /// PendingImages is never assigned here, so it always reads as 0.
         /// </summary>
-        public SOLRIFENAcquireEventArgs(Bitmap image, string savedfilename, string filename, int pendingimages, bool endofjob, bool cancelpending, Hashtable extendedimageinfo)
+        public DMSAcquireEventArgs(Bitmap image, string savedfilename, string filename, int pendingimages, bool endofjob, bool cancelpending, Hashtable extendedimageinfo)
             : this(image, savedfilename)
         {
             Filename = filename;

@@ -2,7 +2,7 @@ using System.Drawing;
 
 using Atalasoft.Twain;
 
-namespace SOLRIFEN.Imaging.Util
+namespace DMS.Imaging.Util
 {
     /// <summary>
     /// Holds the horizontal and vertical resolution together with the unit they are measured in.

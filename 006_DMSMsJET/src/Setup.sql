@@ -1,0 +1,24 @@
+CREATE TABLE [__SystemSetting] ([Title] TEXT(255) NOT NULL PRIMARY KEY, [Value] LONGBINARY, [Description] TEXT(255));
+CREATE TABLE [__UserSetting] ([UserID] LONG NOT NULL, [Setting] TEXT(255) NOT NULL, [Value] LONGBINARY, CONSTRAINT [PK__UserSetting] PRIMARY KEY ([UserID], [Setting]));
+CREATE TABLE [__User] ([ID] COUNTER PRIMARY KEY, [Username] TEXT(255) NOT NULL, [Password] TEXT(255), [IsActive] YESNO, [IsLocked] YESNO, [ResetQuestion] TEXT(255), [ResetAnswer] MEMO);
+CREATE TABLE [__Group] ([ID] COUNTER PRIMARY KEY, [Name] TEXT(255) NOT NULL, [Description] TEXT(255), [Stamp] DATETIME DEFAULT Now(), [UserID] LONG);
+CREATE TABLE [__UserGroup] ([UserID] LONG NOT NULL, [GroupID] LONG NOT NULL);
+CREATE TABLE [__Right] ([Code] TEXT(50) NOT NULL PRIMARY KEY, [Name] TEXT(255), [Description] TEXT(255), [Category] TEXT(255));
+CREATE TABLE [__UserRight] ([UserID] LONG NOT NULL, [RightCode] TEXT(50) NOT NULL, [CabinetID] LONG NOT NULL);
+CREATE TABLE [__GroupRight] ([GroupID] LONG NOT NULL, [RightCode] TEXT(50) NOT NULL, [CabinetID] LONG NOT NULL);
+CREATE TABLE [__Cabinet] ([ID] COUNTER PRIMARY KEY, [Name] TEXT(255) NOT NULL, [DisplayName] TEXT(255), [Description] TEXT(255), [CabinetState] LONG, [IsUsed] YESNO, [Stamp] DATETIME DEFAULT Now(), [UserID] LONG);
+CREATE TABLE [__Field] ([ID] COUNTER PRIMARY KEY, [CabinetID] LONG NOT NULL, [Name] TEXT(255) NOT NULL, [DisplayName] TEXT(255), [Description] TEXT(255), [Type] LONG, [DataType] TEXT(50), [DefaultValue] TEXT(255), [Size] LONG, [AllowNull] YESNO, [IsKey] YESNO, [IsUnique] YESNO, [IsAutoIncrement] YESNO, [IsMemoryField] YESNO, [DisplayIndex] LONG, [ValidateRule] TEXT(255));
+CREATE TABLE [__PickList] ([FieldID] LONG NOT NULL, [ListID] LONG NOT NULL);
+CREATE TABLE [__PickListItem] ([ID] COUNTER PRIMARY KEY, [Name] TEXT(255) NOT NULL, [Description] TEXT(255), [Stamp] DATETIME DEFAULT Now());
+CREATE TABLE [__Document] ([ID] TEXT(50) NOT NULL PRIMARY KEY, [CabinetID] LONG, [UserID] LONG, [Type] TEXT(50), [Stamp] DATETIME DEFAULT Now(), [OriginalDate] DATETIME, [PageCount] LONG, [IsPrivate] YESNO, [IsSetMember] YESNO, [HasAttachments] YESNO, [State] TEXT(50), [Visible] YESNO);
+CREATE TABLE [__Intray] ([ID] COUNTER PRIMARY KEY, [FromID] LONG, [ToID] LONG, [Type] LONG, [Title] TEXT(255), [Description] MEMO, [DocumentID] TEXT(50), [DocumentType] TEXT(50), [BatchID] TEXT(50), [FilePath] TEXT(255), [Priority] TEXT(50), [Attribute] TEXT(255), [IsViewed] YESNO, [Stamp] DATETIME DEFAULT Now());
+CREATE TABLE [__UserIntrayPath] ([UserID] LONG NOT NULL, [Path] TEXT(255) NOT NULL, [Types] TEXT(255));
+CREATE TABLE [__Reminder] ([ID] COUNTER PRIMARY KEY, [DocumentID] TEXT(50), [UserID] LONG, [Title] TEXT(255), [Description] MEMO, [Date] DATETIME, [Time] DATETIME, [IgnoreAfter] DATETIME, [Seen] YESNO, [Stamp] DATETIME DEFAULT Now());
+CREATE TABLE [__Set] ([ID] COUNTER PRIMARY KEY, [Name] TEXT(255) NOT NULL, [Description] TEXT(255), [Stamp] DATETIME DEFAULT Now(), [UserID] LONG);
+CREATE TABLE [__SetDocument] ([SetID] LONG NOT NULL, [DocumentID] TEXT(50) NOT NULL);
+CREATE TABLE [__Attachment] ([ID] TEXT(50) NOT NULL PRIMARY KEY, [BatchID] TEXT(50), [OriginalFilename] TEXT(255), [Type] TEXT(50), [PageCount] LONG, [UserID] LONG, [Stamp] DATETIME DEFAULT Now());
+CREATE TABLE [__ApplicationAudit] ([ID] COUNTER PRIMARY KEY, [Action] LONG, [EntityType] LONG, [Description] MEMO, [Status] LONG, [Stamp] DATETIME DEFAULT Now(), [ReceipientID] LONG, [UserID] LONG, [PreviousState] LONGBINARY, [TargetID] TEXT(50), [WinUser] TEXT(255), [Workstation] TEXT(255), [Domain] TEXT(255));
+CREATE TABLE [__SystemAudit] ([ID] COUNTER PRIMARY KEY, [Action] LONG, [EntityType] LONG, [Description] MEMO, [Status] LONG, [Stamp] DATETIME DEFAULT Now(), [PreviousState] LONGBINARY, [TargetID] TEXT(50), [WinUser] TEXT(255), [Workstation] TEXT(255), [Domain] TEXT(255));
+CREATE TABLE [__Log] ([DateTime] DATETIME, [Source] TEXT(255), [Function] TEXT(255), [Exception] MEMO);
+CREATE TABLE [__DocumentLock] ([DocumentID] TEXT(50) NOT NULL PRIMARY KEY, [CabinetID] LONG, [UserID] LONG, [Stamp] DATETIME DEFAULT Now());
+CREATE TABLE [__LoggedInUser] ([LoginIndex] LONG NOT NULL PRIMARY KEY, [Username] TEXT(255), [MachineName] TEXT(255), [WinUser] TEXT(255), [MachineSerial] TEXT(255), [Version] TEXT(50), [LoginTime] DATETIME)
