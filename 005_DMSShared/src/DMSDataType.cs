@@ -256,7 +256,12 @@ namespace DMS.Shared
 			Complex,
             Money,
             Phone,
-            Currency
+            Currency,
+            /// <summary>
+            /// The forms' names of the types above.
+            /// </summary>
+            Text = ShortText, S = ShortText, Memo = LongText, Ne = LongText, Numeric = Number, Integer = Number,
+            DateTime = Date, Datetime = Date, DATE_TIME = Date, date = Date, Curreny2Decimals = Currency
         }
 	}
 }

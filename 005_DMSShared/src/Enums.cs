@@ -56,6 +56,10 @@ namespace DMS.Shared
         /// A document's image: the same entity as Document
         /// </summary>
         Image = Document,
+        /// <summary>
+        /// The system as a whole (a document restored from the recycle view is logged under it)
+        /// </summary>
+        System = None + 1,
     }
 
     /// <summary>
@@ -70,6 +74,12 @@ namespace DMS.Shared
         /// A database file on this machine, the same value as File.
         /// </summary>
         Local = File,
+        /// <summary>
+        /// The forms' names: Localhost is File; Network and SqlServer are Server.
+        /// </summary>
+        Localhost = File,
+        Network = Server,
+        SqlServer = Server,
     }
 
     /// <summary>
@@ -97,6 +107,14 @@ namespace DMS.Shared
         Records,
         DocumentViewer,
         LogViewer,
+        /// <summary>
+        /// The panel that changes the index values of documents: one check box per field.
+        /// </summary>
+        Update,
+        /// <summary>
+        /// Other names that the callers use for the forms above; they are the same values.
+        /// </summary>
+        EditForm = Edit, SearchForm = Search, DocumentSearch = Search, Index = Search, Import = Update,
     }
 
     /// <summary>
@@ -209,6 +227,10 @@ namespace DMS.Shared
         /// The annotations of one document's image were saved
         /// </summary>
         ImageAnnotated,
+        /// <summary>
+        /// Other names that the callers use for the actions above; they are the same values.
+        /// </summary>
+        Deleted = Delete, Remove = Delete, Reset = Restore,
     }
 
     /// <summary>
@@ -225,6 +247,22 @@ namespace DMS.Shared
         Simple_Query,
         Other,
         Other_List,
+        /// <summary>
+        /// Other names that the forms use for the types above; they are the same values.
+        /// A fixed list allows only its items, an updatable list allows typed text too.
+        /// </summary>
+        Normal = Default, Text = Default, FixedValue = Fixed_Value,
+        FixedList = Fixed_List, PickList = Fixed_List, List = Fixed_List, PickListField = Fixed_List,
+        UpdatableList = Updatable_List, ComboBox = Updatable_List, RefBox = Updatable_List, IntelligentPickListField = Updatable_List,
+        Query = Advanced_Query, Loop = Simple_Query, Lookup = Other_List,
+        /// <summary>
+        /// Field types that the input panels draw with their own controls.
+        /// </summary>
+        Folder = Other_List + 1,
+        SubFolder,
+        Icon,
+        IconComboBox,
+        Character,
     }
 
     /// <summary>
@@ -237,7 +275,10 @@ namespace DMS.Shared
         Public,
         Hidden,
         Locked,
-
+        /// <summary>
+        /// Other names that the callers use for a usable cabinet; the same value as Public.
+        /// </summary>
+        Active = Public, Local = Public,
     }
 
     /// <summary>

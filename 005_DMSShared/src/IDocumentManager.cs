@@ -52,5 +52,9 @@ namespace DMS.Shared
         /// Overrides the default folder used for document index files.
         /// </summary>
         string CustomIndexPath { get; set; }
+        /// <summary>
+        /// Fills the field's combo box with the distinct values stored in its column of the cabinet's table.
+        /// </summary>
+        void PopulateField(IField field, ICabinet cabinet, ref System.Windows.Forms.ComboBox combobox);
 	}
 }

@@ -50,5 +50,9 @@ namespace DMS.Shared
 		/// </summary>
 		string ValidateRule { get; set; }
         FieldType Type { get; set; }
+        /// <summary>
+        /// The field's list holds the distinct values already stored in its column.
+        /// </summary>
+        bool DistinctValuesOnly { get; set; }
 	}
 }

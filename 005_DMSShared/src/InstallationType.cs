@@ -9,5 +9,8 @@ namespace DMS.Shared
 
     /// <remarks/>
     NoDemo,
+
+    /// <remarks/>
+    TerminalClient,
   }
 }

@@ -11,6 +11,10 @@ namespace DMS.Shared
 		/// <summary>
 		/// System is 0, so an unassigned PluginType reads as System.
 		/// </summary>
-		System,Generic,Custom,Other
+		System,Generic,Custom,Other,
+		/// <summary>
+		/// Plugin is the same value as Other. ModuleManager keeps both kinds in the modules folder.
+		/// </summary>
+		Plugin = Other, PublisherAndPlugin = Other + 1
 	}
 }

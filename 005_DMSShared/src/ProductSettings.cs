@@ -153,6 +153,14 @@ namespace DMS.Shared
             }
         }
 
+        /// <summary>
+        /// The same text as ProductTitle.
+        /// </summary>
+        public static string DMSTitle
+        {
+            get { return ProductTitle; }
+        }
+
         public static string GeneralExtension
         {
             get { return ProductSettings._general_extn; }
@@ -414,7 +422,12 @@ namespace DMS.Shared
             RecordCount = 0,
             UserCount,
             WorkstationCount,
-            DateRange
+            DateRange,
+            /// <summary>
+            /// The forms' names of RecordCount and DateRange.
+            /// </summary>
+            Count = RecordCount,
+            Date = DateRange
         }
 
         #endregion Enumerators

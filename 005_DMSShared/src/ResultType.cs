@@ -20,6 +20,10 @@ namespace DMS.Shared
 		/// <summary>
 		/// What was looked for (a table or a record) is not there.
 		/// </summary>
-		NotFound = Processing + 1
+		NotFound = Processing + 1,
+		/// <summary>
+		/// The same value as Exception.
+		/// </summary>
+		Error = Exception
 	}
 }

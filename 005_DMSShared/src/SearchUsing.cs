@@ -15,6 +15,10 @@ namespace DMS.Shared
 		/// <summary>
 		/// The same value as AND.
 		/// </summary>
-		And = AND
+		And = AND,
+		/// <summary>
+		/// Where a search of a cabinet runs; the criteria are joined with AND.
+		/// </summary>
+		Cabinet = NOTHING + 1, ExternalSQLServer, ServerProcedure
 	}
 }

@@ -11,6 +11,10 @@ namespace DMS.Shared
 		/// <summary>
 		/// FileSystem is 0, so it is the default value; MediaDisk is 1.
 		/// </summary>
-		FileSystem,MediaDisk
+		FileSystem,MediaDisk,
+		/// <summary>
+		/// The same value as MediaDisk: the backup is burnt on to a disk.
+		/// </summary>
+		Burn = MediaDisk
 	}
 }

@@ -11,6 +11,11 @@ namespace DMS.Shared
 		/// <summary>
 		/// Intray is 0 and the default value; Misc, declared last, is 3.
 		/// </summary>
-		Intray,Shared,Forwarded,Misc
+		Intray,Shared,Forwarded,Misc,
+		/// <summary>
+		/// Other names that the callers use; they are the same values. What other users send
+		/// (IN, New) is Forwarded.
+		/// </summary>
+		Personal = Intray, Share = Shared, Forward = Forwarded, IN = Forwarded, New = Forwarded
 	}
 }

@@ -27,6 +27,11 @@ namespace DMS.Forms
             ConfigureWithin,
             Congratulation,
             CantReachSource,
+            /// <summary>
+            /// The first start's welcome; a stored data source whose data folder cannot be reached.
+            /// </summary>
+            EntryWindow,
+            SwapMachine = CantReachSource,
         }
 
 

@@ -419,7 +419,8 @@ namespace DMS.Forms
             {
                 // Each combo or icon field's input is found by matching its Top to the Top of the
                 // field's label, because both were given the same ctop when the layout was built.
-                foreach (IField field in cabinet.Fields.Sort())
+                cabinet.SortFields();
+                foreach (IField field in cabinet.Fields)
                 {
                     if (field.Type == FieldType.ComboBox || field.Type == FieldType.IconComboBox || field.Type == FieldType.Icon)
                     {

@@ -514,11 +514,11 @@ namespace DMS.Forms
                         }
                     }
                 }
-                Mail mail;
+                Mail.Mail mail;
                 if (files.Count == 1)
-                    mail = new Mail(files[0],attachments);
+                    mail = new Mail.Mail(files[0],attachments);
                 else
-                    mail = new Mail(files);
+                    mail = new Mail.Mail(files);
 
                 mail.StartPosition = FormStartPosition.CenterScreen;
                 mail.ShowDialog();

@@ -343,7 +343,7 @@ namespace DMS.Forms
 		{
 			try
 			{
-				KryptonButton btn = sender as KryptonButton;
+				Control btn = sender as Control;
 				// The action is chosen by the button's text, compared case-insensitively. The
 				// sender has to be a KryptonButton, because a null here throws and is only logged.
 				if(btn.Text.ToLowerInvariant() == "search")

@@ -108,15 +108,15 @@ namespace DMS.Forms
 		{
 			switch(ProductSettings.ProductType)
 			{
-				case ProductType.ProductTypeValue201:
+				case ProductType.Personal_Plus:
 					Delay = 20;
 					break;
-				case ProductType.ProductTypeValue202:
-				case ProductType.ProductTypeValue301:
-				case ProductType.ProductTypeValue401:
-				case ProductType.ProductTypeValue501:
-				case ProductType.ProductTypeValue601:
-				case ProductType.ProductTypeValue701:
+				case ProductType.Personal_Plus_Client:
+				case ProductType.Workgroup:
+				case ProductType.Small_Business:
+				case ProductType.Business:
+				case ProductType.Business_Infinity:
+				case ProductType.Online:
 					Delay = 10;
 					break;
 				default :

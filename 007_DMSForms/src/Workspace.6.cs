@@ -250,7 +250,7 @@ namespace DMS.Forms
                 }
             }
 
-            Mail mail = new Mail(files);
+            Mail.Mail mail = new Mail.Mail(files);
             mail.ShowList = true;
             mail.StartPosition = FormStartPosition.CenterScreen;
             mail.ShowDialog();

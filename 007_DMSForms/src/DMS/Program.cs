@@ -43,7 +43,7 @@ namespace DMS
 					Application.Run(new Forms.DataSource(Forms.DataSource.FormType.Configure));
 				else if (Keyboard.GetDepressedKey(Keys.F10))
 					DailHome();
-				else if (Keyboard.GetDepressedKey(Keys.F9) && ProductSettings.ProductType != ProductType.ProductTypeValue101)
+				else if (Keyboard.GetDepressedKey(Keys.F9) && ProductSettings.ProductType != ProductType.Pocket)
 				{
 					DMSMessage.SettingManager = new Forms.Helper.SettingManager();
 					DialogResult Response = DMSMessage.ShowMessage(string.Format(System.Globalization.CultureInfo.CurrentUICulture,"{0} has detected a CLEAN COPY command. Are you sure you want to make this {0} instance a Clean Copy?", ProductSettings.ProductName), "PRG01" , "Clean Copy", MessageResponseType.YesNo);

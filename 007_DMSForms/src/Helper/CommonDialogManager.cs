@@ -54,7 +54,7 @@ namespace DMS.Forms.Helper
 
         public void LaunchSearch(Form caller, ICabinet cabinet)
         {
-            LaunchSearch(caller, cabinet);
+            Globus.LaunchSearch(caller, cabinet);
         }
 
         public void LaunchSearch(Form caller)

@@ -133,6 +133,17 @@ namespace DMS.Core
             return document;
         }
 
+        /// <summary>
+        /// Adds the distinct values stored in the field's column of the cabinet's table to the combo box.
+        /// </summary>
+        public void PopulateField(IField field, ICabinet cabinet, ref System.Windows.Forms.ComboBox combobox)
+        {
+            string column = HostLiteralCreator.GetNonLiteral(Host, field.Name);
+            foreach (DataRow row in Query(string.Format("SELECT DISTINCT {0} FROM {1} ORDER BY {0}", column, HostLiteralCreator.GetNonLiteral(Host, cabinet.Name))).Rows)
+                if (row[0] != DBNull.Value)
+                    combobox.Items.Add(row[0].ToString());
+        }
+
         private static object[] Pairs(IDocument document)
         {
             return new object[]

@@ -55,6 +55,7 @@ namespace DMS.Core
         public Collection<IPickListItem> PickList { get; set; }
         public bool HasPickList => PickList != null && PickList.Count > 0;
         public Collection<string> QueryResult { get; set; }
+        public bool DistinctValuesOnly { get; set; }
     }
 
     /// <summary>
