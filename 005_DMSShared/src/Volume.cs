@@ -44,6 +44,9 @@ namespace DMS.Shared
         /// <returns>string</returns>
         public static string GetVolumeSerial(string strDriveLetter)
         {
+            // kernel32 is Windows only: elsewhere the machine's id stands for the volume's serial.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                return Convert.ToString(BitConverter.ToUInt32(System.Security.Cryptography.SHA1.Create().ComputeHash(Encoding.ASCII.GetBytes(System.IO.File.ReadAllText("/etc/machine-id").Trim())), 0));
             uint serNum = 0;
             uint maxCompLen = 0;
             StringBuilder VolLabel = new StringBuilder(256); // Label

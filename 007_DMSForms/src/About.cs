@@ -72,7 +72,7 @@ namespace DMS.Forms
 
                 // Convert.ToBoolean accepts only "True" or "False", in any case. Other text throws
                 // and lands in the catch, so the state label keeps its placeholder.
-                if (Convert.ToBoolean(Globus.SystemSettings[SystemSettingTitles.Is_Registered.ToString()].ToString()))
+                if (Convert.ToBoolean(Globus.SystemSettings[SystemSettingTitles.Registered.ToString()].ToString()))
                     _lbl_product_state.Text = "REGISTERED";  
                 else
                     _lbl_product_state.Text = ProductSettings.LimitCheckString;
@@ -282,7 +282,7 @@ namespace DMS.Forms
 
             string _product_info = String.Empty;
 
-            if (Convert.ToBoolean(Globus.SystemSettings[SystemSettingTitles.Is_Registered.ToString()].ToString()))
+            if (Convert.ToBoolean(Globus.SystemSettings[SystemSettingTitles.Registered.ToString()].ToString()))
                 _product_info = "REGISTERED";
             else
                 _product_info = ProductSettings.LimitCheckString;

@@ -180,14 +180,14 @@ Please Click on Next to continue.", ProductSettings.ProductName);
                         // For Localhost the host and database are both a folder under the data
                         // path, built from the DMS folder name plus "Localhost".
                         string host = Path.Combine(this._txt_path_server.Text, string.Format(CultureInfo.CurrentUICulture,@"{0}\Localhost",GlobalPaths.FolderNames.DMS));
-                        string password = SuperCryptor.Encrypt("<admin-password>", "<encryption-key>");
+                        string password = SuperCryptor.Encrypt("<admin-password>", "<datasource-key>");
                         datasource = new DMS.Shared.DataSource("Admin", password, host, host);
                         datasource.Port = "";
                         datasource.Path = this._txt_path_server.Text;
                     }
                     else
                     {
-                        string password = SuperCryptor.Encrypt(this._txt_password.Text, "<encryption-key>");
+                        string password = SuperCryptor.Encrypt(this._txt_password.Text, "<datasource-key>");
                         datasource = new DMS.Shared.DataSource(this._txt_username.Text, password, this._txt_host.Text, this._txt_database.Text);
                         datasource.Port = this._txt_datahost_port.Text;
                         datasource.Path = this._txt_path_server.Text; 
@@ -355,7 +355,7 @@ Please Click on Next to continue.", ProductSettings.ProductName);
                             authentication.Username = datasource.Username;
                             // Host initialization needs the plain password, so the stored
                             // encrypted value is decrypted here.
-                            authentication.Password = SuperCryptor.Decrypt(datasource.Password, "<encryption-key>");
+                            authentication.Password = SuperCryptor.Decrypt(datasource.Password, "<datasource-key>");
                             authentication.Port = datasource.Port;
                             CoreSingletonManager.CoreGlobals.Current_Host.Initialize(authentication);
                             ActionResult result = CoreSingletonManager.CoreGlobals.Current_Host.SetupHost();
@@ -680,7 +680,7 @@ Please Click on Next to continue.", ProductSettings.ProductName);
                     // Stored passwords are encrypted with SuperCryptor, so they must be decrypted
                     // before they go into the text box. TestConnection reads the box as plain
                     // text.
-                    this._txt_password.Text = SuperCryptor.Decrypt(configuration.Password, "<encryption-key>");
+                    this._txt_password.Text = SuperCryptor.Decrypt(configuration.Password, "<datasource-key>");
                 }
             }
             else

@@ -184,9 +184,9 @@ namespace DMS.Forms
             Panel panel;
  
             if (ProductSettings.UseWinControls)
-                panel = new FormSetupManager().SetupInputPanel(_cabinet, FormType.EditForm, viewfocus,false,"","",true);
+                panel = new FormSetupManager().SetupInputPanel(_cabinet, FormType.Update, viewfocus,false,"","",true);
             else
-                panel = new FormSetupManager().SetupInputPanel(_cabinet, FormType.EditForm, viewfocus);
+                panel = new FormSetupManager().SetupInputPanel(_cabinet, FormType.Update, viewfocus);
               
             
 
@@ -276,7 +276,7 @@ namespace DMS.Forms
             {
                 Control pan = ControlsPanel;
                 pan.Controls["__cnt_chk_" + field.Name].Visible = true;
-                (pan.Controls["__cnt_chk_" + field.Name] as KryptonCheckBox).Checked = false;
+                (pan.Controls["__cnt_chk_" + field.Name] as CheckBox).Checked = false;
             }
         }
 
@@ -340,7 +340,7 @@ namespace DMS.Forms
                         value = number.ToString();
                 }
 
-                if ((pan.Controls["__cnt_chk_" + field.Name] as KryptonCheckBox).Checked)
+                if ((pan.Controls["__cnt_chk_" + field.Name] as CheckBox).Checked)
                 {
                     DataParameter item = new DataParameter(new DataColumn(field.Name), value);
                     hash.Add(field.Name, new EditItemHelper(field, item, i));

@@ -606,8 +606,7 @@ namespace DMS.Forms
             IDMSUIFunctions uiFunctions = bigview;
             uiFunctions.UISideFunctions = UISideFunctions;
             // Server builds reuse the audit and settings managers already registered with
-            // ApplicationManager. The other product types each create their own instances. Any
-            // product type not listed leaves both managers unset.
+            // ApplicationManager. The other product types each create their own instances.
             switch (DMS.Shared.ProductSettings.ProductType)
             {
                 case ProductType.Jalnotec:
@@ -617,6 +616,7 @@ namespace DMS.Forms
                 case ProductType.Express:
                 case ProductType.Viewer:
                 case ProductType.Scanner:
+                case ProductType.Desktop:
                     bigview.ApplicationAuditManager = new ApplicationAuditManager();
                     bigview.ConfigurationManager = new SystemSettingManager();
                     break;

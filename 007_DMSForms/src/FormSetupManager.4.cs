@@ -516,9 +516,8 @@ namespace DMS.Forms
                     _tsm_export_to_another_cabinet.ToolTipText = cabinet.DisplayName;
                     _tsm_export_to_another_cabinet.Text = cabinet.DisplayName;
                     _tsm_export_to_another_cabinet.Image = (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet", General.__16x16];
-                    // Every cabinet entry here carries the same list-only args. It does not carry
-                    // the cabinet, so the destination cannot be read from this Tag.
-                    _tsm_export_to_another_cabinet.Tag = new ExportFileEventArgs() { ListView = _listview } ;
+                    // Each entry carries the list and its target cabinet.
+                    _tsm_export_to_another_cabinet.Tag = new ExportFileEventArgs(null, cabinet) { ListView = _listview } ;
                     _tsm_export_to_another_cabinet.Click += new EventHandler(_mnu_export_to_another_cabinet_Click);
                     _mnu_export.DropDownItems.Add(_tsm_export_to_another_cabinet);
                 }

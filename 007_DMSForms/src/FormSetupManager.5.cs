@@ -53,7 +53,7 @@ namespace DMS.Forms {
 				// none, the separator is still added and nothing follows it.
 				foreach (ICabinet cab in Globus.GetCurrentUserCabinets()) {
 					ToolStripMenuItem _tsm_export_to_cabinet = new ToolStripMenuItem { ToolTipText = cab.DisplayName, Text = cab.DisplayName, Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__cabinet"), General.__16x16] };
-					_tsm_export_to_cabinet.Tag = new ExportFileEventArgs { ListView = listview };
+					_tsm_export_to_cabinet.Tag = new ExportFileEventArgs(null, cab) { ListView = listview };
 					_tsm_export_to_cabinet.Click += new EventHandler(_mnu_export_to_another_cabinet_Click);
 					_mnu_export.DropDownItems.Add(_tsm_export_to_cabinet);
 				}
@@ -160,7 +160,7 @@ namespace DMS.Forms {
 					ToolStripMenuItem _tsm_export_to_cabinet = new ToolStripMenuItem {
 						ToolTipText = cab.DisplayName, Name = "_tsm_export_to_cabinet_" + cab.ID.ToString(), Text = cab.DisplayName, Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__cabinet"), General.__16x16]
 					};
-					_tsm_export_to_cabinet.Tag = new ExportFileEventArgs { ListView = listview };
+					_tsm_export_to_cabinet.Tag = new ExportFileEventArgs(null, cab) { ListView = listview };
 					_tsm_export_to_cabinet.Click += new EventHandler(_mnu_export_to_another_cabinet_Click);
 					_tsb_export.DropDownItems.Add(_tsm_export_to_cabinet);
 				}

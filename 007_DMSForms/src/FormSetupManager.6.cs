@@ -485,8 +485,9 @@ namespace DMS.Forms
         }
         // An image document is passed as the main path. Any other type is added instead as the
         // first entry of the attachment list, ahead of its own attachments.
+        // The Save window deletes its image when it closes, so it is given a copy of the stored file.
         if (DMSFileType.IsCompatibleImageType(_ex.Document.Type))
-          _path = _ex.Document.Path;
+          File.Copy(_ex.Document.Path, _path = Path.GetTempFileName() + _ex.Document.Type);
         else
         {
           _doc_attachments = _doc.Attachments;
@@ -499,10 +500,10 @@ namespace DMS.Forms
         DialogResult _result = DialogResult.None;
         // The delete question is asked before the save dialog, but it is acted on only if the save
         // dialog returns Yes.
-        if (Globus.ShowMessage("FMS86"))
+        if (Globus.ShowMessage("FSM86"))
           _result = DMSMessage.ShowMessage(String.Format(CultureInfo.CurrentUICulture, "Do you want the document to be deleted from the Cabinet?", ""), "FSM86", "Delete Source Document", MessageResponseType.YesNo, true);
 
-        var _save = new Save(_source_cabinet, _path, _doc_attachments);
+        var _save = new Save(_ex.ExportToCabinet, _path, _doc_attachments);
         _save.TopMost = true;
         DialogResult _result2 = _save.ShowDialog();
         if (_result2 == DialogResult.Yes)
@@ -611,7 +612,7 @@ namespace DMS.Forms
         // attachments.
         _doc.Tag = _ex.Document.Path;
         DialogResult _result = DialogResult.None;
-        if (Globus.ShowMessage("FMS86"))
+        if (Globus.ShowMessage("FSM86"))
           _result = DMSMessage.ShowMessage(String.Format(CultureInfo.CurrentUICulture, "Do you want the document to be deleted from the Cabinet?", ""), "FSM86", "Delete Source Document", MessageResponseType.YesNo, true);
         int _successful = 0;
         int _failed = 0;
@@ -629,9 +630,10 @@ namespace DMS.Forms
               _successful++;
         }
 
-        // Only the message is shown here; this path does not hide the source document.
         if (_result == DialogResult.Yes)
         {
+          _doc.Visible = false;
+          new DocumentManager().Edit(ref _doc);
           if(Globus.ShowMessage("FSM87"))
           DMSMessage.ShowMessage(String.Format(CultureInfo.CurrentUICulture, "Document has been exported and source document has been deleted.", ""), "FSM87", "Delete Source Document");
         }

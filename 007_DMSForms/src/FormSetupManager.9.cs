@@ -306,9 +306,9 @@ namespace DMS.Forms
 					_value = (item as NumericTextBox).Text;
 					equalComparism = ComparismType.EqualComparism;
 				}
-				else if (item.GetType() == typeof(KryptonMaskedTextBox))
+				else if (item is MaskedTextBox)
 				{
-					_value = (item as KryptonMaskedTextBox).Text;
+					_value = item.Text;
 					DateTime dateTime = new DateTime();
 					if (!DateTime.TryParse(_value.ToString(), out dateTime)) _value = "";
 					// Date ranges come as a pair of fields: name X is the left bound and name X1
@@ -479,13 +479,13 @@ namespace DMS.Forms
 		/// </summary>
 		private void DateControl_TextChanged(object sender, EventArgs e)
 		{
-			KryptonMaskedTextBox mtb = sender as KryptonMaskedTextBox;
-			KryptonDateTimePicker picker = sender as KryptonDateTimePicker;
+			MaskedTextBox mtb = sender as MaskedTextBox;
+			DateTimePicker picker = sender as DateTimePicker;
 			if (mtb != null)
 			{
 				try
 				{
-					KryptonMaskedTextBox _mtb = mtb.Parent.Controls[mtb.Name + "1"] as KryptonMaskedTextBox;
+					MaskedTextBox _mtb = mtb.Parent.Controls[mtb.Name + "1"] as MaskedTextBox;
 					if (_mtb != null)
 					{
 						_mtb.Text = mtb.Text;															
@@ -499,7 +499,7 @@ namespace DMS.Forms
 			{
 				try
 				{
-					KryptonDateTimePicker _picker = picker.Parent.Controls[picker.Name + "1"] as KryptonDateTimePicker;
+					DateTimePicker _picker = picker.Parent.Controls[picker.Name + "1"] as DateTimePicker;
 					if (_picker != null)
 					{
 						_picker.Value = picker.Value;

@@ -491,7 +491,7 @@ namespace DMS.Forms {
             }
             this.SetForm(PrepareFor.Login);
             LoadUsers();
-            this._lnk_activate_now.Visible = !Convert.ToBoolean(Globus.GetSystemConfiguration<Boolean>(SystemSettingTitles.is_registered));
+            this._lnk_activate_now.Visible = !Convert.ToBoolean(Globus.GetSystemConfiguration<Boolean>(SystemSettingTitles.Registered));
         }
 
         private void Login_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) {

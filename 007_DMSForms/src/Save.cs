@@ -211,12 +211,12 @@ namespace DMS.Forms
         public EventHandler SaveEventHandler { private get; set; }
         private void SetSaveLimit()
         {
-            IsRegisteredProduct = Globus.GetSystemConfiguration<bool>(SystemSettingTitles.IsRegisteredProduct);
+            IsRegisteredProduct = Globus.GetSystemConfiguration<bool>(SystemSettingTitles.Registered);
 
             if (IsRegisteredProduct == false)
             {
                 _saves_count = Convert.ToInt32(Globus.GetSystemConfiguration<object>(SystemSettingTitles.SaveCount));
-                int max_saves = Convert.ToInt32(Globus.GetSystemConfiguration<object>(SystemSettingTitles.MaxSaveCount));
+                int max_saves = Convert.ToInt32(Globus.GetSystemConfiguration<object>(SystemSettingTitles.MaximumRecords));
                 // Shows saves remaining out of the maximum. For example, a maximum of 50 with 12
                 // used shows "38 of 50".
                 _lbl_count.Text = string.Format(CultureInfo.CurrentUICulture, "{0} of {1}", max_saves - _saves_count, max_saves);

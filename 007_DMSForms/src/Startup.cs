@@ -58,6 +58,7 @@ namespace DMS.Forms
                         break;
 
                     // n-tier
+                    case ProductType.Desktop:
                     case ProductType.NTier:
                     case ProductType.NTierWS:
                     case ProductType.NTierPhysician:
@@ -175,8 +176,8 @@ namespace DMS.Forms
             ProductType __password_product = ProductType.Unknown;
             // LicParentServer names the product type the license was issued for. A mismatch with
             // the running product type forces the license dialog before anything else loads.
-            if (Globus.SystemSettings[SystemSettingTitles.LicParentServer] != null)
-                __password_product = (ProductType)Enum.Parse(typeof(ProductType), Globus.SystemSettings[SystemSettingTitles.LicParentServer].ToString());
+            if (Globus.SystemSettings[SystemSettingTitles.LicParentServer.ToString()] != null)
+                __password_product = (ProductType)Enum.Parse(typeof(ProductType), Globus.SystemSettings[SystemSettingTitles.LicParentServer.ToString()].ToString());
 
             if (__password_product != ProductSettings.ProductType && __password_product != ProductType.Unknown)
             {
@@ -194,6 +195,7 @@ namespace DMS.Forms
             switch (ProductSettings.ProductType)
             {                
                 case ProductType.ClientServer:
+                case ProductType.Desktop:
                 case ProductType.NTier:
                 case ProductType.NTierWS:
                 case ProductType.NTierPhysician:
@@ -406,7 +408,7 @@ namespace DMS.Forms
         private void ValidateLicenseCountWise()
         {
             Globus.GetConfigurations();
-            int limit = Convert.ToInt32(Globus.SystemSettings[SystemSettingTitles.LicInvoice.ToString()]);
+            int limit = Convert.ToInt32(Globus.SystemSettings[SystemSettingTitles.MaximumRecords.ToString()]);
 
             // A limit of 999 skips the record-count check altogether, and login opens with no
             // countdown.
@@ -418,7 +420,7 @@ namespace DMS.Forms
                     try
                     {
                         // An unreadable count stays 0, which gives the full limit as remaining.
-                        count = Convert.ToInt32(Globus.SystemSettings[SystemSettingTitles.Lic.ToString()]);
+                        count = Convert.ToInt32(Globus.SystemSettings[SystemSettingTitles.SaveCount.ToString()]);
                     }
                     catch
                     {
@@ -476,6 +478,7 @@ namespace DMS.Forms
                 // Every other type terminates.
                 switch (ProductSettings.ProductType)
                 {                    
+                    case ProductType.Desktop:
                     case ProductType.NTier:
                     case ProductType.DIMS:
                     case ProductType.NTierWS:
@@ -537,6 +540,7 @@ namespace DMS.Forms
                     // uses the machine name, and an unlisted type keeps "Host Device".
                     register_key = Globus.USBDEVICE;
                     break;
+                case ProductType.Desktop:
                 case ProductType.NTier:
                 case ProductType.DIMS:
                 case ProductType.NTierWS:
@@ -599,6 +603,7 @@ namespace DMS.Forms
             // silently, and CheckRegister decides what to show for them.
             switch (ProductSettings.ProductType)
             {
+                case ProductType.Desktop:
                 case ProductType.NTier:
                 case ProductType.DIMS:
                 case ProductType.NTierWS:

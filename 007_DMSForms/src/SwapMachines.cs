@@ -145,13 +145,13 @@ namespace DMS.Forms
 			string serial = Volume.GetVolumeSerial();
 			CurrentMachine = new ListHelper(System.Environment.MachineName, serial, 0);
 			int count = 0;
-			int max = Convert.ToInt32(Globus.SystemSettings[SystemSettingTitles.GlobalMachineCount.ToString()]);
+			int max = Math.Max(1, Convert.ToInt32(Globus.SystemSettings[SystemSettingTitles.LicCount.ToString()]));
 			while (count < max)
 			{
 				try
 				{
-					string Serial = Globus.SystemSettings[SystemSettingTitles.Volume + count.ToString()] as string;
-					string Name = Globus.SystemSettings[SystemSettingTitles.Machine + count.ToString()] as string;
+					string Serial = Globus.SystemSettings[SystemSettingTitles.MachineID + count.ToString()] as string;
+					string Name = Globus.SystemSettings[SystemSettingTitles.MachineName + count.ToString()] as string;
 					_lst_machines.Items.Add(new ListHelper(Name, Serial, count));
 				}
 				catch
@@ -167,8 +167,8 @@ namespace DMS.Forms
 		/// </summary>
 		private void SwapSelectedMachines()
 		{
-			Globus.AddConfiguration<string>(SystemSettingTitles.Volume.ToString() + CurrentMachine.Index.ToString(), CurrentMachine.Serial);
-			Globus.AddConfiguration<string>(SystemSettingTitles.Machine.ToString() + CurrentMachine.Index.ToString(), CurrentMachine.Name);		
+			Globus.AddConfiguration<string>(SystemSettingTitles.MachineID.ToString() + CurrentMachine.Index.ToString(), CurrentMachine.Serial);
+			Globus.AddConfiguration<string>(SystemSettingTitles.MachineName.ToString() + CurrentMachine.Index.ToString(), CurrentMachine.Name);		
 		}
 
 		/// <summary>

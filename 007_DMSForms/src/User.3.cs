@@ -573,9 +573,10 @@ namespace DMS.Forms
             }
             else if (this._btn_save_user.Text.ToLowerInvariant() == "update")
             {
-                // Update saves the combo's selected user object as it is. The textbox values are
-                // not copied into it here.
-                IUser user = (IUser)this._cmb_user.SelectedItem;
+                // Update saves the user being edited with the name and password typed.
+                IUser user = this._edit_user;
+                user.Username = this._txt_username.Text;
+                user.Password = this._txt_password.Text;
                 ActionResult result = user_mgr.Edit(ref user);
 
                 if (result.Result == ResultType.Successful)
@@ -637,7 +638,7 @@ namespace DMS.Forms
             }
             else if (this._btn_save_group.Text.ToLowerInvariant() == "update")
             {
-                group = (IGroup)this._cmb_group.SelectedItem;
+                group = this._edit_group;
                 // Update copies the edited name and description into the selected group before
                 // saving.
                 group.Name = this._txt_group_name.Text;
@@ -1020,9 +1021,8 @@ namespace DMS.Forms
             }
             else
             {
-                // This checks the username textbox through UserManager, not the group name.
-                UserManager user_mgr = new UserManager();
-                if (user_mgr.Exist(this._txt_username.Text))
+                GroupManager grp_mgr = new GroupManager();
+                if (grp_mgr.Exist(this._txt_group_name.Text.Trim()))
                 {
                     this._erp_error.SetError(this._txt_group_name, "Group Name Already Exist");
                     this._txt_group_name.Focus();

@@ -163,9 +163,7 @@ namespace DMS.Forms
             try
             {
                 Collection<SearchParameter> searchParameters = new Collection<SearchParameter>();
-                // This reads the user search box, not a group one, so groups are searched with the
-                // text typed for users.
-                string[] names = _tst_search_user.Text.Split(_split_chars);
+                string[] names = _tst_search_group.Text.Split(_split_chars);
                 foreach (string name in names)
                 {
                     searchParameters.Add(new SearchParameter(new DataColumn("Name"), name, ComparismType.Like));
@@ -531,6 +529,7 @@ namespace DMS.Forms
             // LoadUsers only starts the worker, so the user lists are still empty when the next
             // steps run.
             LoadUsers();
+            LoadGroups();
             GetADDomains();
             InitializeAdditionalIntrayPaths();
         }
@@ -849,12 +848,10 @@ namespace DMS.Forms
                 Administrator = users[0];
         }
 
-        /// <summary>
-        /// Only users are reloaded; groups are left as they are.
-        /// </summary>
         private void ReloadGroupsAndUsers()
         {
             LoadUsers();
+            LoadGroups();
         }
 
         private void LoadGroups()

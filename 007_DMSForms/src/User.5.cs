@@ -568,6 +568,7 @@ namespace DMS.Forms
                 _nav_group.SelectedPage = _pag_manage_group;
                 _txt_group_name.Text = _group.Name;
                 _txt_group_description.Text = _group.Description;
+                _edit_group = _group;
 
                 CheckAllGroupRights(false);
                 _btn_save_group.Text = "Update";

@@ -119,7 +119,7 @@ namespace DMS.Forms
             _anv_viewer.AnnotationResized           += new Atalasoft.Annotate.AnnotationEventHandler(_anv_viewer_AnnotationResized);
             _anv_viewer.AnnotationRotated           += new Atalasoft.Annotate.AnnotationEventHandler(_anv_viewer_AnnotationRotated);
             _anv_viewer.AnnotationMoved             += new Atalasoft.Annotate.AnnotationEventHandler(_anv_viewer_AnnotationMoved);
-            _watcher = new FileSystemWatcher(); 
+            if (_watcher == null) _watcher = new FileSystemWatcher();
             _watcher.Changed                        += new FileSystemEventHandler(_watcher_Changed);
             _watcher.Deleted                        += new FileSystemEventHandler(_watcher_Deleted);
             _watcher.Created                        += new FileSystemEventHandler(_watcher_Created);

@@ -228,6 +228,7 @@ namespace DMS.Forms
             BackgroundWorker _worker = new BackgroundWorker();
             _worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_bgw_user_RunWorkerCompleted);
             _worker.DoWork += new DoWorkEventHandler(_bgw_user_DoWork);
+            _worker.RunWorkerAsync();
         }
 
         /// <summary>
@@ -447,7 +448,7 @@ namespace DMS.Forms
             // after it are skipped and their designer defaults stay.
             try {
                 //do not show hidden items
-                if (CoreSingletonManager.CoreSecurity.ManageCabinet) _pag_cabinet.Visible = !Globus.GetUserConfiguration<bool>(UserSettingTitles.Hide_Folders);
+                if (CoreSingletonManager.CoreSecurity.ManageCabinet) _pag_cabinet.Visible = !Globus.GetUserConfiguration<bool>(UserSettingTitles.HIDE_CABINET);
 
                 //tool bar setting
                 ToolStripItemDisplayStyle _style = Globus.GetUserConfiguration<ToolStripItemDisplayStyle>(UserSettingTitles.ToolStripItemDisplayStyle);
@@ -457,22 +458,22 @@ namespace DMS.Forms
                 _manager.ApplyCurrentUserToolBarStyle(ref _tsb_Main);
 
                 //show scan thumnails
-                _wsc_thumbnail.Visible = !Globus.GetUserConfiguration<bool>(UserSettingTitles.Hide_Scan_Thumbnails);
+                _wsc_thumbnail.Visible = !Globus.GetUserConfiguration<bool>(UserSettingTitles.HIDE_THUMBNAIL_VIEW);
 
                 //show quick search
-                _pag_quick_search.Visible = !Globus.GetUserConfiguration<bool>(UserSettingTitles.Hide_Quick_Search);
+                _pag_quick_search.Visible = !Globus.GetUserConfiguration<bool>(UserSettingTitles.HIDE_QUICKSEARCH);
 
                 //image zoom mode
-                _zoom_mode = Globus.GetUserConfiguration<AutoZoomMode>(UserSettingTitles.Zoom_Mode);
+                _zoom_mode = Globus.GetUserConfiguration<AutoZoomMode>(UserSettingTitles.AUTOZOOM_MODE);
 
                 //image background color
-                _anv_viewer.BackColor = Globus.GetUserConfiguration<Color>(UserSettingTitles.Background_Color);
+                _anv_viewer.BackColor = Globus.GetUserConfiguration<Color>(UserSettingTitles.VIEWER_BACKGROUND_COLOR);
 
                 //scanner advance scan
                 _mnu_advance_scan.Checked = Globus.GetUserConfiguration<bool>(UserSettingTitles.Advanced_Scan);
 
                 string _default_folder = Globus.GetSystemConfiguration<string>(SystemSettingTitles.Default_Folder_To_Monitor);
-                string _folder = Globus.GetUserConfiguration<string>(UserSettingTitles.Folder_To_Monitor);
+                string _folder = Globus.GetUserConfiguration<string>(UserSettingTitles.MONITOR_EXPLORER_FOLDER_PATH);
 
                 // The system-wide folder takes precedence. The user's own folder is used only when
                 // no system folder is set.

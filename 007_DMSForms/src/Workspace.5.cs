@@ -785,7 +785,7 @@ namespace DMS.Forms
 
         private void _mnu_advance_scan_Click(object sender, EventArgs e)
         {
-            Globus.AddUserConfiguration<bool>(UserSettingTitles.AdvanceScaning.ToString(), _mnu_advance_scan.Checked);
+            Globus.AddUserConfiguration<bool>(UserSettingTitles.Advanced_Scan.ToString(), _mnu_advance_scan.Checked);
         }
 
         private void _mnu_monitor_Click(object sender, EventArgs e)
@@ -800,7 +800,7 @@ namespace DMS.Forms
                     string path = fb.SelectedPath;
                     if (path != "")
                     {
-                        Globus.AddUserConfiguration<string>(UserSettingTitles.MonitorFolder.ToString(), path);
+                        Globus.AddUserConfiguration<string>(UserSettingTitles.MONITOR_EXPLORER_FOLDER_PATH.ToString(), path);
                         SetFolderToMonitor(path);
                         return;
                     }

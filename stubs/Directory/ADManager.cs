@@ -1,6 +1,6 @@
 // Stand-in for the directory service (a Windows domain's directory server) that User's import of
 // domain accounts calls; these machines have none. The only domain is this machine's own, and its
-// users are the machine's local accounts (uid 1000 and up in /etc/passwd). Compiled into DMS.Network.
+// users are the machine's local accounts that can log in (a login shell in /etc/passwd). Compiled into DMS.Network.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,12 +34,11 @@ namespace DMS.Network.DirectoryServiceManagement
             List<ADUser> users = new List<ADUser>();
             if (!string.Equals(domain, Environment.UserDomainName, StringComparison.OrdinalIgnoreCase) || !File.Exists("/etc/passwd"))
                 return users;
-            // name:password:uid:gid:full name,office,…:home:shell; 65534 is "nobody".
+            // name:password:uid:gid:full name,office,…:home:shell
             foreach (string line in File.ReadAllLines("/etc/passwd"))
             {
                 string[] f = line.Split(':');
-                int uid;
-                if (f.Length > 4 && int.TryParse(f[2], out uid) && uid >= 1000 && uid != 65534)
+                if (f.Length > 6 && f[6].EndsWith("sh"))
                 {
                     string name = f[4].Split(',')[0];
                     users.Add(new ADUser { Username = f[0], DisplayName = name.Length > 0 ? name : f[0] });

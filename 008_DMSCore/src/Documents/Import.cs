@@ -9,7 +9,7 @@ namespace DMS.Core
 {
     /// <summary>
     /// Restores cabinets from a backup that Backup made (Paths.CandidateImportFile names its database): each into
-    /// the cabinet of its Name when there is one, or else into a new cabinet.
+    /// the cabinet of its Name when there is one, or else into a new cabinet. Both import types read this format.
     /// </summary>
     public class Import : DataManager
     {
@@ -55,7 +55,7 @@ namespace DMS.Core
                 ICabinet cabinet = item;
                 string name = (string)cabinet.LegacyTag ?? cabinet.Name;
                 DataTable rows = new CabinetDynamicManager { CustomDataHost = source }.Get(name, null);
-                ICabinet target = targets.Get(cabinet.Name, true);
+                ICabinet target = targets.Get(General.GetValidName(cabinet.Name), true);
                 if (target == null)
                 {
                     target = targets.Add(ref cabinet);

@@ -76,16 +76,16 @@ namespace DMS.Tests.Core.Documents
         public void An_intray_item_is_sent_from_one_user_to_another()
         {
             IUser owner = CoreSingletonManager.CoreGlobals.Current_User, clerk = NewUser("clerk");
-            IIntray intray = new Intray(0, General.GetStamp(), General.GetStamp(), owner.ID, clerk.ID, DateTime.Today, "Page1", "For you", false, TrayType.Intray, "High", "NONE", ".TIF");
+            IIntray intray = new Intray(0, General.GetStamp(), General.GetStamp(), owner.ID, clerk.ID, DateTime.Today, "Page1", "For you", false, TrayType.IN, "High", "NONE", ".TIF");
             intray.FilePath = NewFile("page.tif");
             Collection<IIntray> items = new Collection<IIntray> { intray };
             new IntrayManager().Add(ref items, true);
 
-            IIntray received = new IntrayManager().Get(clerk.ID, TrayType.Intray).Single();
+            IIntray received = new IntrayManager().Get(clerk.ID, TrayType.Forwarded).Single();
             Assert.Equal(owner.ID, received.FromID);
             Assert.Equal("Page1", received.Title);
-            Assert.True(File.Exists(Path.Combine(CoreSingletonManager.CoreGlobals.Paths.IntrayPath, "clerk", received.DocumentID)));
-            Assert.Empty(new IntrayManager().Get(owner.ID, TrayType.Intray));
+            Assert.True(File.Exists(Path.Combine(CoreSingletonManager.CoreGlobals.Paths.ForwardedPath, received.DocumentID)));
+            Assert.Empty(new IntrayManager().Get(owner.ID, TrayType.Forwarded));
         }
 
         [Fact]
