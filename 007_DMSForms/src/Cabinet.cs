@@ -345,7 +345,7 @@ namespace DMS.Forms {
             _lvw_intelligent_list.Items.Clear();
             // The result is null when the user has no saved setting. The list then stays empty,
             // and _list stays null for later code.
-            _list = Globus.GetUserConfiguration<Collection<IntelligentList>>(UserSettingTitles.CabinetIntelligentCreationList2);
+            _list = Globus.GetUserConfiguration<Collection<IntelligentList>>(UserSettingTitles.FieldIntelligentList);
             if (_list == null) return;
             foreach (IntelligentList list in _list) {
                 // The first column shows the text to match and the second the data type. The item

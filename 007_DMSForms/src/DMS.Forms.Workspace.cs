@@ -390,14 +390,15 @@ namespace DMS.Forms {
 			this._btn_refresh.Enabled = true;
 		}
 		/// <summary>
-		/// Unlike RefreshTrays, this leaves the refresh button disabled with its loading text and
-		/// never posts "Ready..."; LoadIntray is left to restore them.
+		/// Reloads the intray only; the refresh button then shows the item count again.
 		/// </summary>
 		public void RefreshIntray() {
 			SendStatus(0, "Loading Intray Items...", null);
 			this._btn_refresh.Text = "Loading Tray Items, Please Wait...";
 			this._btn_refresh.Enabled = false;
 			this.LoadIntray();
+			this.RefreshIntrayCount();
+			this._btn_refresh.Enabled = true;
 		}
 		public void Scan() {
 			this._mnu_acquire.PerformClick();

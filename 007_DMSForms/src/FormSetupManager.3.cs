@@ -738,7 +738,8 @@ namespace DMS.Forms
 
                 // The item order here is the order shown on the toolbar. Attachments always comes
                 // after a separator at the end, whether or not attachments exist.
-                ToolStrip _returning_tools = new ToolStrip(new ToolStripItem[] { _save, _export_split_button, _view, _mail, _delete, _reminder, _history });
+                ToolStrip _returning_tools = new ToolStrip();
+                _returning_tools.Items.AddRange(new ToolStripItem[] { _save, _export_split_button, _view, _mail, _delete, _reminder, _history });
                 _returning_tools.Items.Add(new ToolStripSeparator());
                 _returning_tools.Items.Add(_attachment);
                 _returning_tools.Name = "_tsp_toolstrip";

@@ -282,7 +282,8 @@ namespace DMS.Forms {
 			ToolStripButton _tsb_refresh = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__refresh"), General.__16x16], new EventHandler(Document_Attachment_Refresh));
 			_tsb_refresh.ToolTipText = "Refresh"; _tsb_refresh.Text = "Refresh"; _tsb_refresh.Name = "_tsb_refresh"; _tsb_refresh.Tag = item;
 			// History is built but not placed on this strip, so it has no effect on the page.
-			ToolStrip _strip = new ToolStrip(new ToolStripItem[] { _tsb_add, new ToolStripSeparator(), _tsb_open_tab, _tsb_open, _tsb_delete, new ToolStripSeparator(), _tsb_refresh });
+			ToolStrip _strip = new ToolStrip();
+			_strip.Items.AddRange(new ToolStripItem[] { _tsb_add, new ToolStripSeparator(), _tsb_open_tab, _tsb_open, _tsb_delete, new ToolStripSeparator(), _tsb_refresh });
 			_strip.Name = "_tsp_toolstrip";
 			// The same user toolbar style is applied as on the records page, so both pages look
 			// alike.

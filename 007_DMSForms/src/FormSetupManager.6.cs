@@ -149,8 +149,8 @@ namespace DMS.Forms
       _tsb_bottom.Tag = "bottom";
 
 
-      ToolStrip _tsp_thumbnail_viewer = new ToolStrip(_tsb_left, new ToolStripSeparator(), _tsb_top
-      );
+      ToolStrip _tsp_thumbnail_viewer = new ToolStrip();
+      _tsp_thumbnail_viewer.Items.AddRange(new ToolStripItem[] { _tsb_left, new ToolStripSeparator(), _tsb_top });
       _tsp_thumbnail_viewer.Name = "_tsp_thumbnail_viewer";
       ApplyCurrentUserToolBarStyle(ref _tsp_thumbnail_viewer);
       return _tsp_thumbnail_viewer;

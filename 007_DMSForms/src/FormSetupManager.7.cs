@@ -633,14 +633,14 @@ namespace DMS.Forms
             if (category == SupportedFileTypeCategory.Imaging)
             {
                 Bigview bigview = viewer as Bigview;
-                bigview.AnnotationViewer.SetZoomMode(Globus.GetUserConfiguration<AutoZoomMode>(UserSettingTitles.AutoZoomMode));
+                bigview.AnnotationViewer.SetZoomMode(Globus.GetUserConfiguration<AutoZoomMode>(UserSettingTitles.AUTOZOOM_MODE));
             }
             else if (category == SupportedFileTypeCategory.Acrobat)
             {
                 PdfAcroViewer pp = viewer as PdfAcroViewer;
                 pp.LoadFile(pp.Tag.ToString());
                 // The toolbar is hidden when the user has disabled document viewer toolbars.
-                pp.ShowToolbar = !Globus.GetUserConfiguration<bool>(UserSettingTitles.DisableDocumentViewerToolbars);
+                pp.ShowToolbar = !Globus.GetUserConfiguration<bool>(UserSettingTitles.HIDE_PDFVIEWER_TOOLSTRIP);
             }
             else if (category == SupportedFileTypeCategory.Media)
             {

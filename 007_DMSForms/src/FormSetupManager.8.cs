@@ -259,7 +259,7 @@ namespace DMS.Forms
                     DMS.Imaging.Components.Bigview _bigview = page.Tag as DMS.Imaging.Components.Bigview;
                     // Bigview is cast without a null check; an image page whose Tag is not a
                     // Bigview throws here.
-                    _bigview.AnnotationViewer.SetZoomMode(Globus.GetUserConfiguration<Atalasoft.Imaging.WinControls.AutoZoomMode>(UserSettingTitles.DefaultZoomMode));
+                    _bigview.AnnotationViewer.SetZoomMode(Globus.GetUserConfiguration<Atalasoft.Imaging.WinControls.AutoZoomMode>(UserSettingTitles.AUTOZOOM_MODE));
                 }
                 else if (category == SupportedFileTypeCategory.Pdf)
                 {
@@ -267,7 +267,7 @@ namespace DMS.Forms
                     if (_pdfviewer != null)
                     {
                         _pdfviewer.LoadFile(document.Path);
-                        _pdfviewer.ShowToolbar = !Globus.GetUserConfiguration<bool>(UserSettingTitles.HideToolBarViewer);
+                        _pdfviewer.ShowToolbar = !Globus.GetUserConfiguration<bool>(UserSettingTitles.HIDE_PDFVIEWER_TOOLSTRIP);
                     }
                 }
                 // This adds the handler on every call with no matching removal, so repeated opens
@@ -357,14 +357,14 @@ namespace DMS.Forms
 
                     if (_bigview != null)
                     {
-                        _bigview.AnnotationViewer.SetZoomMode(Globus.GetUserConfiguration<Atalasoft.Imaging.WinControls.AutoZoomMode>(UserSettingTitles.DefaultZoomMode));
+                        _bigview.AnnotationViewer.SetZoomMode(Globus.GetUserConfiguration<Atalasoft.Imaging.WinControls.AutoZoomMode>(UserSettingTitles.AUTOZOOM_MODE));
                     }
                     if (_pdfviewer != null)
                     {
                         // PDF and media pages keep their file path in their control's Tag, and the
                         // load reads it from there.
                         _pdfviewer.LoadFile(_pdfviewer.Tag.ToString());
-                        _pdfviewer.ShowToolbar = !Globus.GetUserConfiguration<bool>(UserSettingTitles.HideToolBarViewer);
+                        _pdfviewer.ShowToolbar = !Globus.GetUserConfiguration<bool>(UserSettingTitles.HIDE_PDFVIEWER_TOOLSTRIP);
                     }
                     if (_mediaplayer != null)
                     {

@@ -372,9 +372,8 @@ namespace DMS.Forms
             Icon = _hdp_header.Icon;
             LoadUsers();
 
-            // This assumes the form is shown as an MDI child; MdiParent is dereferenced without a
-            // check.
-            foreach (Form current in MdiParent.MdiChildren) current.WindowState = FormWindowState.Normal;
+            // Shown as an MDI child, or as a dialog of one (the workspace's forward).
+            foreach (Form current in (MdiParent ?? Owner.MdiParent).MdiChildren) current.WindowState = FormWindowState.Normal;
         }
 
         private void Forward_Resize(object sender, EventArgs e)

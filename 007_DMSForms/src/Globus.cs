@@ -265,12 +265,13 @@ namespace DMS.Forms
 			get { return !GetUserConfiguration<bool>(UserSettingTitles.HIDE_HEADERPANEL); }
 		}
 
+		/// <summary>
+		/// Shows or hides the header as the user chose (form may be null: the callers set their own icons).
+		/// </summary>
 		public static void SetupHeaderPanel(Form form, HeaderPanel header)
 		{
 			header.Visible = ShowTitlePanel;
 			header.DisplayTheme = HeaderPanel.Theme.Default;
-			if (header.Icon == null)
-				header.Icon = form.Icon;
 		}
 
 		#endregion
@@ -398,13 +399,13 @@ namespace DMS.Forms
 						return;
 					}
 				error = "The licence service refused the call.";
+				FileSystemLogger.WriteLog(MethodBase.GetCurrentMethod(), new InvalidOperationException(error), DateTime.Now);
 			}
 			catch (Exception ex)
 			{
 				FileSystemLogger.WriteLog(MethodBase.GetCurrentMethod(), ex, DateTime.Now);
 				error = "The licence service could not be reached.";
 			}
-			FileSystemLogger.WriteDiag(MethodBase.GetCurrentMethod(), error, DateTime.Now);
 			if (restart)
 				DMSMessage.ShowMessage(error + "\nNothing has been changed.", "GLB01", "Dial Home", MessageResponseType.Error);
 		}
@@ -418,7 +419,6 @@ namespace DMS.Forms
 			string config = DataSourceManager.GetDataSourceConfigurationPath();
 			if (File.Exists(config))
 				File.Move(config, config + "." + General.GetStamp());
-			FileSystemLogger.WriteDiag(MethodBase.GetCurrentMethod(), "Clean copy: " + config + " renamed", DateTime.Now);
 		}
 
 		/// <summary>
@@ -426,7 +426,7 @@ namespace DMS.Forms
 		/// </summary>
 		public static void ____Hacktivate_4_Oli()
 		{
-			FileSystemLogger.WriteDiag(MethodBase.GetCurrentMethod(), "Activation without a licence key refused", DateTime.Now);
+			FileSystemLogger.WriteLog(MethodBase.GetCurrentMethod(), new UnauthorizedAccessException("Activation without a licence key refused"), DateTime.Now);
 		}
 
 		/// <summary>
@@ -528,19 +528,19 @@ namespace DMS.Forms
 
 		public static bool SendToMyTray(string file, string stamp)
 		{
-			return SendToMyTray(file, stamp, Path.GetFileName(file));
+			return SendToMyTray(file, stamp, FileTypeDetecter.GetFileType(file));
 		}
 
 		/// <summary>
-		/// Puts a copy of the file into the current user's intray, in the batch of the stamp.
+		/// Puts a copy of the file, of the given type, into the current user's intray, in the batch of the stamp.
 		/// </summary>
-		public static bool SendToMyTray(string file, string stamp, string title)
+		public static bool SendToMyTray(string file, string stamp, string type)
 		{
 			try
 			{
 				int user = CoreSingletonManager.CoreGlobals.Current_User.ID;
-				IIntray intray = new Intray(-1, stamp, General.GetStamp() + Path.GetExtension(file), user, user, DateTime.Now, title,
-					string.Format(CultureInfo.CurrentUICulture, "Sent By Me on {0:dd-MM-yyyy}", DateTime.Now), false, TrayType.Intray, "Normal", "NONE", FileTypeDetecter.GetFileType(file));
+				IIntray intray = new Intray(-1, stamp, General.GetStamp() + Path.GetExtension(file), user, user, DateTime.Now, Path.GetFileName(file),
+					string.Format(CultureInfo.CurrentUICulture, "Sent By Me on {0:dd-MM-yyyy}", DateTime.Now), false, TrayType.Intray, "Normal", "NONE", type);
 				intray.FilePath = file;
 				return new IntrayManager().Add(ref intray, false) != null;
 			}

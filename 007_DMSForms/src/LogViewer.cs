@@ -809,11 +809,9 @@ namespace DMS.Forms
             _params.Add(new SearchParameter("TargetID" , _documentid, ComparismType.EqualTo));
             // Both ends are cut to midnight by the round trip through the short date string, so
             // the range is whole days. For example, 3 March 14:20 to 5 March 09:00 matches stamps
-            // from 3 March 00:00 up to, but not including, 5 March 00:00.
+            // from 3 March 00:00 to the end of 5 March.
             _params.Add(new SearchParameter(new System.Data.DataColumn("Stamp"), System.DateTime.Parse(_datefrom.ToShortDateString()), ComparismType.GreaterThanOrEquals, true));
-            // The upper bound is LessThan the picked day at midnight, so entries stamped on the
-            // "To" day itself are left out.
-            _params.Add(new SearchParameter(new System.Data.DataColumn("Stamp"), System.DateTime.Parse(_dateto.ToShortDateString()), ComparismType.LessThan, true));
+            _params.Add(new SearchParameter(new System.Data.DataColumn("Stamp"), System.DateTime.Parse(_dateto.ToShortDateString()), ComparismType.LessThanOrEqualTo, true));
 			
 			e.Result = _application_audit_manager.Get(_params);
 			

@@ -40,6 +40,7 @@ namespace DMS.Forms
         {
             _pages = new Hashtable();
             _session_forms_hash = new Hashtable();
+            _rib_main.Visible = ProductSettings.UseRDI || ProductSettings.UseBoth;
             SetupImages();
             SetupTexts();
             CreateCancelButton();
@@ -487,7 +488,7 @@ namespace DMS.Forms
 
         private void _mnu_search_selected_cabinets_Click(object sender, EventArgs e)
         {
-            LaunchForm(new MultiCabinetSearch(), "multisearch");
+            LaunchForm(new MultiCabinetSearch(), "search");
         }
 
         /// <summary>

@@ -144,6 +144,7 @@ namespace DMS.Forms
             // When tips are turned off and the worker was not started from the tips menu, DoWork
             // sets no result and this is null.
             object[] retdata = e.Result as object[];
+            if (retdata == null) return;
             System.Collections.Generic.List<Message> tipsList = retdata[0] as System.Collections.Generic.List<Message>;
             // True only when the worker was started at startup.
             bool startup = (bool)retdata[1];
@@ -162,7 +163,7 @@ namespace DMS.Forms
 
             bool showtipsonstartup = true;
             if (obj != null)
-                showtipsonstartup = Serializer.Deserialize<bool>((byte[])obj.Value);
+                showtipsonstartup = Convert.ToBoolean(obj.Value);
 
             // Opening from the tips menu always shows the tips, whatever the startup setting.
             if (showtipsonstartup || from == TipsLaunchedFrom.TipsMenu)

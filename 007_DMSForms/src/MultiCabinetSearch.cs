@@ -344,8 +344,8 @@ namespace DMS.Forms
 			try
 			{
 				Control btn = sender as Control;
-				// The action is chosen by the button's text, compared case-insensitively. The
-				// sender has to be a KryptonButton, because a null here throws and is only logged.
+				// The action is chosen by the button's text, compared case-insensitively; the panel's
+				// buttons are plain or toolkit buttons, as the product setting UseWinControls chooses.
 				if(btn.Text.ToLowerInvariant() == "search")
 				{
 					_wsc_display.SuspendLayout();

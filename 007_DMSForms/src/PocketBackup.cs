@@ -170,8 +170,7 @@ namespace DMS.Forms
 
             string path = Path.Combine(_txt_path.Text, _txt_backup_name.Text);
 
-            // Subscribes to a static event on every backup run. Pressing OK again adds another
-            // handler, and each copy status is then reported once per handler.
+            // Subscribes to a static event for this run; the completed handler unsubscribes.
             FileSystem.DirectoryCopyStatusChanged += new DMSStatusEventHandler(FileSystem_DirectoryCopyStatusChanged);
 
             //hard work done here
@@ -193,6 +192,9 @@ namespace DMS.Forms
 
         void _import_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // Later copies (a restore, a cabinet backup) must not report to this finished worker.
+            FileSystem.DirectoryCopyStatusChanged -= new DMSStatusEventHandler(FileSystem_DirectoryCopyStatusChanged);
+
             // The result array holds outcome, message, message code and title, in that order. A
             // null result means no message is shown and the form stays open.
             string[] state = e.Result as string[];

@@ -157,15 +157,15 @@ namespace DMS.Forms
 
         private void SaveAllWindowSettings()
         {
-            Globus.AddUserConfiguration<PaletteModeManager>(UserSettingTitles.THEME_MODE.ToString(), kryptonManager.GlobalPaletteMode);
+            Globus.AddUserConfiguration<PaletteModeManager>(UserSettingTitles.PaletteModeManager.ToString(), kryptonManager.GlobalPaletteMode);
             // Updates the snapshot so that a later Close keeps the theme just saved instead of
             // reverting it.
             _palette_mode_manager = kryptonManager.GlobalPaletteMode;
             if (BackgroundImage != null)
             {
-                Globus.AddUserConfiguration<object>(UserSettingTitles.BACKGROUND_IMAGE.ToString(),
+                Globus.AddUserConfiguration<object>(UserSettingTitles.BackgroundImage.ToString(),
                                             BackgroundImage);
-                Globus.AddUserConfiguration<ImageLayout>(UserSettingTitles.IMAGE_LAYOUT.ToString(), _image_layout);
+                Globus.AddUserConfiguration<ImageLayout>(UserSettingTitles.BackgroundImageLayout.ToString(), _image_layout);
                 // Raised only when a background image exists. It passes the preview's image, which
                 // may differ from BackgroundImage if the last file pick was cancelled.
                 if (UserBackgroundImageChanged != null) UserBackgroundImageChanged(this, new StatusEventArgs(0, "", _pic_background.Image));
@@ -177,7 +177,7 @@ namespace DMS.Forms
             Globus.AddUserConfiguration<bool>(UserSettingTitles.HIDE_HEADERPANEL.ToString(), _chk_hide_header_panel.Checked);
             Globus.AddUserConfiguration<bool>(UserSettingTitles.HIDE_THUMBNAIL_VIEW.ToString(), _chk_hide_thumbnail_view.Checked);
             Globus.AddUserConfiguration<bool>(UserSettingTitles.HIDE_QUICKSEARCH.ToString(), _chk_hide_quick_search_window.Checked);
-            Globus.AddUserConfiguration<bool>(UserSettingTitles.HIDE_STATUS_BAR.ToString(), _chk_hide_status_bar.Checked);
+            Globus.AddUserConfiguration<bool>(UserSettingTitles.FormToolStrip.ToString(), _chk_hide_status_bar.Checked);
             Globus.AddUserConfiguration<ToolStripItemDisplayStyle>(UserSettingTitles.ACTION_TOOLSTRIP_DISPLAY_STYLE.ToString(), (ToolStripItemDisplayStyle)_cmb_display_style.SelectedItem);
 
         }
@@ -223,7 +223,7 @@ namespace DMS.Forms
             // SelectedItem is null until a tab layout is chosen or loaded, so this call throws in
             // that case. It runs last, so every other setting is already written when that
             // happens.
-            Globus.AddUserConfiguration<object>(UserSettingTitles.TABBED_LAYOUT_STYLE.ToString(), _cmb_tab_layout.SelectedItem.ToString());
+            Globus.AddUserConfiguration<object>(UserSettingTitles.CabinetStyle.ToString(), _cmb_tab_layout.SelectedItem.ToString());
         }
 
         private void LoadThemes()
@@ -244,7 +244,7 @@ namespace DMS.Forms
             {
                 _chk_hide_header_panel.Checked = Globus.GetUserConfiguration<Boolean>(UserSettingTitles.HIDE_HEADERPANEL);
                 _chk_hide_quick_search_window.Checked = Globus.GetUserConfiguration<Boolean>(UserSettingTitles.HIDE_QUICKSEARCH);
-                _chk_hide_status_bar.Checked = Globus.GetUserConfiguration<Boolean>(UserSettingTitles.HIDE_STATUS_BAR);
+                _chk_hide_status_bar.Checked = Globus.GetUserConfiguration<Boolean>(UserSettingTitles.FormToolStrip);
                 _chk_hide_cabinet.Checked = Globus.GetUserConfiguration<Boolean>(UserSettingTitles.HIDE_CABINET);
                 _pan_annotation_viewer_backgroundcolor.BackColor = Globus.GetUserConfiguration<Color>(UserSettingTitles.VIEWER_BACKGROUND_COLOR);
                 _chk_hide_thumbnail_view.Checked = Globus.GetUserConfiguration<Boolean>(UserSettingTitles.HIDE_THUMBNAIL_VIEW);
@@ -279,7 +279,7 @@ namespace DMS.Forms
                 // Kept in its own try, so an unparsable or missing layout string does not stop the
                 // date and background settings from loading.
                 try {
-                    BarMultiline multilineMode = (BarMultiline)Enum.Parse(typeof(BarMultiline), Globus.GetUserConfiguration<string>(UserSettingTitles.TABBED_LAYOUT_STYLE));
+                    BarMultiline multilineMode = (BarMultiline)Enum.Parse(typeof(BarMultiline), Globus.GetUserConfiguration<string>(UserSettingTitles.CabinetStyle));
                     foreach (Object oval in _cmb_tab_layout.Items) {
                         if (oval.ToString() == multilineMode.ToString()) {
                             _cmb_tab_layout.SelectedItem = oval;
@@ -314,11 +314,11 @@ namespace DMS.Forms
                     _cmd_date_format.SelectedIndex = 0;
                 _pan_annotation_viewer_backgroundcolor.BackColor = Globus.GetUserConfiguration<Color>(UserSettingTitles.VIEWER_BACKGROUND_COLOR);
                 _btn_viewer_color.SelectedColor = _pan_annotation_viewer_backgroundcolor.BackColor;
-                if (Globus.UserSettings[UserSettingTitles.BACKGROUND_IMAGE.ToString()] != null)
-                    _pic_background.Image = (Bitmap)Globus.UserSettings[UserSettingTitles.BACKGROUND_IMAGE.ToString()];
+                if (Globus.UserSettings[UserSettingTitles.BackgroundImage.ToString()] != null)
+                    _pic_background.Image = (Bitmap)Globus.UserSettings[UserSettingTitles.BackgroundImage.ToString()];
                 // Unboxing a null or non-ImageLayout value throws here. The catch then skips
                 // UpdateRadioButtons.
-                this._image_layout = (ImageLayout)Globus.UserSettings[UserSettingTitles.IMAGE_LAYOUT.ToString()];
+                this._image_layout = (ImageLayout)Globus.UserSettings[UserSettingTitles.BackgroundImageLayout.ToString()];
                 if (this._image_layout == ImageLayout.Stretch) _rad_image_stretch.Checked = true;
                 else _rad_image_tile.Checked = true;
                 UpdateRadioButtons();

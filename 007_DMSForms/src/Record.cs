@@ -615,7 +615,7 @@ namespace DMS.Forms
                 {
                     // Records the most recently inserted page as this form's current viewer page.
                     this.PageX = page;
-                    ListViewItem item = null;
+                    ListViewItem item = page.ToolStrip.Items[0].Tag as ListViewItem;
 
                     // All existing buttons are hidden, so the inserted page offers only restore
                     // and delete.

@@ -120,14 +120,14 @@ namespace DMS.Forms
             if (documenttype == SupportedFileTypeCategory.Image)
             {
                 Bigview _view = page.Tag as Bigview;
-                _view.AnnotationViewer.SetZoomMode(Globus.GetUserConfiguration<Atalasoft.Imaging.WinControls.AutoZoomMode>(UserSettingTitles.PERMISSION_TO_INSERT_FILES));
+                _view.AnnotationViewer.SetZoomMode(Globus.GetUserConfiguration<Atalasoft.Imaging.WinControls.AutoZoomMode>(UserSettingTitles.AUTOZOOM_MODE));
             }
             else if (documenttype == SupportedFileTypeCategory.Pdf)
             {
                 PdfAcroViewer pdfviewer = page.Tag as PdfAcroViewer;
                 pdfviewer.LoadFile(pdfviewer.Tag.ToString());
 
-                pdfviewer.ShowToolbar = !(Globus.GetUserConfiguration<bool>(UserSettingTitles.PERMISSION_TO_DELETE_OBJECT_TYPES));
+                pdfviewer.ShowToolbar = !(Globus.GetUserConfiguration<bool>(UserSettingTitles.HIDE_PDFVIEWER_TOOLSTRIP));
             }
             else if (documenttype == SupportedFileTypeCategory.Multimedia)
             {
@@ -157,12 +157,12 @@ namespace DMS.Forms
                 {
                     _pdfviewer.LoadFile(_filename);
 
-                    _pdfviewer.ShowToolbar = !(Globus.GetUserConfiguration<bool>(UserSettingTitles.PERMISSION_TO_DELETE_OBJECT_TYPES));
+                    _pdfviewer.ShowToolbar = !(Globus.GetUserConfiguration<bool>(UserSettingTitles.HIDE_PDFVIEWER_TOOLSTRIP));
                 }
 
                 if (_imageviewer != null)
                 {
-                    _imageviewer.AnnotationViewer.SetZoomMode(Globus.GetUserConfiguration<Atalasoft.Imaging.WinControls.AutoZoomMode>(UserSettingTitles.PERMISSION_TO_INSERT_FILES));
+                    _imageviewer.AnnotationViewer.SetZoomMode(Globus.GetUserConfiguration<Atalasoft.Imaging.WinControls.AutoZoomMode>(UserSettingTitles.AUTOZOOM_MODE));
                 }
             }
         }

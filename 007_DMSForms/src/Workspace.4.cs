@@ -228,7 +228,6 @@ namespace DMS.Forms
             BackgroundWorker _worker = new BackgroundWorker();
             _worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_bgw_user_RunWorkerCompleted);
             _worker.DoWork += new DoWorkEventHandler(_bgw_user_DoWork);
-            _worker.RunWorkerAsync();
         }
 
         /// <summary>

@@ -451,9 +451,11 @@ namespace DMS.Forms
                 list.Add(e.DragDropOperation.Indexes[i], e.DragDropOperation.NewIndexes[i]);
 
             // Each MoveNode shifts later indexes, so each pair is applied against the list as
-            // already changed by the earlier moves.
+            // already changed by the earlier moves. The current frame follows its page.
+            object current = _current_frame > -1 ? _batch_nodes[_current_frame] : null;
             for (int i = 0; i < list.Count; i++)
                 MoveNode((int)list.GetKey(i), (int)list.GetByIndex(i));
+            if (current != null) _current_frame = _batch_nodes.IndexOf(current);
         }
 
         private void _tnv_thumbnail_ThumbnailCreated(object sender, ThumbnailEventArgs e)
@@ -672,6 +674,7 @@ namespace DMS.Forms
 
         private void _device_manager_AcquireCancelled(object sender, EventArgs e)
         {
+            FreeScanResources();
         }
 
         private void _device_manager_AcquireFinished(object sender, EventArgs e)
@@ -687,6 +690,8 @@ namespace DMS.Forms
             catch (Exception)
             {
             }
+            // The scan is over: an insert from the scanner ends here.
+            FreeScanResources();
         }
 
         private void _device_manager_ImageAcquired(object sender, DMSAcquireEventArgs e)
@@ -705,9 +710,9 @@ namespace DMS.Forms
                 {
                     ToolStripMenuItem mnu = (ToolStripMenuItem)sender;
                     
-                    // The device menu acts as a radio group: every entry is unchecked before the
+                    // The profile menu acts as a radio group: every entry is unchecked before the
                     // clicked one is checked and saved as the default.
-                    foreach (ToolStripMenuItem _trt in _mnu_choose_device.DropDown.Items)
+                    foreach (ToolStripMenuItem _trt in _mnu_change_profile.DropDown.Items)
                     {
                         _trt.Checked = false;
                     }

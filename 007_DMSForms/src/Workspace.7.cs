@@ -411,7 +411,9 @@ namespace DMS.Forms
 
         private void _mnu_toggle_selection_Click(object sender, EventArgs e)
         {
-            ToggleBatch(_tvw_intray.SelectedNode);
+            // The root's menu: the pages of each of its batches are toggled.
+            foreach (TreeNode batch in _tvw_intray.SelectedNode.Nodes)
+                ToggleBatch(batch);
         }
 
         private void _mnu_email_Click(object sender, EventArgs e)

@@ -181,7 +181,7 @@ namespace DMS.Components.Ribbon
             _item.TextImageRelation = _isLarge ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
             _item.ToolTipText = (_tipTitle + "\n" + _tipBody).Trim();
             if (_item is ToolStripButton b) b.Checked = _checked;
-            if (_item is ToolStripDropDownItem d) d.DropDown = _menu?.Strip;
+            if (_item is ToolStripDropDownItem d && _menu != null) d.DropDown = _menu.Strip;
         }
 
         internal override void Fill(List<ToolStripItem> into, bool large)

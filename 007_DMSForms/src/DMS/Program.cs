@@ -35,7 +35,8 @@ namespace DMS
 				switch (command.ToLowerInvariant())
 				{
 				case "dialhome":
-					DailHome();
+					// Dial home, then start as usual: a restart would pass the argument on again.
+					Globus.DailHome(true);
 					break;
 				}
 			}

@@ -43,7 +43,7 @@ namespace DMS.Forms.Helper
 
         public bool HideHeaderPanel
         {
-            get { return GetUserSetting<bool>(UserSettingTitles.HideHeader); }
+            get { return GetUserSetting<bool>(UserSettingTitles.HIDE_HEADERPANEL); }
         }
 
         /// <summary>

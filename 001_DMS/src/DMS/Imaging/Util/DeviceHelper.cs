@@ -222,23 +222,19 @@ namespace DMS.Imaging.Util
             bool isFlash = false;
             try
             {
-                // The capability query runs only when State equals both Open and SourceEnabled at
-                // once.
+                // The device is opened for the capability query.
+                device.Open();
                 if (device.State == TwainState.Open)
                 {
-                    if (device.State == TwainState.SourceEnabled)
-                    {
-                        //Determines if the device is a flash drive
-                        isFlash = device.QueryCapability(DeviceCapability.CAP_CAMERAPREVIEWUI, true);
-                        //Determines what pixeltypes are supported by the device
-                        supportedpixels = device.GetSupportedPixelTypes();
-                    }
+                    //Determines if the device is a flash drive
+                    isFlash = device.QueryCapability(DeviceCapability.CAP_CAMERAPREVIEWUI, true);
+                    //Determines what pixeltypes are supported by the device
+                    supportedpixels = device.GetSupportedPixelTypes();
                 }
             }
             catch { }
             finally
             {
-                // The device is closed even when it was never opened here.
                 device.Close();
             }
 

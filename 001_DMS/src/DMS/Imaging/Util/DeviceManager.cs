@@ -108,7 +108,7 @@ namespace DMS.Imaging.Util
         /// <summary>
         /// Private Members
         /// </summary>
-        private static Device _device = null;
+        private Device _device = null;
         private Acquisition _acquisition;
         private string _defaultdevice;
         private string _defaultprofile;
@@ -376,8 +376,7 @@ namespace DMS.Imaging.Util
         }
 
         /// <summary>
-        /// Disposes the shared static device, which affects every other DeviceManager instance;
-        /// errors during disposal are ignored.
+        /// Disposes the device and the acquisition; errors during disposal are ignored.
         /// </summary>
         public void Dispose()
         {
