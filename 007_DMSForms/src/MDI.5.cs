@@ -480,8 +480,16 @@ namespace DMS.Forms
                     button.Tag = "print";
                     // If no tool strip item has this name, the tag is passed to the workspace as
                     // an annotation command instead.
-                    if((toolStrip.Items[button.Tag.ToString()] )!=null)
-                        toolStrip.Items[button.Tag.ToString()].PerformClick();
+                    ToolStripItem item = null;
+                    foreach (ToolStripItem i in toolStrip.Items)
+                        if (string.Equals(i.Name, button.Tag.ToString(), StringComparison.OrdinalIgnoreCase)) item = i;
+                    if (item != null)
+                    {
+                        item.PerformClick();
+                        // Under Mono, PerformClick raises only the item's Click, not the strip's ItemClicked that the viewers handle.
+                        if (Type.GetType("Mono.Runtime") != null)
+                            typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(toolStrip, new object[] { new ToolStripItemClickedEventArgs(item) });
+                    }
                     else
                     {
                         //call workspace annotataion
