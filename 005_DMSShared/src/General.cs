@@ -20,11 +20,11 @@ namespace DMS.Shared
         private static int _count;
 
         /// <summary>
-        /// A time-stamp id (year to millisecond plus a running number), unique within the process.
+        /// A time-stamp id (day, month, year, then hour to millisecond, plus a running number), unique within the process.
         /// </summary>
         public static string GetStamp()
         {
-            return DateTime.Now.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture) + (Interlocked.Increment(ref _count) % 1000).ToString("000", CultureInfo.InvariantCulture);
+            return DateTime.Now.ToString("ddMMyyyyHHmmssfff", CultureInfo.InvariantCulture) + (Interlocked.Increment(ref _count) % 1000).ToString("000", CultureInfo.InvariantCulture);
         }
 
         /// <summary>

@@ -47,6 +47,8 @@ namespace DMS.Forms
             LoadCabinets();
             LoadSets();
             LoadDevices();
+            AddSelectedMenus(_krgl_scanned_image_annotations);
+            AddSelectedMenus(_krgl_annotation_lines);
             LoadPlugables();
             SetupSystemMenus();
             SetupUpgradeMenu();

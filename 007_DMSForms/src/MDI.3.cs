@@ -644,8 +644,8 @@ namespace DMS.Forms {
                     KryptonContextMenuItem item = new KryptonContextMenuItem(device.Name, OnDeviceClick) { Tag = device};
                     if (device.Name == def)
                     {
-                        item.Checked = true;
                         LoadProfilesForRibbon(item);
+                        item.Checked = true;
                     }
                     items[count++] = item;
                 }
@@ -675,7 +675,6 @@ namespace DMS.Forms {
                     // Only the default device is checked. Its profiles are loaded at that point.
                     if (device.Name == def)
                     {
-                        item.Checked = true;
                         LoadProfilesForMenuStrip(item);
                     }
                     _mnu_device.DropDown.Items.Add(item);
@@ -686,7 +685,7 @@ namespace DMS.Forms {
         {
             if (sender as KryptonContextMenuItem != null)
             {
-                using (KryptonContextMenuItem item = sender as KryptonContextMenuItem)
+                KryptonContextMenuItem item = sender as KryptonContextMenuItem;
                 {
                     if (item.Checked) return;
                     string currentdevice = item.Text;
