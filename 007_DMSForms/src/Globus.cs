@@ -558,7 +558,11 @@ namespace DMS.Forms
 		{
 			try
 			{
-				Process.Start(path);
+				// Mono starts only programs; on Unix the desktop's opener hands a document to its program.
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+					Process.Start("xdg-open", "\"" + path + "\"");
+				else
+					Process.Start(path);
 			}
 			catch (Exception ex)
 			{
