@@ -70,9 +70,8 @@ namespace DMS.Forms
                     _pan_admin_user.Visible = true;
                 }
 
-                // Convert.ToBoolean accepts only "True" or "False", in any case. Other text throws
-                // and lands in the catch, so the state label keeps its placeholder.
-                if (Convert.ToBoolean(Globus.SystemSettings[SystemSettingTitles.Registered.ToString()].ToString()))
+                // The setting is stored only once the product is activated; until then it reads false.
+                if (Globus.GetSystemConfiguration<bool>(SystemSettingTitles.Registered))
                     _lbl_product_state.Text = "REGISTERED";  
                 else
                     _lbl_product_state.Text = ProductSettings.LimitCheckString;
@@ -282,7 +281,7 @@ namespace DMS.Forms
 
             string _product_info = String.Empty;
 
-            if (Convert.ToBoolean(Globus.SystemSettings[SystemSettingTitles.Registered.ToString()].ToString()))
+            if (Globus.GetSystemConfiguration<bool>(SystemSettingTitles.Registered))
                 _product_info = "REGISTERED";
             else
                 _product_info = ProductSettings.LimitCheckString;

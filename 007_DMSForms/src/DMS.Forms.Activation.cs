@@ -1132,12 +1132,16 @@ namespace DMS.Forms
         #endregion
         #region Service Completion
         /// <summary>
-        /// The generated client raises this event through the synchronization context captured when
-        /// RegisterAsync was called. Since that call is made from the UI thread, controls can be
-        /// touched here directly.
+        /// Mono's service client raises this event on a worker thread, so it is handed to the form's own
+        /// thread before any control is touched.
         /// </summary>
         private void Service5_RegisterCompleted(object sender, RegisterCompletedEventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new EventHandler<RegisterCompletedEventArgs>(this.Service5_RegisterCompleted), sender, e);
+                return;
+            }
             if (this.StatusForm != null)
                 this.StatusForm.Close();
             if (e.Result)

@@ -712,6 +712,8 @@ namespace DMS.Forms
                         {
                             // split by delimiter
                             string[] _split = _reader.ReadLine().Split(new string[]{"|"},StringSplitOptions.None);
+                            // An inner exception is logged as a two-field line under its record.
+                            if (_split.Length < 5) continue;
 							
                             ListViewItem _item = new ListViewItem(_split[0]);
                             _item.SubItems.Add(_split[1]);

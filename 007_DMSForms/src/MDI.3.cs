@@ -255,17 +255,17 @@ namespace DMS.Forms {
             // With no removable device serial stored, a plain backup opens. With one stored, the
             // backup opens only when the drive holding the backup location has that volume serial.
             // Otherwise nothing is shown.
-            if (Globus.SystemSettings[SystemSettingTitles.RemovableDeviceSerial.ToString()] == null)
+            if (Globus.SystemSettings[SystemSettingTitles.PocketBackupDiskSerial.ToString()] == null)
                 backup = new PocketBackup();
             else
             {
-                DirectoryInfo di = new DirectoryInfo(Globus.SystemSettings[SystemSettingTitles.BackupLocation.ToString()].ToString());
+                DirectoryInfo di = new DirectoryInfo(Globus.SystemSettings[SystemSettingTitles.PocketBackupDir.ToString()].ToString());
                 // Root.Name is the drive root, for example "E:\" for "E:\Backups".
                 string drive = di.Root.Name;
 
                 string volumeserial = Volume.GetVolumeSerial(drive);
 
-                if (Globus.SystemSettings[SystemSettingTitles.RemovableDeviceSerial.ToString()].ToString() == volumeserial)
+                if (Globus.SystemSettings[SystemSettingTitles.PocketBackupDiskSerial.ToString()].ToString() == volumeserial)
                     backup = new PocketBackup(true);
             }
 

@@ -476,6 +476,12 @@ namespace DMS.Forms
         /// <param name="e"></param>
         private void Service5RegisterModuleCompleted(object sender, RegisterModuleCompletedEventArgs e)
         {
+            // Mono's service client answers on a worker thread; the window's work belongs on its own thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventHandler<RegisterModuleCompletedEventArgs>(Service5RegisterModuleCompleted), sender, e);
+                return;
+            }
             if (e.Error != null)
             {
                 DMSMessage.ShowMessage(
@@ -627,6 +633,11 @@ namespace DMS.Forms
         /// <param name="e"></param>
         private void Service5_SetLicenseModuleCompleted(object sender, SetLicenseModuleCompletedEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventHandler<SetLicenseModuleCompletedEventArgs>(Service5_SetLicenseModuleCompleted), sender, e);
+                return;
+            }
             _tsl_status.Text = "Ready...";
             _txt_module_name.Clear();
             _txt_activation_key.Clear();
@@ -653,6 +664,11 @@ namespace DMS.Forms
         /// <param name="e"></param>
         private void Service5SetRegisteredCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventHandler<System.ComponentModel.AsyncCompletedEventArgs>(Service5SetRegisteredCompleted), sender, e);
+                return;
+            }
             if (((SetRegisteredCompletedEventArgs)e).Result)
             {
                 _tsl_status.Text = "Finalizing Activation...";

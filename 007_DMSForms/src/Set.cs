@@ -342,14 +342,12 @@ namespace DMS.Forms
 
         /// <summary>
         /// Relies on _item being assigned by the Edit branch of the save handler before SetModified
-        /// is raised. Sub-item 1 is the second cell of the row.
+        /// is raised. The row has no description cell (sub-item 1 is the document count).
         /// </summary>
         void Set_SetModified(SetManagementEventArgs e)
         {
             _item.Text = e.Set.Name; 
-            _item.SubItems[1].Text = e.Set.Description;
             _item.Tag = e.Set; 
-            _lvw_my_set.Items[_item.Index] = _item;  
         }
 
         void Set_SetDeleted(SetManagementEventArgs e)

@@ -33,7 +33,7 @@ namespace DMS.LicenseServer
 		}
 
 		/// <summary>Answers "Operation" with an OperationResponse whose OperationResult is false (an empty string
-		/// for RegisterDMS, no result for SendLogs).</summary>
+		/// for RegisterDMS), and SendLogs with a fault.</summary>
 		private static void Answer(HttpListenerContext context)
 		{
 			string operation = "";
@@ -45,9 +45,13 @@ namespace DMS.LicenseServer
 				operation = body.FirstChild.LocalName.Replace("Request", "");
 			}
 			catch (XmlException) { }
-			string result = operation == "SendLogs" ? "" : operation == "RegisterDMS" ? "<RegisterDMSResult />" : "<" + operation + "Result>false</" + operation + "Result>";
-			byte[] reply = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><"
-				+ operation + "Response xmlns=\"http://tempuri.org/\">" + result + "</" + operation + "Response></soap:Body></soap:Envelope>");
+			string result = operation == "RegisterDMS" ? "<RegisterDMSResult />" : "<" + operation + "Result>false</" + operation + "Result>";
+			// SendLogs has no result to refuse with, so it is answered with a fault.
+			string content = operation == "SendLogs" ? "<soap:Fault><faultcode>soap:Server</faultcode><faultstring>Refused</faultstring></soap:Fault>"
+				: "<" + operation + "Response xmlns=\"http://tempuri.org/\">" + result + "</" + operation + "Response>";
+			byte[] reply = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
+				+ content + "</soap:Body></soap:Envelope>");
+			if (operation == "SendLogs") context.Response.StatusCode = 500;
 			Console.WriteLine(DateTime.Now + " " + operation + ": refused");
 			context.Response.ContentType = "text/xml; charset=utf-8";
 			context.Response.ContentLength64 = reply.Length;

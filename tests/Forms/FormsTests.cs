@@ -40,6 +40,8 @@ namespace DMS.Tests.Forms
                 // The program finds its plug-ins in its own folder, which under the test runner is the runner's.
                 hosts.Items.Add(CoreSingletonManager.CoreGlobals.Current_Host);
                 hosts.SelectedIndex = 0;
+                // A new connection, not a profile another run left in the machine's configuration.
+                Get<ComboBox>(wizard, "_cmb_existing_configs").SelectedIndex = 0;
                 typeof(DMS.Forms.DataSource).GetField("applicationPath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(wizard, config);
                 Get<Control>(wizard, "_txt_path_server").Text = data;
                 When("Restart Application", dialog => Click(dialog, "No"));
@@ -55,23 +57,19 @@ namespace DMS.Tests.Forms
         }
 
         /// <summary>
-        /// The licence service's address is in the program's config (DMS.exe.config), so the check runs in a
-        /// domain that reads it, as DMS.exe does.
+        /// The licence service's address is in the program's config, which the tests share.
         /// </summary>
         [Fact]
         public void On_a_new_database_the_licence_check_refuses_and_activation_is_refused()
         {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            AppDomain domain = AppDomain.CreateDomain("DMS", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "DMS.exe.config") });
             Process server = StartLicenseServer();
             try
             {
-                domain.DoCallBack(LicenceCheck);
-                Assert.Equal("limit reached, activation refused, not registered", domain.GetData("result"));
+                LicenceCheck();
+                Assert.Equal("limit reached, activation refused, not registered", AppDomain.CurrentDomain.GetData("result"));
             }
             finally
             {
-                AppDomain.Unload(domain);
                 if (server != null)
                     server.Kill();
             }
