@@ -22,8 +22,8 @@ namespace DMS.Tests.Forms
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
         /// <summary>
-        /// A new system; with a username, its first user (active, holding every system right), as QuickUser and
-        /// CoreSystem.InstallSystem make it. Program exits are held back: they would end the test run.
+        /// A new system; with a username, its first user (active, holding every system right, tips off), as QuickUser
+        /// and CoreSystem.InstallSystem make it. Program exits are held back: they would end the test run.
         /// </summary>
         public static IUser Start(TempFolder folder, string username = null, string password = "secret")
         {
@@ -40,7 +40,12 @@ namespace DMS.Tests.Forms
                 Globus.AddConfiguration<string>(SystemSettingTitles.UserName.ToString(), username);
             }
             Globus.GetConfigurations();
-            return username == null ? null : new UserManager().Get(username);
+            if (username == null)
+                return null;
+            IUser user = new UserManager().Get(username);
+            // Its tips of the day are off, as their "Show tips at startup" box leaves them, so no window meets them unasked.
+            new UserSettingManager().Add(new UserSetting(user.ID, UserSettingTitles.ApplicationSettings + "TIP001", false));
+            return user;
         }
 
         public static T Get<T>(object target, string field)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
@@ -266,8 +267,8 @@ namespace DMS.Tests.Jobs.Admin
                 Assert.Equal(target, Globus.GetSystemConfiguration<string>(SystemSettingTitles.PocketBackupDir));
                 Assert.True(register.IsDisposed);
 
-                // The main window opens the backup itself only when the registered serial is found (see the report).
-                PocketBackup backup = desk.Show(new PocketBackup(true));
+                // Registered, the same menu opens the backup on this computer.
+                PocketBackup backup = desk.Open<PocketBackup>("_mnu_system_backup_Click");
                 Desk.Get<Control>(backup, "_txt_backup_name").Text = "b1";
                 Desk.Call(backup, "_btn_ok_Click", null, EventArgs.Empty);
                 Desk.Pump(0, () => backup.IsDisposed);
@@ -369,6 +370,43 @@ namespace DMS.Tests.Jobs.Admin
                 Desk.Call(desk.Main, "_mnu_exit_Click", null, EventArgs.Empty);
                 Assert.True(desk.Main.IsDisposed);
             }
+        }
+
+        [Fact]
+        public void Tips_open_from_the_help_menu_and_show_at_startup_only_once_chosen()
+        {
+            using (Desk desk = new Desk())
+            {
+                object startup = Enum.ToObject(typeof(MDI).GetNestedType("TipsLaunchedFrom", System.Reflection.BindingFlags.NonPublic), 0);
+                Desk.Call(desk.Main, "RunTips", startup);
+                Desk.Pump(1000);
+                Assert.Empty(desk.Messages);
+
+                List<string> shown = new List<string>();
+                desk.Replies.Enqueue((Action<Form>)(tips =>
+                {
+                    Label text = tips.Controls[0].Controls.OfType<Label>().Single();
+                    shown.Add(text.Text);
+                    Click(tips, "Next Tip");
+                    shown.Add(text.Text);
+                    tips.Controls[0].Controls.OfType<CheckBox>().Single().Checked = true;
+                    Click(tips, "Close");
+                }));
+                Desk.Call(desk.Main, "_mnu_show_tips_Click", null, EventArgs.Empty);
+                Desk.Pump(0, () => shown.Count == 2);
+                List<DMS.Components.Message> all = Globus.GetTips();
+                Assert.Equal(new[] { all[0].Title, all[1].Title }, shown.Select(t => t.Split('\n')[0].TrimEnd()));
+
+                desk.Replies.Enqueue("Close");
+                Desk.Call(desk.Main, "RunTips", startup);
+                Desk.Pump(0, () => desk.Messages.Count == 2);
+                Assert.StartsWith(all[0].Title, desk.Messages[1]);
+            }
+        }
+
+        private static void Click(Form form, string text)
+        {
+            form.Controls[0].Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().Single(b => b.Text == text).PerformClick();
         }
 
         [Fact]

@@ -46,15 +46,6 @@ namespace DMS.Tests.Jobs.Admin
             return Main.MdiChildren.OfType<T>().Last();
         }
 
-        /// <summary>Shows a child window as the main window's handlers do.</summary>
-        public T Show<T>(T form) where T : Form
-        {
-            form.MdiParent = Main;
-            form.Show();
-            Pump(300);
-            return form;
-        }
-
         /// <summary>A cabinet "Invoices" with the field Customer.</summary>
         public static ICabinet NewCabinet(string name = "Invoices")
         {

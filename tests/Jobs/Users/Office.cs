@@ -43,7 +43,7 @@ namespace DMS.Tests.Jobs
                     if (button != null)
                         Replies.Dequeue();
                     else
-                        button = all.OfType<Button>().FirstOrDefault(b => b.Text == "OK") ?? all.OfType<Button>().Last();
+                        button = all.OfType<Button>().FirstOrDefault(b => b.Text == "OK" || b.Text == "Close") ?? all.OfType<Button>().Last();
                     Messages.Add(box.Text);
                     button.PerformClick();
                 }

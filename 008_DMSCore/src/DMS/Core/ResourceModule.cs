@@ -6,7 +6,8 @@ namespace DMS.Core
 {
     /// <summary>
     /// The program's resources. The art is not part of this tree, so every bitmap and icon is a blank
-    /// (transparent) image of the asked size, every sound is silent and every stream is empty.
+    /// (transparent) image of the asked size and every sound is silent. Of the streams only the tips
+    /// (Tips.xml) are here; any other is empty.
     /// </summary>
     public class ResourceModule : IResourceManager, IBitmaps, IIcons, ISounds, IXStream
     {
@@ -31,7 +32,7 @@ namespace DMS.Core
 
         ISound ISounds.this[string name] => new Sound(name);
 
-        Stream IXStream.this[string name, string ext] => new MemoryStream();
+        Stream IXStream.this[string name, string ext] => typeof(ResourceModule).Assembly.GetManifestResourceStream(name + ext) ?? new MemoryStream();
 
         private class Sound : ISound
         {
