@@ -217,6 +217,7 @@ namespace DMS.Forms
                 foreach (ListViewItem item in this._lvw_cabinet_list.CheckedItems)
                 {
                     _cabinets.Add((DMS.Shared.ICabinet)item.Tag);
+                    _names.Add(((DMS.Shared.ICabinet)item.Tag).Name);
                 }
 
                 // A size check already running is not restarted, so the label can lag behind the
@@ -398,7 +399,7 @@ namespace DMS.Forms
         {
             try
             {
-                e.Result = _import.GetImportSize();
+                e.Result = new DMS.Core.Import().GetImportSize();
             }
             catch (Exception exec)
             {

@@ -172,6 +172,9 @@ namespace DMS.Tests.Jobs.Admin
             Desk.Call(import, "_bsa_select_file_Click", null, EventArgs.Empty);
             ListView list = Desk.Get<ListView>(import, "_lvw_cabinet_list");
             list.Items[0].Checked = true;
+            Control size = Desk.Get<Control>(import, "_lbl_data_size");
+            Desk.Pump(0, () => size.Text.StartsWith("Total Size"));
+            Assert.Matches("^Total Size [1-9]", size.Text);
             if (name != null)
                 Desk.Call(import, "_lvw_cabinet_list_AfterLabelEdit", list, new LabelEditEventArgs(0, name));
             desk.Replies.Enqueue("No");
@@ -250,6 +253,7 @@ namespace DMS.Tests.Jobs.Admin
         {
             ListView list = Desk.Get<ListView>(log, "_lvw_log");
             Desk.Pump(0, () => list.Items.Count > 0);
+            Assert.True(list.Items.Count > 0, log.Text + " lists nothing");
             return list.Items.Cast<ListViewItem>().Last().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray();
         }
     

@@ -6,40 +6,22 @@ using DMS.Shared;
 
 namespace DMS.Core
 {
-    public class ApplicationAudit : IApplicationAudit
+    /// <summary>
+    /// A system audit that also names the user who acted and the one it concerns.
+    /// </summary>
+    public class ApplicationAudit : SystemAudit, IApplicationAudit
     {
         public ApplicationAudit()
         {
-            WinUser = CoreSingletonManager.CoreGlobals.Current_WinUser;
-            Workstation = CoreSingletonManager.CoreGlobals.Current_Workstation;
-            Domain = CoreSingletonManager.CoreGlobals.Current_Domain;
         }
 
-        public ApplicationAudit(int id, DMSAction action, DMSEntityType entity, string description, ResultType status, DateTime stamp, int receipientid, int userid, object previousstate, string targetid) : this()
+        public ApplicationAudit(int id, DMSAction action, DMSEntityType entity, string description, ResultType status, DateTime stamp, int receipientid, int userid, object previousstate, string targetid)
+            : base(id, action, entity, description, status, stamp, previousstate, targetid)
         {
-            ID = id;
-            Action = action;
-            EntityType = entity;
-            Description = description;
-            Status = status;
-            Stamp = stamp;
             ReceipientID = receipientid;
             UserID = userid;
-            PreviousState = previousstate;
-            TargetID = targetid;
         }
 
-        public int ID { get; set; }
-        public DMSAction Action { get; set; }
-        public DMSEntityType EntityType { get; set; }
-        public string Description { get; set; }
-        public ResultType Status { get; set; }
-        public DateTime Stamp { get; set; }
-        public object PreviousState { get; set; }
-        public string TargetID { get; set; }
-        public string WinUser { get; set; }
-        public string Workstation { get; set; }
-        public string Domain { get; set; }
         public int ReceipientID { get; set; }
         public int UserID { get; set; }
         /// <summary>
