@@ -1,3 +1,5 @@
+// The diagnostics log is written only by builds that define this.
+#define DIAGNOSTIC
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -236,9 +238,8 @@ namespace DMS.Tests.Jobs.Admin
                 LogViewer errors = desk.Open<LogViewer>("_mnu_error_log_Click");
                 Assert.Equal("Broken", Log(desk, errors)[3]);
 
-                // Diagnostics are written by builds that define DIAGNOSTIC, beside the error log and in its layout.
-                string logs = Path.Combine(Path.GetDirectoryName(typeof(FileSystemLogger).Assembly.Location.Replace(".", "_")), "Logs");
-                File.AppendAllText(Path.Combine(logs, ProductSettings.ProductTitle + "-Diagnostics.LOG"), "MDI|MDI_Load||Started|01012024120000\n");
+                // Diagnostics are written by builds that define DIAGNOSTIC, as this file does.
+                FileSystemLogger.WriteDiag(System.Reflection.MethodBase.GetCurrentMethod(), "Started", DateTime.Now);
                 Assert.Equal("Started", Log(desk, desk.Open<LogViewer>("_mnu_diagnostic_log_Click"))[3]);
 
                 string csv = desk.Folder.File("errors.csv");
@@ -253,7 +254,6 @@ namespace DMS.Tests.Jobs.Admin
         {
             ListView list = Desk.Get<ListView>(log, "_lvw_log");
             Desk.Pump(0, () => list.Items.Count > 0);
-            Assert.True(list.Items.Count > 0, log.Text + " lists nothing");
             return list.Items.Cast<ListViewItem>().Last().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray();
         }
     
