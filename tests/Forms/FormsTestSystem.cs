@@ -97,9 +97,24 @@ namespace DMS.Tests.Forms
             root.Controls.Cast<Control>().SelectMany(Flatten).OfType<Button>().First(b => b.Text == text && b.Visible).PerformClick();
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> Flatten(Control control)
+        /// <summary>
+        /// The control and every control under it.
+        /// </summary>
+        public static System.Collections.Generic.IEnumerable<Control> Flatten(Control control)
         {
             return new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(Flatten));
+        }
+
+        /// <summary>
+        /// Closes every window, gives the seat back, logs the user out and removes the system's folder.
+        /// </summary>
+        public static void Stop(TempFolder folder)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Globus.LogOutOfDB(Globus.LoggedInIndex);
+            CoreSingletonManager.CoreGlobals.Current_User = null;
+            folder.Dispose();
         }
 
         /// <summary>

@@ -116,7 +116,7 @@ namespace DMS.Tests.Jobs.Admin
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && _answered.Add(f)).ToList())
             {
-                List<Control> all = All(form).ToList();
+                List<Control> all = FormsTestSystem.Flatten(form).ToList();
                 Messages.Add(string.Join(" ", all.OfType<Label>().Select(l => l.Text)));
                 object next = Replies.Count > 0 ? Replies.Dequeue() : null;
                 form.BeginInvoke(new Action(() =>
@@ -149,19 +149,10 @@ namespace DMS.Tests.Jobs.Admin
             }
         }
 
-        private static IEnumerable<Control> All(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
         public void Dispose()
         {
             _answerer.Dispose();
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                form.Dispose();
-            Globus.LogOutOfDB(Globus.LoggedInIndex);
-            CoreSingletonManager.CoreGlobals.Current_User = null;
-            Folder.Dispose();
+            FormsTestSystem.Stop(Folder);
         }
     }
 }

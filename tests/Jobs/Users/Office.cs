@@ -38,7 +38,7 @@ namespace DMS.Tests.Jobs
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType() == typeof(Form)).ToList())
                 {
-                    List<Control> all = Flat(box).ToList();
+                    List<Control> all = Flatten(box).ToList();
                     Button button = all.OfType<Button>().FirstOrDefault(b => Replies.Count > 0 && b.Text == Replies.Peek());
                     if (button != null)
                         Replies.Dequeue();
@@ -87,19 +87,10 @@ namespace DMS.Tests.Jobs
             return Mdi.MdiChildren.OfType<T>().Last();
         }
 
-        public static IEnumerable<Control> Flat(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Flat(c)));
-        }
-
         public void Dispose()
         {
             _answerer.Dispose();
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                form.Dispose();
-            Globus.LogOutOfDB(Globus.LoggedInIndex);
-            CoreSingletonManager.CoreGlobals.Current_User = null;
-            Folder.Dispose();
+            Stop(Folder);
         }
     }
 }

@@ -47,7 +47,7 @@ namespace DMS.Tests.Jobs.Workspace
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    List<Control> controls = All(form).ToList();
+                    List<Control> controls = FormsTestSystem.Flatten(form).ToList();
                     Messages.Add(string.Join(" ", controls.Select(c => c.Text)));
                     Button open = controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == (Files == null ? Press : "Open"));
                     foreach (TextBox box in controls.OfType<TextBox>().Take(Typed == null ? 0 : 1))
@@ -111,20 +111,13 @@ namespace DMS.Tests.Jobs.Workspace
             Pump();
         }
 
-        private static IEnumerable<Control> All(Control control)
-            => new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(All));
-
         public void Dispose()
         {
             Application.ThreadException -= OnError;
             _error = null;
             _answerer.Stop();
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                form.Dispose();
             Globus.SaveForm = null;
-            Globus.LogOutOfDB(Globus.LoggedInIndex);
-            CoreSingletonManager.CoreGlobals.Current_User = null;
-            Folder.Dispose();
+            FormsTestSystem.Stop(Folder);
         }
     }
 }
