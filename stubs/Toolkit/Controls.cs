@@ -22,17 +22,36 @@ namespace DMS.Components.Toolkit
         public PaletteMode PaletteMode { get; set; }
     }
 
-    /// <summary>A button that opens its context menu below itself when clicked.</summary>
+    /// <summary>
+    /// A button whose main part raises Click and whose drop arrow, a strip at its right drawn when it has a context
+    /// menu, opens that menu below itself.
+    /// </summary>
     public class KryptonDropButton : Button
     {
+        const int ArrowWidth = 16;
+        bool _onArrow;
         public KryptonDropButton() { Values = new ButtonValues(this); }
         public ButtonValues Values { get; }
         public PaletteMode PaletteMode { get; set; }
         public KryptonContextMenu KryptonContextMenu { get; set; }
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            _onArrow = KryptonContextMenu != null && e.X >= Width - ArrowWidth;
+            base.OnMouseDown(e);
+        }
         protected override void OnClick(EventArgs e)
         {
-            base.OnClick(e);
-            KryptonContextMenu?.Show(this, new Point(0, Height));
+            if (_onArrow) KryptonContextMenu.Show(this, new Point(0, Height));
+            else base.OnClick(e);
+            _onArrow = false;
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (KryptonContextMenu == null) return;
+            int x = Width - ArrowWidth, y = Height / 2;
+            e.Graphics.DrawLine(SystemPens.ControlDark, x, 4, x, Height - 5);
+            e.Graphics.FillPolygon(SystemBrushes.ControlText, new[] { new Point(x + 4, y - 2), new Point(x + 12, y - 2), new Point(x + 8, y + 2) });
         }
     }
 

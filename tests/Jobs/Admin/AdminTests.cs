@@ -90,6 +90,38 @@ namespace DMS.Tests.Jobs.Admin
         }
 
         [Fact]
+        public void A_popped_up_reminder_is_postponed_by_its_button_and_by_a_duration_from_its_arrow()
+        {
+            using (Desk desk = new Desk())
+            {
+                string id = desk.NewDocument(Desk.NewCabinet(), "Acme").ID;
+                DateTime today = DateTime.Today;
+                new ReminderManager().Add(new Collection<IReminder>
+                {
+                    new DMS.Core.Reminder(0, Me, id, "First", "", today, DateTime.Now, false, today.AddDays(99)),
+                    new DMS.Core.Reminder(0, Me, id, "Second", "", today, DateTime.Now, false, today.AddDays(99)),
+                });
+                Desk.Call(desk.Main, "LoadTodaysReminders");
+                Desk.Pump(0, () => desk.Main.MdiChildren.OfType<ReminderInfo>().Any());
+                Desk.Get<KryptonDropButton>(desk.Main.MdiChildren.OfType<ReminderInfo>().Single(), "_btn_postpone").PerformClick();
+                Desk.Pump(300);
+
+                ReminderInfo info = desk.Main.MdiChildren.OfType<ReminderInfo>().Single();
+                KryptonDropButton postpone = Desk.Get<KryptonDropButton>(info, "_btn_postpone");
+                Desk.Call(postpone, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, postpone.Width - 5, postpone.Height / 2, 0));
+                postpone.PerformClick();
+                ContextMenuStrip menu = Desk.Get<ContextMenuStrip>(Desk.Get<KryptonContextMenu>(info, "_ctm_postpone"), "_strip");
+                menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "1 Week").PerformClick();
+                Desk.Pump(300);
+
+                Assert.Empty(desk.Main.MdiChildren.OfType<ReminderInfo>());
+                Assert.False(desk.Main.IsDisposed);
+                Collection<IReminder> stored = new ReminderManager().Get(null);
+                Assert.Equal(new[] { today.AddDays(7), today.AddDays(1) }, stored.OrderBy(r => r.Title).Select(r => r.Date.Date));
+            }
+        }
+
+        [Fact]
         public void A_set_is_created_filled_from_the_records_menu_renamed_opened_emptied_and_deleted()
         {
             using (Desk desk = new Desk())
