@@ -61,7 +61,7 @@ namespace DMS.Updater
 
         private void LaunchNewDMS()
         {
-            string file = Application.StartupPath + @"\DMS.exe";
+            string file = Path.Combine(Application.StartupPath, "DMS.exe");
             try
             {
                 Process.Start(file);
@@ -140,15 +140,17 @@ namespace DMS.Updater
             string downloadpath = Path.Combine(DownloadPath, General.GetStamp());
 
             // The copier starts only when Update reports success; the path is quoted so a folder
-            // with spaces stays one argument.
+            // with spaces stays one argument. Once it has put the files in place, the program starts
+            // again and the updater exits.
             if (_manager.Update(downloadpath))
             {
                 string copierpath = Path.Combine(Application.StartupPath, "DMS.Copier.exe");
                 try
                 {
-                    Process.Start(copierpath, "\"" + downloadpath + "\"");
+                    Process.Start(copierpath, "\"" + downloadpath + "\"").WaitForExit();
                 }
                 catch (Exception) { }
+                LaunchAndExit();
 
             }
         }

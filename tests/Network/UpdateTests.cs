@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -190,6 +192,28 @@ namespace DMS.Tests.Network
                 finally
                 {
                     AppDomain.Unload(domain);
+                }
+                Assert.Equal("readme 5.2.0.0", File.ReadAllText(temp.File("readme.txt")));
+                Assert.Equal("notes 5.2.0.0", File.ReadAllText(Path.Combine(temp.Path, "Docs", "notes.txt")));
+            }
+        }
+
+        /// <summary>The updater as the user starts it, from a folder without DMS.exe (so its restart starts nothing)</summary>
+        [Fact]
+        public void UpdaterEndsOnceTheCopierHasPutTheFilesInPlace()
+        {
+            using (TempFolder temp = new TempFolder())
+            {
+                UpdateFolder.Make(temp.File("Update"), "5.2.0.0");
+                string bin = AppDomain.CurrentDomain.BaseDirectory;
+                foreach (string file in Directory.GetFiles(bin, "*.dll").Concat(new[] { "DMS.Updater.exe", "DMS.Checker.exe", "DMS.Copier.exe" }.Select(exe => Path.Combine(bin, exe))))
+                    File.Copy(file, temp.File(Path.GetFileName(file)));
+                using (Process updater = Process.Start(new ProcessStartInfo("mono", "\"" + temp.File("DMS.Updater.exe") + "\" update Offline") { UseShellExecute = false }))
+                {
+                    bool ended = updater.WaitForExit(60000);
+                    if (!ended)
+                        updater.Kill();
+                    Assert.True(ended);
                 }
                 Assert.Equal("readme 5.2.0.0", File.ReadAllText(temp.File("readme.txt")));
                 Assert.Equal("notes 5.2.0.0", File.ReadAllText(Path.Combine(temp.Path, "Docs", "notes.txt")));
