@@ -73,7 +73,7 @@ namespace DMS.Shared
             ProductName = company;
             
             // The version shown here is typed separately from ProductVersion below, so the two
-            // must be kept in step by hand.
+            // must be kept in step by hand; so must the assemblies' version in SharedAssemblyInfo.cs.
             ProductNameAndVersion = ProductName + " | 5";
             ProductCompany = company;
             ProductVersion = "5.1";

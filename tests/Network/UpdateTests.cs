@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using DMS.Forms;
 using DMS.Network;
 using DMS.Shared;
 using Xunit;
@@ -70,6 +71,14 @@ namespace DMS.Tests.Network
                 Assert.True(Check(UpdateFolder.Make(temp.Path, "5.10"), "5.9").UpdateAvailable);
                 Assert.False(Check(UpdateFolder.Make(temp.Path, "5.9"), "5.10").UpdateAvailable);
             }
+        }
+
+        /// <summary>The checker's current version is DMS.exe's, which is the product's</summary>
+        [Fact]
+        public void ProgramCarriesTheProductVersion()
+        {
+            ProductSettings.Initialize();
+            Assert.Equal(new Version(ProductSettings.ProductVersion + ".0.0"), typeof(MDI).Assembly.GetName().Version);
         }
 
         [Fact]
