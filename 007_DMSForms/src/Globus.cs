@@ -528,7 +528,7 @@ namespace DMS.Forms
 
 		public static bool SendToMyTray(string file, string stamp)
 		{
-			return SendToMyTray(file, stamp, FileTypeDetecter.GetFileType(file));
+			return SendToMyTray(file, stamp, Path.GetExtension(file));
 		}
 
 		/// <summary>

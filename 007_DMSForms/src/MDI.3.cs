@@ -278,7 +278,8 @@ namespace DMS.Forms {
         }
         /// <summary>
         /// Forms are keyed by Name. The first call registers the form and returns false. Later
-        /// calls with the same Name return true, and the new instance is not shown. Names such as
+        /// calls with the same Name bring the registered form forward and return true, and the
+        /// new instance is not shown. Names such as
         /// "Updater" and "workspace" must therefore be unique per kind of form.
         /// </summary>
         private bool InstanceExist(Form form)
@@ -292,7 +293,7 @@ namespace DMS.Forms {
             }
             else
             {
-                form = _session_forms_hash[form.Name] as Form;
+                ((Form)_session_forms_hash[form.Name]).Activate();
                 _tsl_status_info.Text = "Ready...";
                 return true;
             }
@@ -392,8 +393,9 @@ namespace DMS.Forms {
             // key.
             Workspace workspace = new Workspace(startscanning, isChecked) { Name = "workspace" };
             if (InstanceExist(workspace)) {
-                _workspaceMain = workspace;
-                return workspace; 
+                _workspaceMain = (Workspace)_session_forms_hash[workspace.Name];
+                if (startscanning) _workspaceMain.ScanMenu.PerformClick();
+                return _workspaceMain;
             }
             else {
                 _status_form = Globus.ShowStatus("Loading Workspace. Please Wait...");

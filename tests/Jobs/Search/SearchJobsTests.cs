@@ -342,6 +342,17 @@ namespace DMS.Tests.Jobs.Search
         }
 
         [Fact]
+        public void A_stored_image_opens_after_a_scanner_is_chosen_and_its_viewer_has_that_scanner_checked()
+        {
+            string tiff = _s.Folder.File("scan.tif");
+            new System.Drawing.Bitmap(300, 200).Save(tiff, System.Drawing.Imaging.ImageFormat.Tiff);
+            Add("Scan", 1, DateTime.Today, false, ".TIF", tiff);
+            Get<ToolStripMenuItem>(_s.Mdi, "_mnu_device").DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Stand-in Scanner").PerformClick();
+            ToolStripDropDownItem devices = (ToolStripDropDownItem)Open("Scan").PageX.ToolStrip.Items["___mnu_devices"];
+            Assert.True(devices.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Stand-in Scanner").Checked);
+        }
+
+        [Fact]
         public void A_document_is_exported_to_the_file_system_as_pdf_to_the_intray_and_to_another_cabinet()
         {
             string tiff = _s.Folder.File("scan.tif");

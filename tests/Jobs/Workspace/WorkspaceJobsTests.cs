@@ -118,6 +118,17 @@ namespace DMS.Tests.Jobs.Workspace
         }
 
         [Fact]
+        public void A_second_scan_goes_into_the_open_workspace_on_which_the_ribbon_acts()
+        {
+            Click(_session.Mdi, "_mnu_scan");
+            DMS.Forms.Workspace workspace = Open<DMS.Forms.Workspace>();
+            Click(_session.Mdi, "_mnu_scan");
+            Assert.Equal(2, Pages(workspace).Length);
+            Get<KryptonRibbonGroupButton>(_session.Mdi, "_rbtn_send_to_intray").PerformClick();
+            Assert.Empty(Pages(workspace));
+        }
+
+        [Fact]
         public void Pages_are_opened_rotated_reordered_and_removed_in_step()
         {
             DMS.Forms.Workspace workspace = OpenWorkspace();
@@ -254,7 +265,8 @@ namespace DMS.Tests.Jobs.Workspace
             _session.Files = new[] { Page("a", Color.Red), Note() };
             Click(_session.Mdi, "_mnu_to_my_intray");
             Assert.True(Until(() => _session.Messages.Any(m => m.Contains("2 of 2 Files Have Been Sent To Your Intray."))));
-            Assert.Equal(2, new IntrayManager().Get(Current.ID, TrayType.Intray).Count);
+            // Each item carries the type the tray's opener goes by.
+            Assert.Equal(new[] { ".png", ".txt" }, new IntrayManager().Get(Current.ID, TrayType.Intray).Select(i => i.DocumentType).OrderBy(t => t));
             Assert.Equal(2, Get<TreeView>(workspace, "_tvw_intray").Nodes[0].Nodes.Cast<TreeNode>().Single().Nodes.Count);
         }
 

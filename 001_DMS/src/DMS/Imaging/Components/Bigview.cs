@@ -1404,9 +1404,8 @@ namespace DMS.Imaging.Components
         {
             ISystemSetting configuration = ConfigurationManager.CreateConfiguration();
             configuration.Title = SystemSettingTitles.DefaultScanner.ToString();
-            // The device name is stored serialized, and GetDefaultDevice reads it back with
-            // Deserialize.
-            configuration.Value = Serializer.Serialize(_device_name);
+            // The device name is stored as it is, as Globus stores it, and GetDefaultDevice reads it back.
+            configuration.Value = _device_name;
             ConfigurationManager.Add(configuration);
         }
         private void OnDeviceClick(object sender, EventArgs e)
@@ -2194,14 +2193,14 @@ namespace DMS.Imaging.Components
             string device = "";
             // A missing setting gives an empty string, which is passed on to DeviceManager as no
             // default device.
-            if (setting != null) device = Serializer.Deserialize<object>((byte[])setting.Value).ToString();
+            if (setting != null) device = Convert.ToString(setting.Value);
             return device;
         }
         private string GetDefaultProfile()
         {
             ISystemSetting setting = ConfigurationManager.Get(SystemSettingTitles.DefaultScannerProfile.ToString());
             string profile = "";
-            if (setting != null) profile = Serializer.Deserialize<object>((byte[])setting.Value).ToString();
+            if (setting != null) profile = Convert.ToString(setting.Value);
             return profile;
         }
 
