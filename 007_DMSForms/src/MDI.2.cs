@@ -336,11 +336,13 @@ namespace DMS.Forms
             // _mnu_recover_data.Available is read later in SetupSystemMenus to decide
             // _mnu_import_recover_sep and _mnu_password_sep, so this method should run before it.
             _mnu_recover_data.Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.RecoverDocument, cabinetid);
+            _rbtn_recover_data.Visible = _mnu_recover_data.Available;
 
         }
 
         /// <summary>
-        /// Shows or hides the main system menus from global rights and the product edition.
+        /// Shows or hides the main system menus, and the ribbon buttons that run their handlers, from global
+        /// rights and the product edition.
         /// Statement order matters: separators and parent menus read the Available values of the
         /// items set above them.
         /// </summary>
@@ -432,6 +434,24 @@ namespace DMS.Forms
                _mnu_user.ShortcutKeys = Keys.None;
                 _mnu_group.ShortcutKeys = Keys.None;
             }
+            // The ribbon's buttons that run the same handlers follow these menu items' availability.
+            _rbtn_scan.Visible = _rbtn_scan1.Visible = _mnu_scan.Available;
+            _rbtn_workspace.Visible = _mnu_workspace.Available;
+            _rbtn_reminder.Visible = _mnu_reminder.Available;
+            _rbtn_user.Visible = _mnu_user.Available;
+            _rbtn_Administrator.Visible = _mnu_administrator.Available;
+            _rbtn_cabinet.Visible = _mnu_cabinet.Available;
+            _rbtn_import_cabinet_2.Visible = _mnu_import.Available;
+            _rbtn_recover_data.Visible = _mnu_recover_data.Available;
+            _rbtn_migratation_wizard.Visible = _mnu_migration_wizard.Available;
+            _rbtn_backup.Visible = _rbtn_System_backup.Visible = _mnu_backup.Available;
+            _rbtn_statistics.Visible = _mnu_statistics.Available;
+            _rbtn_application_log.Visible = _mnu_applicaton_log.Available;
+            _rbtn_system_log.Visible = _mnu_system_log.Available;
+            _rbtn_error_logs.Visible = _rbtn_diagnostic_logs.Visible = _mnu_system.Available;
+            _rbtn_Configuration.Visible = _mnu_configuration.Available;
+            _rbtn_check_for_update.Visible = _mnu_check_for_update.Available;
+            _rbtn_register_product.Visible = _mnu_register_product.Available;
         }
         /// <summary>
         /// Runs the same shortcut cleanup as SetShortCutKey() for the top-level menus.

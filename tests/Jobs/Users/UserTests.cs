@@ -148,6 +148,7 @@ namespace DMS.Tests.Jobs.Users
             Assert.True(Get<ToolStripMenuItem>(_office.Mdi, "_mnu_statistics").Available);
             Assert.False(Get<ToolStripMenuItem>(_office.Mdi, "_mnu_cabinet").Available);
             Assert.False(Get<ToolStripMenuItem>(_office.Mdi, "_mnu_user").Available);
+            Assert.False(Get<KryptonRibbonGroupButton>(_office.Mdi, "_rbtn_user").Visible || Get<KryptonRibbonGroupButton>(_office.Mdi, "_rbtn_cabinet").Visible);
             Assert.Equal(new[] { "Letters" }, Get<KryptonRibbonGroupComboBox>(_office.Mdi, "_rcmb_cabinet").Items.Cast<ICabinet>().Select(c => c.Name));
         }
 
