@@ -95,6 +95,10 @@ namespace DMS.Forms {
                 if (CoreSingletonManager.CoreGlobals.Current_User.Username == _txt_current_access_info.Text) {
                     CoreSingletonManager.CoreGlobals.Current_User.Username = _txt_new_access_info.Text;
                     new UserManager().Edit(ref CoreSingletonManager.CoreGlobals.Current_User, _txt_current_access_info.Text);
+                    // The seat is held under the username: it is given back and taken again under the new one.
+                    bool loggedin = false;
+                    Globus.LogOutOfDB(Globus.LoggedInIndex);
+                    Globus.LogInToDB(ref loggedin);
                     DMSMessage.ShowMessage("Your username has been changed", "DMS 5", "Username Changed", MessageResponseType.Warning);
                     UserNameChanged?.Invoke(this,new GenericObjectEventArgs());
                     this.Close();

@@ -281,6 +281,7 @@ namespace DMS.Forms
 		/// <summary>
 		/// Checks the user's name and password, then takes a session seat for the user, who becomes the current
 		/// user. A user not yet active (IsActive false) logs in for the first time and sets a reset question next.
+		/// Without a seat the current user stays who it was (the user of a locked session).
 		/// </summary>
 		public static LoginHelper LoginInToSystem(string username, string password)
 		{
@@ -290,11 +291,12 @@ namespace DMS.Forms
 			if (user.IsLocked)
 				return new LoginHelper(LoginResult.Locked, "Your Account Has Been Locked. Please Contact An Administrator");
 
+			IUser previous = CoreSingletonManager.CoreGlobals.Current_User;
 			CoreSingletonManager.CoreGlobals.Current_User = user;
 			bool loggedin = false;
 			if (!LogInToDB(ref loggedin))
 			{
-				CoreSingletonManager.CoreGlobals.Current_User = null;
+				CoreSingletonManager.CoreGlobals.Current_User = previous;
 				return loggedin ? new LoginHelper(LoginResult.AlreadyIn, user.Username + " Is Already Logged In On Another Workstation")
 					: new LoginHelper(LoginResult.NoMoreSlots, "All Sessions Of Your Licence Are In Use");
 			}

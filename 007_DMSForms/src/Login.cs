@@ -72,7 +72,8 @@ namespace DMS.Forms {
                         this._pan_login.BringToFront();
                     } else {
                         this.Close();
-                        Application.Exit();
+                        // A locked session whose closing is refused carries on.
+                        if (!this.Visible) Application.Exit();
                     }
                 }
             }
@@ -500,6 +501,7 @@ namespace DMS.Forms {
                 DialogResult result = DialogResult.No;
                 if (Globus.ShowMessage("LOG002")) result = DMS.Components.DMSMessage.ShowMessage(string.Format(System.Globalization.CultureInfo.CurrentUICulture, "{1} has been locked by {0}.\nClosing it may result in loss of current work.\n Do you still wish to close {1} ?", new Object[] { CoreSingletonManager.CoreGlobals.Current_User.Username, ProductSettings.ProductName }), "SOLRIFEN 5", "System Locked", MessageResponseType.YesNo, false);
                 if (result == DialogResult.No) {
+                    this._locked = true;
                     e.Cancel = true;
                     return;
                 }

@@ -137,5 +137,40 @@ namespace DMS.Tests.Jobs.Users
             Assert.False(login.Visible);
             Assert.Equal(seat, Globus.LoggedInIndex);
         }
+
+        [Fact]
+        public void A_renamed_user_unlocks_and_a_refused_unlock_cancelled_stays_locked()
+        {
+            Login Lock(string password)
+            {
+                Get<ToolStripMenuItem>(_office.Mdi, "_mnu_lock").PerformClick();
+                Assert.True(Pump(() => Application.OpenForms.OfType<Login>().Any(l => l.Visible)));
+                Login login = Application.OpenForms.OfType<Login>().Single(l => l.Visible);
+                Get<Control>(login, "_txt_password").Text = password;
+                Get<Button>(login, "_btn_login").PerformClick();
+                return login;
+            }
+            When("Password Management", form =>
+            {
+                Get<Control>(form, "_txt_new_access_info").Text = "boss";
+                Call(Get<Control>(form, "_btn_login"), "OnClick", EventArgs.Empty);
+            });
+            Get<KryptonRibbonGroupButton>(_office.Mdi, "_rbtn_change_username").PerformClick();
+            Lock("secret");
+            Assert.True(Pump(() => _office.Mdi.Visible));
+
+            // Another workstation holds the seat: the unlock is refused, and its Cancel, answered No, keeps the session.
+            SystemSettingManager settings = new SystemSettingManager();
+            ISystemSetting held = settings.Get("LoggedInUser" + Globus.LoggedInIndex);
+            held.Value.GetType().GetProperty("MachineName").SetValue(held.Value, "ELSEWHERE");
+            settings.Add(held);
+            Login refused = Lock("secret");
+            Assert.Equal("boss Is Already Logged In On Another Workstation", Get<Label>(refused, "_lbl_info").Text);
+            _office.Replies.Enqueue("No");
+            Get<Button>(refused, "_btn_cancel").PerformClick();
+            Assert.Contains("System Locked", _office.Messages);
+            Assert.True(refused.Visible && !_office.Mdi.IsDisposed);
+            Assert.Equal("boss", Office.Current.Username);
+        }
     }
 }
