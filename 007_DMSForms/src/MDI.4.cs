@@ -525,7 +525,10 @@ namespace DMS.Forms
             if (_rcmb_field.SelectedItem != null)
             {
                 IField field = _rcmb_field.SelectedItem as IField;
-                collection.Add(new SearchParameter(field.Name, temp, FormSetupManager.GetSearchType(_rtxt_search.Text), field.DataType.CodeName == DMSDataType.InternalName.DATE_TIME));
+                // A Yes/No field is searched on the boolean typed, as the Search form does.
+                bool yes;
+                object value = field.DataType.SystemType == typeof(bool) && bool.TryParse(temp, out yes) ? (object)yes : temp;
+                collection.Add(new SearchParameter(field.Name, value, FormSetupManager.GetSearchType(_rtxt_search.Text), field.DataType.CodeName == DMSDataType.InternalName.DATE_TIME));
             }
             Record record = new Record(cabinet, collection, false);
             record.MdiParent = this;

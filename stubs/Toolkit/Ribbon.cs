@@ -227,7 +227,8 @@ namespace DMS.Components.Ribbon
         public ComboBoxStyle DropDownStyle { get => _box.DropDownStyle; set => _box.DropDownStyle = value; }
         public int DropDownWidth { get => _box.DropDownWidth; set => _box.DropDownWidth = value; }
         public bool FormattingEnabled { get => _box.FormattingEnabled; set => _box.FormattingEnabled = value; }
-        public int ItemHeight { get => _box.ItemHeight; set => _box.ItemHeight = value; }
+        /// <summary>Stored only: the list keeps the height of its font (Mono draws no text in a shorter item).</summary>
+        public int ItemHeight { get; set; }
         public ComboBox.ObjectCollection Items => _box.Items;
         public Size MaximumSize { get => _box.Size; set => _host.Size = new Size(value.Width, _box.Height); }
         public int SelectedIndex { get => _box.SelectedIndex; set => _box.SelectedIndex = value; }
@@ -242,7 +243,8 @@ namespace DMS.Components.Ribbon
         public KryptonRibbonGroupTextBox() { _box.KeyDown += (s, e) => KeyDown?.Invoke(this, e); }
         public event KeyEventHandler KeyDown;
         public string Text { get => _box.Text; set => _box.Text = value; }
-        public Size MaximumSize { get => _box.Size; set => _box.Size = new Size(value.Width, _box.Height); }
+        /// <summary>The box's width (its minimum: Mono lays an empty text box out at no width).</summary>
+        public Size MaximumSize { get => _box.Size; set => _box.TextBox.MinimumSize = new Size(value.Width, 0); }
         internal override void Fill(List<ToolStripItem> into, bool large) => into.Add(_box);
     }
 

@@ -56,6 +56,8 @@ namespace DMS.Core
         public bool HasPickList => PickList != null && PickList.Count > 0;
         public Collection<string> QueryResult { get; set; }
         public bool DistinctValuesOnly { get; set; }
+
+        public override string ToString() => DisplayName;
     }
 
     /// <summary>

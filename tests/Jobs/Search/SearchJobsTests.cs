@@ -189,11 +189,17 @@ namespace DMS.Tests.Jobs.Search
         {
             KryptonRibbonGroupComboBox cabinets = Get<KryptonRibbonGroupComboBox>(_s.Mdi, "_rcmb_cabinet"), fields = Get<KryptonRibbonGroupComboBox>(_s.Mdi, "_rcmb_field");
             cabinets.SelectedItem = cabinets.Items.Cast<ICabinet>().First(c => c.ID == _cab.ID);
-            fields.SelectedItem = fields.Items.Cast<IField>().First(f => f.Name == "Customer");
-            Get<KryptonRibbonGroupTextBox>(_s.Mdi, "_rtxt_search").Text = "*her";
-            Get<DMS.Components.Toolkit.ButtonSpecAny>(_s.Mdi, "_bsa_execute_query").PerformClick();
-            Pump(1500);
-            Assert.Equal(new[] { "Other" }, Texts(List(Open<Record>())));
+            Assert.Equal(new[] { "Customer", "Amount", "Due", "Paid" }, fields.Items.Cast<object>().Select(f => f.ToString()));
+            string[] Go(string field, string value)
+            {
+                fields.SelectedItem = fields.Items.Cast<IField>().First(f => f.Name == field);
+                Get<KryptonRibbonGroupTextBox>(_s.Mdi, "_rtxt_search").Text = value;
+                Get<DMS.Components.Toolkit.ButtonSpecAny>(_s.Mdi, "_bsa_execute_query").PerformClick();
+                Pump(1500);
+                return Texts(List(Open<Record>()));
+            }
+            Assert.Equal(new[] { "Other" }, Go("Customer", "*her"));
+            Assert.Equal(new[] { "Acme" }, Go("Paid", "TRUE"));
         }
 
         [Fact]
