@@ -64,15 +64,26 @@ namespace DMS.Tests.Jobs.Admin
                 {
                     new DMS.Core.Reminder(0, Me, id, "First", "", today, DateTime.Now, false, today.AddDays(9)),
                     new DMS.Core.Reminder(0, Me, id, "Second", "", today, DateTime.Now, false, today.AddDays(9)),
+                    new DMS.Core.Reminder(0, Me, id, "Third", "", today, DateTime.Now, false, today.AddDays(9)),
                     new DMS.Core.Reminder(0, Me, id, "Tomorrow", "", today.AddDays(1), DateTime.Now, false, today.AddDays(9)),
                     new DMS.Core.Reminder(0, Me, id, "Seen", "", today, DateTime.Now, true, today.AddDays(9)),
                     new DMS.Core.Reminder(0, Me, id, "Expired", "", today, DateTime.Now, false, today),
                 });
                 Desk.Call(desk.Main, "LoadTodaysReminders");
                 Desk.Pump(0, () => desk.Main.MdiChildren.OfType<ReminderInfo>().Any());
+                // Postpone's main part postpones by a day; its arrow offers the durations.
                 ReminderInfo info = desk.Main.MdiChildren.OfType<ReminderInfo>().Single();
+                Assert.Equal("Third", Desk.Get<Label>(info, "_lbl_title").Text);
+                Desk.Get<KryptonDropButton>(info, "_btn_postpone").PerformClick();
+                Desk.Pump(300);
+
+                info = desk.Main.MdiChildren.OfType<ReminderInfo>().Single();
                 Assert.Equal("Second", Desk.Get<Label>(info, "_lbl_title").Text);
-                Desk.Call(info, "_btn_postpone_Click", new KryptonContextMenuItem { Tag = "7" }, EventArgs.Empty);
+                KryptonDropButton postpone = Desk.Get<KryptonDropButton>(info, "_btn_postpone");
+                Desk.Call(postpone, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, postpone.Width - 5, postpone.Height / 2, 0));
+                postpone.PerformClick();
+                ContextMenuStrip menu = Desk.Get<ContextMenuStrip>(Desk.Get<KryptonContextMenu>(info, "_ctm_postpone"), "_strip");
+                menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "1 Week").PerformClick();
                 Desk.Pump(300);
 
                 info = desk.Main.MdiChildren.OfType<ReminderInfo>().Single();
@@ -84,40 +95,8 @@ namespace DMS.Tests.Jobs.Admin
 
                 Assert.Empty(desk.Main.MdiChildren.OfType<ReminderInfo>());
                 Collection<IReminder> stored = new ReminderManager().Get(null);
-                IReminder first = stored.Single(r => r.Title == "First"), second = stored.Single(r => r.Title == "Second");
-                Assert.Equal(new object[] { true, false, today.AddDays(7) }, new object[] { first.Seen, second.Seen, second.Date.Date });
-            }
-        }
-
-        [Fact]
-        public void A_popped_up_reminder_is_postponed_by_its_button_and_by_a_duration_from_its_arrow()
-        {
-            using (Desk desk = new Desk())
-            {
-                string id = desk.NewDocument(Desk.NewCabinet(), "Acme").ID;
-                DateTime today = DateTime.Today;
-                new ReminderManager().Add(new Collection<IReminder>
-                {
-                    new DMS.Core.Reminder(0, Me, id, "First", "", today, DateTime.Now, false, today.AddDays(99)),
-                    new DMS.Core.Reminder(0, Me, id, "Second", "", today, DateTime.Now, false, today.AddDays(99)),
-                });
-                Desk.Call(desk.Main, "LoadTodaysReminders");
-                Desk.Pump(0, () => desk.Main.MdiChildren.OfType<ReminderInfo>().Any());
-                Desk.Get<KryptonDropButton>(desk.Main.MdiChildren.OfType<ReminderInfo>().Single(), "_btn_postpone").PerformClick();
-                Desk.Pump(300);
-
-                ReminderInfo info = desk.Main.MdiChildren.OfType<ReminderInfo>().Single();
-                KryptonDropButton postpone = Desk.Get<KryptonDropButton>(info, "_btn_postpone");
-                Desk.Call(postpone, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, postpone.Width - 5, postpone.Height / 2, 0));
-                postpone.PerformClick();
-                ContextMenuStrip menu = Desk.Get<ContextMenuStrip>(Desk.Get<KryptonContextMenu>(info, "_ctm_postpone"), "_strip");
-                menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "1 Week").PerformClick();
-                Desk.Pump(300);
-
-                Assert.Empty(desk.Main.MdiChildren.OfType<ReminderInfo>());
-                Assert.False(desk.Main.IsDisposed);
-                Collection<IReminder> stored = new ReminderManager().Get(null);
-                Assert.Equal(new[] { today.AddDays(7), today.AddDays(1) }, stored.OrderBy(r => r.Title).Select(r => r.Date.Date));
+                IReminder first = stored.Single(r => r.Title == "First"), second = stored.Single(r => r.Title == "Second"), third = stored.Single(r => r.Title == "Third");
+                Assert.Equal(new object[] { true, false, today.AddDays(7), today.AddDays(1) }, new object[] { first.Seen, second.Seen, second.Date.Date, third.Date.Date });
             }
         }
 
