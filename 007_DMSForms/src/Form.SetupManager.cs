@@ -54,9 +54,9 @@ namespace DMS.Forms
                     // again on exit.
                     dialog.Dispose();
 
-                    // A toolbar item named "_tsb_refresh" on the same strip must exist, or this
-                    // throws after the files were added.
-                    btn.Owner.Items["_tsb_refresh"].PerformClick();
+                    // Add sits beside Refresh on the page's tool strip and in its Attachment menu,
+                    // with the same record item, so the list is refreshed as Refresh does it.
+                    Document_Attachment_Refresh(btn, EventArgs.Empty);
                 }
             }
         }
@@ -68,7 +68,8 @@ namespace DMS.Forms
             {
                 KryptonPageEx page = this.FindPage(btn.Owner);
                 ListViewItem item = btn.Tag as ListViewItem;
-                ListView listview = page.Viewer as ListView;
+                // A menu item's strip is its drop-down, outside the page; the menu holds the view.
+                ListView listview = page != null ? page.Viewer as ListView : ((ToolStripDropDown)btn.Owner).OwnerItem.Tag as ListView;
                 if (listview != null) GetAttachmentRecords(item, listview);
             }          
         }

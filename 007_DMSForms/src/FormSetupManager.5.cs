@@ -314,6 +314,7 @@ namespace DMS.Forms {
 			MenuStrip _menu_strip = new MenuStrip();
 			ToolStripMenuItem _main_mnu = new ToolStripMenuItem("Attachment", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__database"), General.__16x16]);
 			_main_mnu.DropDown.Items.AddRange(new ToolStripItem[] { _mnu_add, new ToolStripSeparator(), _mnu_tab, _mnu_open, _mnu_delete, new ToolStripSeparator(), _mnu_refresh });
+			_main_mnu.Tag = listview;
 			// As on the records page, the Attachment menu is inserted at index 2 of the host menu
 			// when merged, so the two pages' menus take the same slot.
 			_main_mnu.MergeIndex = 2;

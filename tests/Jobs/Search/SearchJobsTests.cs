@@ -337,14 +337,16 @@ namespace DMS.Tests.Jobs.Search
             Assert.Single(((AnnotateViewer)Open("TIF").PageX.Viewer).Annotations.CurrentLayer.Items);
             // With a printer (CUPS's PDF printer, which writes to ~/PDF) the page is printed; without one, the dialog is left.
             string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
-            int printed = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs).Length : 0;
+            // CUPS-PDF names its file after the job and overwrites one of that name, so a file written from now on is looked for.
+            DateTime begun = DateTime.Now.AddSeconds(-1);
+            Func<bool> printed = () => Directory.Exists(pdfs) && Directory.GetFiles(pdfs).Any(f => File.GetLastWriteTime(f) >= begun);
             bool printer = System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count > 0;
             _answers.Enqueue(f => f.Controls.OfType<Button>().First(b => b.Text == (printer ? "OK" : "Cancel")).PerformClick());
             ItemClick(Open<Viewer>().PageX.ToolStrip.Items["Print"]);
             Assert.Contains("Print", _seen);
-            for (int i = 0; printer && i < 50 && (!Directory.Exists(pdfs) || Directory.GetFiles(pdfs).Length == printed); i++)
+            for (int i = 0; printer && i < 50 && !printed(); i++)
                 Pump(200);
-            Assert.True(!printer || Directory.GetFiles(pdfs).Length > printed);
+            Assert.True(!printer || printed());
         }
 
         [Fact]
@@ -427,6 +429,21 @@ namespace DMS.Tests.Jobs.Search
 
             Tool(attachments, "_tsb_delete");
             Assert.Empty(new DocumentManager().Get(viewer.SlimDocument.ID, true).Attachments);
+        }
+
+        [Fact]
+        public void An_attachment_added_from_the_Attachment_menu_is_listed()
+        {
+            Open("Acme").PageX.ToolStrip.Items["_tsb_attachments"].PerformClick();
+            Pump(800);
+            Record attachments = Open<Record>();
+            string note = _s.Folder.File("note.txt");
+            File.WriteAllText(note, "attached note");
+            _answers.Enqueue(f => FileName(f, note));
+            // The page's Attachment menu is merged into the main window's menu, where it is clicked.
+            _s.Mdi.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Attachment").DropDownItems["_mnu_add"].PerformClick();
+            Pump(800);
+            Assert.Equal(new[] { "note.txt" }, Texts(List(attachments)));
         }
 
         [Fact]
