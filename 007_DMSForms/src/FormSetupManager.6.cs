@@ -617,12 +617,13 @@ namespace DMS.Forms
         int _successful = 0;
         int _failed = 0;
         string _stamp = General.GetStamp();
-        // The dictionary is keyed by path, so two entries with the same path throw on Add. Paths
-        // that no longer exist on disk are skipped. Every file is sent with one shared stamp.
+        // The dictionary is keyed by path, so a path listed twice (a non-image document's own file
+        // is also first among its attachments) is sent once. Paths that no longer exist on disk are
+        // skipped. Every file is sent with one shared stamp.
         Dictionary<string, string> _list = new Dictionary<string, string>();
         _list.Add(_doc.Tag.ToString(), _doc.Type);
         foreach (var _item in _doc.Attachments)
-          _list.Add(_item.Tag.ToString(), _item.Type);
+          _list[_item.Tag.ToString()] = _item.Type;
         foreach (var _item in _list.Keys)
         {
           if (File.Exists(_item))

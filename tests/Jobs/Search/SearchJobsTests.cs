@@ -399,6 +399,18 @@ namespace DMS.Tests.Jobs.Search
         }
 
         [Fact]
+        public void A_pdf_document_is_exported_to_the_intray_once()
+        {
+            Add("Invoice", 1, DateTime.Today, false, ".PDF");
+            Record record = Search();
+            Select(List(record), "Invoice");
+            _answers.Enqueue(f => f.DialogResult = DialogResult.No);
+            ((ToolStripSplitButton)Page(record).ToolStrip.Items["_tsb_export"]).DropDownItems["_tsm_export_to_intray"].PerformClick();
+            Pump(800);
+            Assert.Equal(".PDF", new IntrayManager().Get(Current.ID, TrayType.Intray).Single().DocumentType);
+        }
+
+        [Fact]
         public void An_attachment_is_added_opened_mailed_with_its_document_and_removed()
         {
             Viewer viewer = Open("Acme");
