@@ -442,6 +442,7 @@ namespace DMS.Forms
             _rbtn_Administrator.Visible = _mnu_administrator.Available;
             _rbtn_cabinet.Visible = _mnu_cabinet.Available;
             _rbtn_import_cabinet_2.Visible = _mnu_import.Available;
+            _rbtn_recover_data.Visible = _mnu_recover_data.Available;
             _rbtn_migratation_wizard.Visible = _mnu_migration_wizard.Available;
             _rbtn_backup.Visible = _rbtn_System_backup.Visible = _mnu_backup.Available;
             _rbtn_statistics.Visible = _mnu_statistics.Available;

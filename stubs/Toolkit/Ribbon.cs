@@ -352,6 +352,9 @@ namespace DMS.Components.Ribbon
                 var items = _selected.Strip.Items.Cast<ToolStripItem>().Where(i => i.Available);
                 int strip = Math.Max(25, items.Select(i => i.GetPreferredSize(Size.Empty).Height + i.Margin.Vertical).DefaultIfEmpty().Max() + _selected.Strip.Padding.Vertical + 2);
                 _selected.Strip.SetBounds(0, h, Width, strip);
+                // Laid out again: hidden, the strip overflowed more items (Mono reads its overflow button as hidden), and the
+                // layout that brings them back lets the overflow's own layout give them its places (the strip's top-left).
+                _selected.Strip.PerformLayout();
                 h += strip;
             }
             if (Height != h) Height = h;

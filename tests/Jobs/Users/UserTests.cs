@@ -134,6 +134,12 @@ namespace DMS.Tests.Jobs.Users
         public void Cabinet_and_system_rights_decide_the_menus()
         {
             IUser clerk = Clerk();
+            // With no rights and no cabinet, the ribbon has no Recover, as the Tools menu has no Recover Data.
+            _office.LogOff();
+            _office.LogIn("clerk", "first");
+            Assert.False(Get<KryptonRibbonGroupButton>(_office.Mdi, "_rbtn_recover_data").Visible);
+            _office.LogOff();
+            _office.LogIn("owner", "secret");
             Assert.True(Get<ToolStripMenuItem>(_office.Mdi, "_mnu_cabinet").Available);
             Assert.True(Get<ToolStripMenuItem>(_office.Mdi, "_mnu_user").Available);
             User form = Open();
