@@ -98,6 +98,46 @@ namespace DMS.Tests.Forms
         }
 
         /// <summary>
+        /// Presses the button once its window can take it. Mono's file dialog lists its folder on one thread, then makes
+        /// thumbnails of the folder's pictures on another that redraws each through Invoke while holding a lock, and its
+        /// Save and Open buttons take that lock: pressed while a redraw waits for this thread, neither goes on; and a
+        /// redraw that comes after the dialog has closed finds its view gone. So a file dialog's press waits, handling
+        /// messages, until its listing is shown and the lock is free, then stops the thumbnails and holds the lock
+        /// through the click.
+        /// </summary>
+        public static void Press(Button button)
+        {
+            Control view = Flatten(button.FindForm()).FirstOrDefault(c => c.GetType().Name == "MWFFileView");
+            if (view == null)
+            {
+                button.PerformClick();
+                return;
+            }
+            object files = view.GetType().GetField("vfs", Any).GetValue(view);
+            while (true)
+            {
+                System.Threading.Thread lister = (System.Threading.Thread)files.GetType().GetField("worker", Any).GetValue(files);
+                bool listed = lister != null && !lister.IsAlive;
+                Application.DoEvents();
+                object creator = view.GetType().GetField("thumbCreator", Any).GetValue(view);
+                object gate = creator == null ? button : creator.GetType().GetField("lockobject", Any).GetValue(creator);
+                if (listed && System.Threading.Monitor.TryEnter(gate))
+                    try
+                    {
+                        if (creator != null)
+                            Call(creator, "Stop");
+                        button.PerformClick();
+                        return;
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(gate);
+                    }
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
         /// The control and every control under it.
         /// </summary>
         public static System.Collections.Generic.IEnumerable<Control> Flatten(Control control)

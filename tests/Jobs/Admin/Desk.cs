@@ -142,7 +142,7 @@ namespace DMS.Tests.Jobs.Admin
                     }
                     Button button = all.OfType<Button>().LastOrDefault(b => reply == null ? form.GetType().DeclaringType != typeof(CommonDialog) : b.Text == reply);
                     if (button != null)
-                        button.PerformClick();
+                        FormsTestSystem.Press(button);
                     else
                         form.Close();
                 }));

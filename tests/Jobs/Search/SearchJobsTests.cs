@@ -117,7 +117,7 @@ namespace DMS.Tests.Jobs.Search
         private static void FileName(Form dialog, string name)
         {
             dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = name;
-            dialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            DMS.Tests.Forms.FormsTestSystem.Press(dialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open"));
         }
 
         /// <summary>

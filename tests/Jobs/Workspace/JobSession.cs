@@ -60,7 +60,7 @@ namespace DMS.Tests.Jobs.Workspace
                             controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = string.Join(" ", Files.Select(f => "\"" + f + "\""));
                         Files = null;
                         Press = null;
-                        open.PerformClick();
+                        FormsTestSystem.Press(open);
                     }
                 }
             };
