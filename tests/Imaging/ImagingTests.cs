@@ -151,6 +151,26 @@ namespace DMS.Tests.Imaging
         }
 
         [Fact]
+        public void Edits_before_and_after_a_reopen_are_saved_to_the_document()
+        {
+            string tiff = MakeTiff();
+            TestViewer viewer = new TestViewer();
+            Bigview bigview = OpenInBigview(tiff, viewer);
+            viewer.Annotations.CreateAnnotation(new AnnotationDefaults().GetAnnotation(AnnotationType.Rectangle));
+            viewer.Drag(new Point(150, 150), new Point(250, 220));
+            // Inserting a page reopens the working copy; the open document stays the target.
+            bigview.ReOpenImageFile();
+            Assert.Equal(tiff, bigview.CurrentFile);
+            bigview.Rotate(90);
+            bigview.SaveImageFile();
+
+            using (AtalaImage first = new AtalaImage(tiff, 0))
+                Assert.Equal(new Size(200, 300), new Size(first.Width, first.Height));
+            using (FileStream stream = File.OpenRead(tiff))
+                Assert.NotNull(new XmpParser().BytesFromImage(stream, 0));
+        }
+
+        [Fact]
         public void A_pdf_is_made_from_the_tiff_with_three_pages()
         {
             string pdf = new PDFManager().ConvertImageToPDF(MakeTiff(), "converted");

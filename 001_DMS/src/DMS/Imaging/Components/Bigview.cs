@@ -99,7 +99,7 @@ namespace DMS.Imaging.Components
         public string CurrentFile
         {
             get { return _currentFile; }
-            set { _currentFile = ""; }
+            set { _currentFile = value; }
         }
         /// <summary>
         /// Gets or Sets the TIFF file to be handled
@@ -766,8 +766,9 @@ namespace DMS.Imaging.Components
         public void SetupToolbar()
         {
             if (_tsb_toolbar == null) _tsb_toolbar = new ToolStrip();
-            // This handler is added on every call, so calling this again makes each click run more
-            // than once.
+            // Any earlier handler is removed first, so calling this again does not make each click
+            // run more than once.
+            this._tsb_toolbar.ItemClicked -= new ToolStripItemClickedEventHandler(this.MenuItem_Clicked);
             this._tsb_toolbar.ItemClicked += new ToolStripItemClickedEventHandler(this.MenuItem_Clicked);
             if (_menus != null)
             {
@@ -783,6 +784,14 @@ namespace DMS.Imaging.Components
                 _menus.Clear();
             }
             else _menus = new Collection<string[,]>();
+            // Items added by an earlier build are removed, so calling this again does not add them
+            // twice.
+            foreach (ToolStripItem item in _toolbar_items)
+            {
+                if (_tsb_toolbar.Items.Contains(item)) _tsb_toolbar.Items.Remove(item);
+            }
+            _toolbar_items.Clear();
+            int firstitem = _tsb_toolbar.Items.Count;
             SetupMenus();
             AddDeviceMenus();
             AddInsertMenus();
@@ -790,6 +799,7 @@ namespace DMS.Imaging.Components
             AddSelectedMenus();
             BuildImageList();
             LoadUserRubberStampMenus();
+            for (int i = firstitem; i < _tsb_toolbar.Items.Count; i++) _toolbar_items.Add(_tsb_toolbar.Items[i]);
             _tsb_toolbar.ImageList = _menu_images;
             try
             {
@@ -944,8 +954,8 @@ namespace DMS.Imaging.Components
                     }
                 }
                 // group counts the rows in this list, so "More" is added only for lists longer
-                // than nine items.
-                if (group > 9)
+                // than four items.
+                if (group > 4)
                 {
                     _tsb_toolbar.Items.Add(new ToolStripButton("", null, null, "_more"));
                     _tsb_toolbar.Items["_more"].ImageIndex = 24;
@@ -1058,8 +1068,7 @@ namespace DMS.Imaging.Components
             return OpenImageFile(filename, -1);
         }
         /// <summary>
-        /// This always returns false, even when the file opens; a true result from the overloads
-        /// above depends on that.
+        /// Returns true when the file opens, and false otherwise.
         /// </summary>
         public bool OpenImageFile(string filename, int location)
         {
@@ -1090,6 +1099,7 @@ namespace DMS.Imaging.Components
                     if (location > -1) SetLocation(location);
                     else SetLocation(0);
                     ProcessThumbnail(_current_frame);
+                    return true;
                 }
                 catch
                 {
@@ -1106,16 +1116,24 @@ namespace DMS.Imaging.Components
         }
         public bool ReOpenImageFile()
         {
-            return OpenImageFile(TiffFile.CacheFilename, true, -1);
+            string sourcefile = _currentFile;
+            bool opened = OpenImageFile(TiffFile.CacheFilename, true, -1);
+            _currentFile = sourcefile;
+            return opened;
         }
         public bool ReOpenImageFile(int location)
         {
-            return OpenImageFile(TiffFile.CacheFilename, true, location);
+            string sourcefile = _currentFile;
+            bool opened = OpenImageFile(TiffFile.CacheFilename, true, location);
+            _currentFile = sourcefile;
+            return opened;
         }
         private bool CloseCurrentFile()
         {
             if (_anv_viewer != null)
             {
+                // Pending edits are written before the layers are cleared.
+                SaveImageFile();
                 //tidy up undos
                 _anv_viewer.Undos.Clear();
                 _anv_viewer.Annotations.UndoManager.Clear();
@@ -1167,8 +1185,7 @@ namespace DMS.Imaging.Components
                     catch { }
                 }
  
-                // The file is saved to the path it was opened from, which for a reopen is the
-                // cache file.
+                // The file is saved to the path it was first opened from, which a reopen keeps.
                 _tiffFile.Save(_currentFile);
                 _image_modified = false;
                 // The audit record is written only after a successful save; it needs Document and
@@ -1620,6 +1637,7 @@ namespace DMS.Imaging.Components
         //monitoring and management
         private bool _image_modified;
         private Collection<string[,]> _menus;
+        private List<ToolStripItem> _toolbar_items = new List<ToolStripItem>();
         #endregion
 
         private void _anv_viewer_KeyDown(object sender, KeyEventArgs e)
@@ -1756,7 +1774,8 @@ namespace DMS.Imaging.Components
                     Rotate(-90);
                     return;
                 case "Open":
-                    OpenImageFile(GetFilename());
+                    string openFileName = GetFilename();
+                    if (openFileName != null) OpenImageFile(openFileName);
                     return;
                 case "Save":
                     SaveImageFile();
@@ -2109,6 +2128,9 @@ namespace DMS.Imaging.Components
         }
         private void InsertFromScanner(int beforeorafter)
         {
+            // Pending edits are written first, because ImageAcquired saves without the current
+            // layer and then reopens the file.
+            SaveImageFile();
             // The current frame is moved ahead here so that ImageAcquired inserts scanned pages at
             // the chosen position.
             _current_frame += beforeorafter;
@@ -2124,14 +2146,15 @@ namespace DMS.Imaging.Components
                 // The insert position is 0 for before the current frame and 1 for after it. For
                 // example, with frame 2 current, "after" inserts at index 3.
                 int locationtoinsert = _current_frame + beforeorafter;
+                if (beforeorafter == 0) SaveCurrentLayer();
                 _tiffFile.InsertFrame(locationtoinsert, image);
                 // An empty layer is inserted at the same index so that layer N still matches frame
                 // N after the insert.
                 _anv_viewer.Annotations.Layers.Insert(locationtoinsert, new LayerAnnotation());
                 _image_modified = true;
-                // When inserting before, the current layer is not saved, because _current_frame
-                // now points at the new frame and would write the wrong layer's annotations onto
-                // it.
+                // When inserting before, the current layer was saved before the insert, because
+                // _current_frame now points at the new frame and saving here would write the
+                // wrong layer's annotations onto it.
                 if (beforeorafter == 0) SaveImageFile(false);
                 else SaveImageFile();
                 // Reopening rebuilds the viewer, the thumbnails and the layers from the saved
@@ -2210,6 +2233,7 @@ namespace DMS.Imaging.Components
 
         private void _device_manager_AcquireCancelled(object sender, EventArgs e)
         {
+            _current_frame = PageIndex;
         }
 
         private void _device_manager_AcquireFinished(object sender, EventArgs e)
