@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Atalasoft.Annotate.UI;
 using Atalasoft.Imaging;
@@ -193,6 +194,18 @@ namespace DMS.Tests.Imaging
             Assert.Equal(3, preview.ThumbnailView.Items.Count);
             preview.LoadPages(_folder.File("paper.pdf"), ".pdf");
             Assert.Equal(64, Assert.Single(preview.ThumbnailView.Items).Image.Width);
+        }
+
+        [Fact]
+        public void The_preview_is_placed_beside_an_item_taller_than_its_list()
+        {
+            ListView list = new ListView { Bounds = new Rectangle(0, 0, 200, 10) };
+            Preview preview = new Preview { Size = new Size(150, 150) };
+            preview.ListView = list;
+            list.Items.Add("document");
+            Thread placing = new Thread(() => preview.SetPosition(0)) { IsBackground = true };
+            placing.Start();
+            Assert.True(placing.Join(TimeSpan.FromSeconds(10)), "SetPosition did not return");
         }
 
         [Fact]

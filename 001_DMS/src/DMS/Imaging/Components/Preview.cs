@@ -298,8 +298,10 @@ namespace DMS.Imaging.Components
                     while (_listview.Bottom <= _listview.Top + rectangle.Bottom + Height &&
                            _listview.Top + _listview.Items[0].Bounds.Bottom > _listview.Top + rectangle.Top - Height)
                     {
+                        int previousHeight = Height;
                         Width -= 10;
                         Height -= 10;
+                        if (Height == previousHeight) break;
                     }
                     // Below the item is preferred; the preview goes above only when the bottom
                     // would pass the list view.
