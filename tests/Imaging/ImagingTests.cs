@@ -110,6 +110,8 @@ namespace DMS.Tests.Imaging
             {
                 document.DeleteFrame(1);
                 document.Save(tiff);
+                // A copy that cannot be written is reported, not taken for a save.
+                Assert.ThrowsAny<IOException>(() => document.Save(_folder.File(Path.Combine("missing", "document.tif"))));
             }
             Bigview bigview = OpenInBigview(tiff, new TestViewer());
             Assert.Equal(2, bigview.PageCount);

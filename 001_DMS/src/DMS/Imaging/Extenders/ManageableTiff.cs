@@ -146,9 +146,8 @@ namespace DMS.Imaging.Extenders
         }
 
         /// <summary>
-        /// Unlike AddFromFile, errors are not caught here. For a first TIFF the cache is copied
-        /// from FileName, not from the stream, and the copy throws if the cache file already
-        /// exists.
+        /// Unlike AddFromFile, errors are not caught here. For a first TIFF the stream is copied
+        /// whole as the cache.
         /// </summary>
         public void AddFromStream(Stream filestream)
         {
@@ -168,7 +167,10 @@ namespace DMS.Imaging.Extenders
             {
                 if (this.PageCount == 0)
                 {
-                    File.Copy(this.FileName, this.CacheFilename);
+                    using (FileStream cachestream = new FileStream(this.CacheFilename, FileMode.Create, FileAccess.Write))
+                    {
+                        filestream.CopyTo(cachestream);
+                    }
                 }
                 else
                 {
@@ -278,7 +280,7 @@ namespace DMS.Imaging.Extenders
             }
             catch
             {
-
+                throw;
             }
         }
 
@@ -423,8 +425,8 @@ namespace DMS.Imaging.Extenders
         }
 
         /// <summary>
-        /// Returns one new Group 4 temp file per page in file order, reading each page through the
-        /// file name while the cache stream is still open.
+        /// Returns one new temp file per page in file order (Group 4 for 1-bit pages, LZW for
+        /// others), reading each page through the file name while the cache stream is still open.
         /// </summary>
         public string[] GetFrameImagesAsFiles()
         {
@@ -438,9 +440,10 @@ namespace DMS.Imaging.Extenders
                 for (int k = 0; k < this.TiffFile.Images.Count; k++)
                 {
                     string filename = this.GetTempFilename() + ".tif";
-                    AtalaImage img = new AtalaImage(this.CacheFilename, k);
-
-                    img.Save(filename, new TiffEncoder(TiffCompression.Group4FaxEncoding), null);
+                    using (AtalaImage img = new AtalaImage(this.CacheFilename, k))
+                    {
+                        img.Save(filename, new TiffEncoder(img.ColorDepth == 1 ? TiffCompression.Group4FaxEncoding : TiffCompression.Lzw), null);
+                    }
 
                     results[k] = filename;
                 }
