@@ -76,8 +76,13 @@ namespace DMS.Imaging.PDF
             {
 
             }
+            else if (e.Error != null)
+            {
+                if (ErrorCreatingPDF != null)
+                    ErrorCreatingPDF(this, new EventArgs());
+            }
             else
-                if (PDFCreated != null)
+                if (e.Result != null && PDFCreated != null)
                     PDFCreated(this, new StatusEventArgs(0, "", e.Result));
         }
 
@@ -168,7 +173,9 @@ namespace DMS.Imaging.PDF
                 {
                     // Progress passes k + 1 as the current page and the upper bound as the total,
                     // so the last page reports total + 1.
-                    if (CreatingPDF != null)
+                    if (_pdf_worker != null && _pdf_worker.IsBusy)
+                        _pdf_worker.ReportProgress(k + 1, pages.GetUpperBound(0));
+                    else if (CreatingPDF != null)
                         CreatingPDF(this, new StatusEventArgs(k + 1, "Creating PDF...", pages.GetUpperBound(0)));
 
                     PdfPage newpage = new PdfPage();
@@ -207,9 +214,9 @@ namespace DMS.Imaging.PDF
                 try
                 {
                     doc.Save(newfilename);
-                    // PDFCreated fires here on every successful save, so an async run raises it
-                    // twice: once from this thread and once from RunWorkerCompleted.
-                    if (PDFCreated != null)
+                    // PDFCreated fires here only for a synchronous run; an async run raises it
+                    // from RunWorkerCompleted.
+                    if (PDFCreated != null && (_pdf_worker == null || !_pdf_worker.IsBusy))
                         PDFCreated(this, new StatusEventArgs(0, newfilename, newfilename));
                 }
                 catch
