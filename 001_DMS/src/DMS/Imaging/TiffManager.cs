@@ -41,6 +41,7 @@ namespace DMS.Imaging
                 var orig_encoder = new TiffEncoder(TiffCompression.Lzw);
                 using (FileStream fstream = new FileStream(main_filename, FileMode.Open, FileAccess.Read, FileShare.Read | FileShare.Write | FileShare.Delete))
                 {
+                    var openStreams = new Collection<FileStream>();
                     try
                     {
                         // With createimage set, the first frame is decoded. A non-TIFF input
@@ -57,6 +58,7 @@ namespace DMS.Imaging
                             for (int info = 1; info < filenames.Count; info++)
                             {
                                 FileStream stream = new FileStream(filenames[info], FileMode.Open, FileAccess.Read, FileShare.Delete);
+                                openStreams.Add(stream);
                                 TiffFile tempFile = new TiffFile();
                                 if (IsValidTiff(stream, out atalaImage, true))
                                     tempFile.Read(stream);
@@ -88,6 +90,11 @@ namespace DMS.Imaging
                         // Failures after the first file opens return empty without raising the
                         // status event.
                         return "";
+                    }
+                    finally
+                    {
+                        foreach (FileStream openStream in openStreams)
+                            openStream.Dispose();
                     }
                 }
                 return filename;
@@ -153,6 +160,8 @@ namespace DMS.Imaging
                 // The stream is released on both outcomes. On failure the created temp file is
                 // left on disk.
                 if (saveStream != null) saveStream.Dispose();
+                foreach (AtalaImage loadedImage in imageData)
+                    loadedImage.Dispose();
             }
             return "";
         }
@@ -169,6 +178,8 @@ namespace DMS.Imaging
                 image = null;
                 //Use the Atalasoft object to figure all the details.
                 ImageDecoder decoder = RegisteredDecoders.GetDecoder(filestream);
+                if (decoder == null)
+                    return false;
                 //Determine if you can load the decoder property iff its tiff.
                 var tiffDecoder = decoder as TiffDecoder;
                 // With createimage, the whole image is decoded, and the result says only whether
