@@ -31,9 +31,9 @@ namespace DMS.Imaging
                         // The image type is read again by file name, not from the stream already
                         // open.
                         string type = RegisteredDecoders.GetImageInfo(filename).ImageType.ToString();
-                        // Only TIFF is mapped to an extension; other types come back as the bare
-                        // type name with no leading dot.
-                        return (type.ToLowerInvariant() == "tiff") ? ".tif" : type;
+                        // TIFF is mapped to ".tif"; other types come back as the lower-case type
+                        // name with a leading dot.
+                        return (type.ToLowerInvariant() == "tiff") ? ".tif" : "." + type.ToLowerInvariant();
                     }
                     catch { return ""; }
                 }
