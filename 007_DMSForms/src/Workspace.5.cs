@@ -785,7 +785,7 @@ namespace DMS.Forms
 
         private void _mnu_acquire_Click(object sender, EventArgs e)
         {
-            Acquire(_mnu_advance_scan.Checked);
+            Acquire(!_mnu_advance_scan.Checked);
         }
 
         private void _mnu_advance_scan_Click(object sender, EventArgs e)
@@ -926,8 +926,8 @@ namespace DMS.Forms
 
         private void _tsb_acquire_ButtonClick(object sender, EventArgs e)
         {
-            // This button uses the inverse of the advanced-scan setting, unlike the Acquire menu
-            // item.
+            // Like the Acquire menu item, this button hides the device interface unless advanced
+            // scan (Show UI) is checked.
             Acquire(!_mnu_advance_scan.Checked);
         }
     }

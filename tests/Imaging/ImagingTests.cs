@@ -222,9 +222,11 @@ namespace DMS.Tests.Imaging
             try
             {
                 Assert.True(finished);
+                Assert.True(scanner.AcquisitionDevice.HideInterface);
                 Assert.Equal(1, FileManager.GetPageCount(saved));
+                // The stand-in device hands over a colour page; it is stored in colour, not as Group 4.
                 using (AtalaImage page = new AtalaImage(saved))
-                    Assert.Equal(1, page.ColorDepth);
+                    Assert.Equal(24, page.ColorDepth);
             }
             finally
             {

@@ -138,7 +138,7 @@ namespace DMS.Imaging.Util
         /// <summary>
         /// Default Constructor
         /// </summary>
-        public DeviceManager() { }
+        public DeviceManager() { this.SetupAcquision(); }
         /// <summary>
         /// Overload Constructor
         /// </summary>
@@ -158,7 +158,6 @@ namespace DMS.Imaging.Util
         {
             _defaultdevice = defaultdevice;
             // The acquisition must exist before the DeviceHelper, which lists devices through it.
-            this.SetupAcquision();
 
             _dh = new DeviceHelper(_acquisition, defaultdevice);
         }
@@ -187,8 +186,8 @@ namespace DMS.Imaging.Util
         /// </example>
         public void Acquire(bool hideinterface)
         {
-            // A device is picked lazily on the first Acquire; later calls reuse it even if it has
-            // been disposed.
+            // A device is picked lazily on the first Acquire; later calls reuse it until it is
+            // disposed.
             if (_device == null)
             {
                 if (_acquisition.Devices.Count > 0)
@@ -218,19 +217,25 @@ namespace DMS.Imaging.Util
             _isscanning = true;
             try
             {
-                // The flag is inverted, so passing true shows the device interface and false hides
-                // it.
-                _device.HideInterface = !hideinterface;
+                // Passing true hides the device interface and false shows it.
+                _device.HideInterface = hideinterface;
             }
             catch
             {
             }
             try
             {
-                // Any failure to start the scan is swallowed, and IsScanning stays true.
+                // A failure to start the scan closes the device, clears IsScanning and raises AcquireCancelled.
                 _device.Acquire();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                FileSystemLogger.WriteLog(System.Reflection.MethodInfo.GetCurrentMethod(), ex, DateTime.Now);
+                _device.Close();
+                _isscanning = false;
+                if (AcquireCancelled != null)
+                    AcquireCancelled(this, EventArgs.Empty);
+            }
         }
         /// <summary>
         /// Changes the device
@@ -292,9 +297,6 @@ namespace DMS.Imaging.Util
             _acquisition.AcquireFinished += new EventHandler(_acquisition_AcquireFinished);
             _acquisition.DeviceEvent += new DeviceEventHandler(_acquisition_DeviceEvent);
             _acquisition.ImageAcquired += new ImageAcquiredEventHandler(_acquisition_ImageAcquired);
-            // DeviceEvent is subscribed twice, so each device event is handled and forwarded
-            // twice.
-            _acquisition.DeviceEvent += new DeviceEventHandler(_acquisition_DeviceEvent);
         }
         private void FreeScanResources()
         {
@@ -330,12 +332,13 @@ namespace DMS.Imaging.Util
             if (e.Image != null)
             {
                 //Saves the file
-                string filename = Path.GetTempPath() + Path.GetFileNameWithoutExtension(Path.GetTempFileName()) + Guid.NewGuid() + ".tif";
+                string filename = Path.GetTempPath() + Guid.NewGuid() + ".tif";
                 using (AtalaFileStream fs2 = new AtalaFileStream(filename, FileMode.OpenOrCreate, FileAccess.ReadWrite))
                 {
                     // CCITT Group 4 compression is only defined for 1-bit images.
-                    TiffEncoder tifenc = new TiffEncoder(TiffCompression.Ccitt4, true);
-                    tifenc.Save(fs2, AtalaImage.FromBitmap(e.Image), null);
+                    AtalaImage img = AtalaImage.FromBitmap(e.Image);
+                    TiffEncoder tifenc = new TiffEncoder(img.ColorDepth == 1 ? TiffCompression.Ccitt4 : TiffCompression.Lzw, true);
+                    tifenc.Save(fs2, img, null);
                     fs2.Close();
                 }
                 if (ImageAcquired != null)
@@ -382,7 +385,7 @@ namespace DMS.Imaging.Util
         {
             try
             {
-                if (_device != null) _device.Dispose();
+                if (_device != null) { _device.Dispose(); _device = null; }
                 if (_acquisition != null) _acquisition.Dispose();
             }
             catch { }
