@@ -45,6 +45,7 @@ namespace DMS.Shared
                     // of double.
                     case "double":
                     case "system.double":
+                    case "money":
                         return DMSDataType.Money;
                     case "bool":
                     case "boolean":
@@ -54,10 +55,15 @@ namespace DMS.Shared
                         return DMSDataType.Yes_No;
                     case "object":
                     case "system.object":
+                    case "complex":
                         return DMSDataType.Complex;
                     case "date":
                     case "datetime":
                         return DMSDataType.Date;
+                    case "phone":
+                        return DMSDataType.Phone;
+                    case "currency":
+                        return DMSDataType.Currency;
                     default:
                         return DMSDataType.ShortText;
                 }
