@@ -388,7 +388,7 @@ namespace DMS.Shared
         }
         public static DataSource GetDataSourceConfiguration(bool single)
         {
-            return GetDefaultDataSourceConfiguration(GetDataSourceConfigurationPath(), single);
+            return GetDefaultDataSourceConfiguration(single ? System.IO.Path.Combine(GetDataFolderPath(), "DataSource" + ProductSettings.GeneralExtension) : GetDataSourceConfigurationPath(), single);
         }
         /// <summary>
         /// When single is true, the file is read as one DataSource. Otherwise it is read as a

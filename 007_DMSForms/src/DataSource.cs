@@ -221,7 +221,8 @@ Please Click on Next to continue.", ProductSettings.ProductName);
                 // default, and the edited connection fields are ignored.
                 if (source == null)
                 {
-                    DataSourceManager.CreateDatabaseAndAddDataSource(datasource, CoreSingletonManager.CoreGlobals.Current_Host, DataSources, this.applicationPath, true);
+                    if (!DataSourceManager.CreateDatabaseAndAddDataSource(datasource, CoreSingletonManager.CoreGlobals.Current_Host, DataSources, this.applicationPath, true))
+                        throw new InvalidOperationException("The database could not be created.");
                 }
                 else
                 {
