@@ -29,12 +29,14 @@ namespace DMS.Shared
         }
 
         /// <summary>
-        /// The argument is cast to IField and not to FieldGroupingHelper. Comparing two helpers
-        /// throws InvalidCastException, and a null argument throws NullReferenceException.
+        /// The argument may be another FieldGroupingHelper or an IField; any other argument,
+        /// including null, compares unequal.
         /// </summary>
         public override bool Equals(object obj)
         {
-            Shared.IField fld = (Shared.IField)obj;
+            Shared.IField fld = obj is FieldGroupingHelper ? ((FieldGroupingHelper)obj).Field : obj as Shared.IField;
+            if (fld == null)
+                return false;
 
             if (this.Field.ID == fld.ID && this.Field.Name == fld.Name && this.Field.Type == fld.Type && this.Field.DataType == fld.DataType)
             {
