@@ -58,12 +58,12 @@ namespace DMS.Shared
         }
 
         /// <summary>
-        /// The instance created first is thrown away, yet it still needs T to have a parameterless
+        /// The variable starts at the default of T, so T needs no parameterless
         /// constructor. The cast throws when Generic is not a T.
         /// </summary>
         public T GetActualObject<T>()
         {
-            T obj = Activator.CreateInstance<T>();
+            T obj = default(T);
             obj = (T)Generic;
             return obj;
         }
