@@ -15,33 +15,34 @@ namespace DMS.Shared
     public class RecordSet : IRecordSet, IList, ICollection, IEnumerable
     {
         /// <summary>
-        /// Enumeration reads from this array, while the list operations and Count use Items. The
-        /// two are never kept in step with each other.
+        /// The array last given to Records. Enumeration, the list operations and Count use Items.
         /// </summary>
         private IRecord[] _records;
 
         /// <summary>
-        /// Neither constructor creates this list. Add, Count, the indexer and the other list
-        /// operations throw NullReferenceException until Items has been set.
+        /// Holds the records used by Add, Count, the indexer and the other list operations.
         /// </summary>
-        private System.Collections.Generic.List<IRecord> _items;
+        private System.Collections.Generic.List<IRecord> _items = new System.Collections.Generic.List<IRecord>();
 
         public RecordSet()
             : base()
         { }
 
         /// <summary>
-        /// Only Records is filled here. Items stays null.
+        /// Fills Records, which copies the records into Items.
         /// </summary>
         public RecordSet(IRecord[] datalines)
         {
             Records = datalines;
         }
 
+        /// <summary>
+        /// Setting it replaces Items with a copy of the array.
+        /// </summary>
         public IRecord[] Records
         {
             get { return _records; }
-            set { _records = value; }
+            set { _records = value; _items = value == null ? new System.Collections.Generic.List<IRecord>() : new System.Collections.Generic.List<IRecord>(value); }
         }
 
         public System.Collections.Generic.List<IRecord> Items
@@ -57,20 +58,19 @@ namespace DMS.Shared
         }
 
         /// <summary>
-        /// Walks Records and not Items, so records added through Add are not seen here.
+        /// Walks Items, so records added through Add are seen here.
         /// </summary>
         public IRecordSetEnumerator GetEnumerator()
         {
-            return new RecordSetEnumerator(Records);
+            return new RecordSetEnumerator(Items.ToArray());
         }
 
         /// <summary>
-        /// The cast always works, because RecordSetEnumerator implements IRecordSetEnumerator and
-        /// this member must hand back an IEnumerator.
+        /// Hands back an IEnumerator over Items.
         /// </summary>
         IEnumerator IEnumerable.GetEnumerator()
         {
-            return (IEnumerator)GetEnumerator();
+            return Items.GetEnumerator();
         }
 
         #region IList Members
