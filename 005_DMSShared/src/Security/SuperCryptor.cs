@@ -43,7 +43,7 @@ namespace DMS.Shared.Security
         public static void Encrypt(string inputFile, string outputFile, string password)
         {
             FileStream fsInput = new FileStream(inputFile, FileMode.Open, FileAccess.Read);
-            FileStream fsEncrypted = new FileStream(outputFile, FileMode.OpenOrCreate, FileAccess.Write);
+            FileStream fsEncrypted = new FileStream(outputFile, FileMode.Create, FileAccess.Write);
             PasswordDeriveBytes pdb = new PasswordDeriveBytes(password, new byte[] { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08 });
             Rijndael rijndael = Rijndael.Create();
             rijndael.Key = pdb.GetBytes(32);
@@ -91,7 +91,7 @@ namespace DMS.Shared.Security
         public static void Decrypt(string inputFile, string outputFile, string password)
         {
             FileStream fsInput = new FileStream(inputFile, FileMode.Open, FileAccess.Read);
-            FileStream fsEncrypted = new FileStream(outputFile, FileMode.OpenOrCreate, FileAccess.Write);
+            FileStream fsEncrypted = new FileStream(outputFile, FileMode.Create, FileAccess.Write);
             PasswordDeriveBytes pdb = new PasswordDeriveBytes(password, new byte[] { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08 });
             Rijndael rijndael = Rijndael.Create();
             rijndael.Key = pdb.GetBytes(32);
