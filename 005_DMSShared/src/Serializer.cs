@@ -19,12 +19,14 @@ namespace DMS.Shared
                 {
                     BinaryFormatter bf = new BinaryFormatter();
                     bf.Serialize(stream, obj);
-                    buffer = stream.GetBuffer();
+                    buffer = stream.ToArray();
                     stream.Close();                 
                 }
             }
             catch
-            { }
+            {
+                throw;
+            }
 
             return buffer;
         }
