@@ -137,7 +137,7 @@ namespace DMS.Shared.Util
         {
             // Open the file.
             using (
-                var fs = new FileStream(szFileName, FileMode.Open, FileAccess.ReadWrite,
+                var fs = new FileStream(szFileName, FileMode.Open, FileAccess.Read,
                     FileShare.Read | FileShare.Write | FileShare.Delete))
             {
                 using (var br = new BinaryReader(fs))
@@ -181,11 +181,11 @@ namespace DMS.Shared.Util
             // the string to ANSI text.
             pBytes = Marshal.StringToCoTaskMemAnsi(szString);
             // Send the converted ANSI string to the printer.
-            SendBytesToPrinter(szPrinterName, pBytes, dwCount, szDocName, szDocType);
+            var printed = SendBytesToPrinter(szPrinterName, pBytes, dwCount, szDocName, szDocType);
             // Memory from StringToCoTaskMemAnsi must be released with FreeCoTaskMem.
             Marshal.FreeCoTaskMem(pBytes);
-            // Always returns true; the result of SendBytesToPrinter is not passed on.
-            return true;
+            // Returns the result of SendBytesToPrinter.
+            return printed;
         }
 
         #endregion
