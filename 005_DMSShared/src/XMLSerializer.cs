@@ -33,8 +33,8 @@ namespace DMS.Shared
         {
             try
             {
-                using (FileStream fileWriter = new FileStream(filename, FileMode.Open, FileAccess.ReadWrite,
-                                                              FileShare.Delete))
+                using (FileStream fileWriter = new FileStream(filename, FileMode.Open, FileAccess.Read,
+                                                              FileShare.ReadWrite | FileShare.Delete))
                 {
                     return ReadXML<T>(fileWriter);
                 }

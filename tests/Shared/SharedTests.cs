@@ -73,6 +73,8 @@ namespace DMS.Tests.Shared
                 DataSource read = XMLSerializer.ReadXML<DataSource>(temp.File("ds.xml"));
                 Assert.Equal("host", read.Host);
                 Assert.Equal("db", read.Database);
+                using (new FileStream(temp.File("ds.xml"), FileMode.Open, FileAccess.Read, FileShare.Read))
+                    Assert.Equal("host", XMLSerializer.ReadXML<DataSource>(temp.File("ds.xml")).Host);
 
                 byte[] data = Serializer.Serialize(new Collection<string> { "x", "y" });
                 Assert.Equal(new[] { "x", "y" }, Serializer.Deserialize<Collection<string>>(data));
