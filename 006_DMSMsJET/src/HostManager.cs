@@ -119,10 +119,9 @@ namespace DMS.MsJET
             {
                 CatalogClass catalog = new CatalogClass();
 
-                // The existence check uses the path as given, without the ".mdb" that Initialize
-                // may add, so for a path without extension the catalog create runs even when
-                // data.mdb already exists.
-                if (File.Exists(_authentication.Database) == false)
+                // The existence check uses the path with the ".mdb" that Initialize may add, so
+                // the catalog create runs only when the database file is missing.
+                if (File.Exists(GetDatabaseFile()) == false)
                     catalog.Create(_connection_string);
                 catalog = null;
                 using (OleDbConnection connection = new OleDbConnection(_connection_string))
@@ -167,7 +166,7 @@ namespace DMS.MsJET
             try
             {
                 CatalogClass catalog = new CatalogClass();
-                if (File.Exists(_authentication.Database) == false)
+                if (File.Exists(GetDatabaseFile()) == false)
                     catalog.Create(_connection_string);
 
                 catalog = null;
@@ -183,9 +182,9 @@ namespace DMS.MsJET
         {
             try
             {
-                // The database argument is ignored; the file from Initialize is deleted, and
-                // File.Delete does not throw when that file is absent.
-                File.Delete(_authentication.Database);
+                // The database argument is ignored; the file from Initialize, with the ".mdb" it
+                // may add, is deleted, and File.Delete does not throw when that file is absent.
+                File.Delete(GetDatabaseFile());
                 return new ActionResult(ResultType.Successfull);
             }
             catch
@@ -207,9 +206,9 @@ namespace DMS.MsJET
                         using (OleDbCommand command = new OleDbCommand(GetCreateTableQuery(ref curTable, overwrite), connection))
                         {
                             // Splitting keeps empty entries, so a trailing ";" gives an empty
-                            // statement; each statement's failure is swallowed, which lets the
-                            // DROP fail for a table that does not exist while the CREATE still
-                            // runs.
+                            // statement; only a failed DROP is swallowed, which lets the DROP
+                            // fail for a table that does not exist while the CREATE still runs,
+                            // and any other failure is reported.
                             string[] queries = command.CommandText.Trim().Split(new char[] { ';' });
                             for(int i=queries.GetLowerBound(0); i<=queries.GetUpperBound(0); i++)
                             {
@@ -220,6 +219,8 @@ namespace DMS.MsJET
                                 }
                                 catch
                                 {
+                                    if (!queries[i].TrimStart().StartsWith("DROP", StringComparison.OrdinalIgnoreCase))
+                                        throw;
                                 }
                             }
                         }
@@ -256,6 +257,8 @@ namespace DMS.MsJET
                                 }
                                 catch
                                 {
+                                    if (!queries[i].TrimStart().StartsWith("DROP", StringComparison.OrdinalIgnoreCase))
+                                        throw;
                                 }
                             }
                         }
@@ -290,6 +293,8 @@ namespace DMS.MsJET
                             }
                             catch
                             {
+                                if (!queries[i].TrimStart().StartsWith("DROP", StringComparison.OrdinalIgnoreCase))
+                                    throw;
                             }
                         }
                     }
@@ -559,19 +564,20 @@ namespace DMS.MsJET
                                 keys.Add(col);
                             table.Columns.Add(col);
                         }
-                        // The key columns are collected into an array that is not assigned to the
-                        // table, so table.PrimaryKey is left unchanged.
+                        // The key columns are collected into an array that is assigned to the
+                        // table's PrimaryKey.
                         if (keys.Count > 0)
                         {
                             DataColumn[] dm = new DataColumn[keys.Count];
                             for (int i = 0; i < keys.Count; i++)
                                 dm[i] = keys[i];
+                            table.PrimaryKey = dm;
                         }
                         connection.Close();
                     }
                 }
-                // This path returns NotFound even after the columns were added to the table.
-                return new ActionResult(ResultType.NotFound);
+                // This path returns Successfull once the columns were added to the table.
+                return new ActionResult(ResultType.Successfull);
             }
             catch (Exception ex)
             {
@@ -588,15 +594,15 @@ namespace DMS.MsJET
                 {
                     connection.Open();
                     DataTable schema = connection.GetSchema();
-                    object retval;
+                    DataTable retval;
                     foreach (DataRow row in schema.Rows)
                     {
-                        // Each named collection is read, but the written XML is the list of
-                        // collection names, appended once per collection to the same file.
+                        // Each named collection is read and its XML is appended to the same
+                        // file.
                         retval = connection.GetSchema(row[0].ToString());
                         using (FileStream stream = new FileStream(string.Format(CultureInfo.InvariantCulture, "{0}", filename), FileMode.Append))
                         {
-                            schema.WriteXml(stream);
+                            retval.WriteXml(stream);
                         }
                     }
                     connection.Close();
@@ -792,8 +798,8 @@ namespace DMS.MsJET
             {
                 DataTable datatable = table;
                 DataSet set = new DataSet();
-                // The table must not already belong to a DataSet, or this throws; pages and
-                // pagesize are not used by the fill below.
+                // The table must not already belong to a DataSet, or this throws; pages counts
+                // from zero as in FillTable.
                 set.Tables.Add(datatable);
 
                 using (OleDbConnection connection = new OleDbConnection(_connection_string))
@@ -802,7 +808,7 @@ namespace DMS.MsJET
                     using (OleDbDataAdapter adapter = new OleDbDataAdapter())
                     {
                         adapter.SelectCommand = BuildSearchCommand(ref datatable, connection, search);
-                        adapter.Fill(datatable);
+                        adapter.Fill(set, (pages * pagesize), pagesize, datatable.TableName);
                     }
                     connection.Close();
                 }
@@ -847,11 +853,12 @@ namespace DMS.MsJET
         {
             try
             {
+                bool failed = false;
                 using (OleDbConnection connection = new OleDbConnection(_connection_string))
                 {
                     connection.Open();
-                    // A failing row is skipped without a report, so this returns Successfull even
-                    // when some or all rows were not inserted.
+                    // A failing row is skipped so the remaining rows are still inserted, and any
+                    // failed row makes this return Exception.
                     foreach (OleDbCommand ocmd in BuildInsertCommands(ref table, connection))
                     {
                         try
@@ -860,10 +867,13 @@ namespace DMS.MsJET
                         }
                         catch
                         {
+                            failed = true;
                         }
                     }
                     connection.Close();
                 }
+                if (failed)
+                    return new ActionResult(ResultType.Exception);
                 return new ActionResult(ResultType.Successfull);
             }
             catch (Exception ex)
@@ -1169,6 +1179,11 @@ namespace DMS.MsJET
 
         #region Private Methods
 
+        private string GetDatabaseFile()
+        {
+            return Path.GetExtension(_authentication.Database) == "" ? _authentication.Database + ".mdb" : _authentication.Database;
+        }
+
         private string GetDropTableQuery(ref DataTable Table)
         {
             return string.Format(CultureInfo.InvariantCulture, "DROP TABLE {0};\n", Table.TableName);
@@ -1199,19 +1214,14 @@ namespace DMS.MsJET
                     CreateTableStatement += string.Format(CultureInfo.InvariantCulture, "[{0}] {1}", dc.ColumnName, GetOleDbTypeX(dc));
                     if (table.PrimaryKey.Length > 0)
                     {
-                        if (col < table.PrimaryKey.Length)
+                        if (Array.IndexOf(table.PrimaryKey, dc) >= 0)
                         {
-                            // Only PrimaryKey[0] is compared against each column, so a key column
-                            // adds its name only when it is the first key column; every other
-                            // column visited while col is below the key length adds an empty
-                            // string and still advances col.
-                            pkstring += string.Format(CultureInfo.InvariantCulture, "{0}", table.PrimaryKey[0].Equals(dc) ? dc.ColumnName : "");
+                            // Each key column adds its name and advances col.
+                            pkstring += string.Format(CultureInfo.InvariantCulture, "{0}", dc.ColumnName);
                             col++; //wichtig für das Ende dieses Hacks
-                            // With a one-column key this appends ")" at once, and with two key
-                            // columns the first visited column gives "," and the second gives ")",
-                            // so the clause text depends on column order rather than on which
-                            // columns are keys.
-                            pkstring += col < table.PrimaryKey.Length - 1 ? "," : ")";
+                            // Key columns are separated by "," and the last one closes the
+                            // clause with ")".
+                            pkstring += col < table.PrimaryKey.Length ? "," : ")";
                         }
                     }
 
@@ -1219,8 +1229,8 @@ namespace DMS.MsJET
 
 
                 }
-                // The primary key clause is added only when at least one column was visited while
-                // the table had a key; a table without PrimaryKey gets no key clause at all.
+                // The primary key clause is added only when at least one key column was found; a
+                // table without PrimaryKey gets no key clause at all.
                 CreateTableStatement += col > 0 ? pkstring : "";
                 CreateTableStatement += ")";
                 return CreateTableStatement;
@@ -1447,7 +1457,7 @@ namespace DMS.MsJET
                     if (sp.ParseDate == true)
                         WhereClause += string.Format(CultureInfo.InvariantCulture, "DateValue({0}) {1} DateValue({2})", sp.Column.ColumnName.Trim(), Search.GetSearchTypeEnumValue(sp.SearchType), parametername);
                     else
-                        WhereClause += string.Format(CultureInfo.InvariantCulture, "`{0}`{1} {2}", sp.Column.ColumnName.Trim(), Search.GetSearchTypeEnumValue(sp.SearchType), Search.GetSearchTypeEnumValue(sp.SearchType).ToLowerInvariant() == "like" ? "'*' & [" + parametername + "] & '*'" : parametername);
+                        WhereClause += string.Format(CultureInfo.InvariantCulture, "`{0}`{1} {2}", sp.Column.ColumnName.Trim(), Search.GetSearchTypeEnumValue(sp.SearchType), Search.GetSearchTypeEnumValue(sp.SearchType).ToLowerInvariant() == "like" ? GetLikeString(sp.SearchType, parametername) : parametername);
 
                     command.Parameters.AddWithValue(parametername, sp.Value);
                     if (items.IndexOf(sp) != items.Count - 1)
@@ -1494,17 +1504,23 @@ namespace DMS.MsJET
                 }
             }
             UpdateParams = UpdateParams.TrimEnd(new char[] { ',', ' ' });
-            // Values come only from the last row of the table, and OleDb binds "?" markers by
+            // Values come from the last row of the table when run directly, and a DataAdapter
+            // takes each row's value through the source column; OleDb binds "?" markers by
             // position, so SET values must be added before the WHERE values to match the order of
             // the markers in the text.
             foreach (int i in valuelist)
-                command.Parameters.AddWithValue("?", table.Rows[table.Rows.Count - 1][i]);
+                command.Parameters.AddWithValue("?", table.Rows[table.Rows.Count - 1][i]).SourceColumn = table.Columns[i].ColumnName;
             string whereclause = "";
             try
             {
-                // items must not be null here; a null items, as passed by CreateAdapter, throws,
-                // the exception is logged and the command goes back with empty text.
-                if (items.Count > 0)
+                // A null items, as passed by CreateAdapter, matches each row on its original "ID"
+                // value, the form a DataAdapter update needs.
+                if (items == null)
+                {
+                    whereclause = "`ID` = ?";
+                    command.Parameters.Add("?", OleDbType.Integer, 11, "ID").SourceVersion = DataRowVersion.Original;
+                }
+                else if (items.Count > 0)
                 {
                     foreach (SearchParameter sp in items)
                     {
@@ -1563,10 +1579,11 @@ namespace DMS.MsJET
             ContextIDs = ContextIDs.TrimEnd(new char[] { ',', ' ' });
 
             OleDbCommand command = new OleDbCommand(string.Format(CultureInfo.InvariantCulture, "INSERT INTO `{0}`({1}) VALUES({2});", table.TableName, ContextKeys, ContextIDs), connection);
-            // Only the last row's values are bound; BuildInsertCommands is the per-row form used
+            // The last row's values are bound for direct execution, and a DataAdapter takes each
+            // row's value through the source column; BuildInsertCommands is the per-row form used
             // for inserting every row.
             foreach (int i in valuelist)
-                command.Parameters.AddWithValue("?", table.Rows[table.Rows.Count - 1][i]);
+                command.Parameters.AddWithValue("?", table.Rows[table.Rows.Count - 1][i]).SourceColumn = table.Columns[i].ColumnName;
             return command;
         }
 
@@ -1630,11 +1647,9 @@ namespace DMS.MsJET
                     whereclause += "(";
                     foreach (SearchParameter sp in items)
                     {
-                        // Only Equal comparisons write a condition, but a parameter and the AND/OR
-                        // joiner are added for every item, so other comparison types leave a
-                        // joiner with no condition next to it.
-                        if (sp.SearchType == ComparismType.Equal)
-                            whereclause += string.Format(CultureInfo.InvariantCulture, "`{0}`{1} ?", sp.Column.ColumnName.Trim(), Search.GetSearchTypeEnumValue(sp.SearchType));
+                        // Every item writes a condition with its comparison operator, a parameter
+                        // and the AND/OR joiner.
+                        whereclause += string.Format(CultureInfo.InvariantCulture, "`{0}`{1} ?", sp.Column.ColumnName.Trim(), Search.GetSearchTypeEnumValue(sp.SearchType));
                         command.Parameters.AddWithValue("?", sp.Value);
                         if (items.IndexOf(sp) != items.Count - 1)
                             whereclause += (searchusing == SearchUsing.And ? ") AND (" : ") OR (");

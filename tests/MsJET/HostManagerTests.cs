@@ -156,16 +156,25 @@ namespace DMS.Tests.MsJET
                 Ok(host.UpdateTable(ref all));
                 Assert.Equal(5, Scalar(host, "SELECT COUNT(*) FROM `__Set`"));
                 Assert.Equal(0, Scalar(host, "SELECT COUNT(*) FROM `__Set` WHERE [ID] = 1"));
+
+                all.AcceptChanges();
+                all.Rows[0]["Name"] = "Renamed";
+                all.Rows.Add(0, "Set 7", 1);
+                all.Rows.Add(0, "Set 8", 1);
+                Ok(host.UpdateTable(ref all));
+                Assert.Equal(1, Scalar(host, "SELECT COUNT(*) FROM `__Set` WHERE [Name] = 'Renamed'"));
+                Assert.Equal(1, Scalar(host, "SELECT COUNT(*) FROM `__Set` WHERE [Name] = 'Set 7'"));
+                Assert.Equal(1, Scalar(host, "SELECT COUNT(*) FROM `__Set` WHERE [Name] = 'Set 8'"));
             }
         }
 
         [Theory]
         [InlineData(ComparismType.Like, "Subject", "March", 2, 2)]
         [InlineData(ComparismType.Contains, "Subject", "invoice", 2, 2)]
-        [InlineData(ComparismType.LikePost, "Subject", "March", 2, 1)]
-        [InlineData(ComparismType.StartsWith, "Subject", "Invoice", 2, 1)]
-        [InlineData(ComparismType.LikePre, "Subject", "March", 2, 1)]
-        [InlineData(ComparismType.EndsWith, "Subject", "invoice", 2, 1)]
+        [InlineData(ComparismType.LikePost, "Subject", "March", 1, 1)]
+        [InlineData(ComparismType.StartsWith, "Subject", "Invoice", 1, 1)]
+        [InlineData(ComparismType.LikePre, "Subject", "March", 1, 1)]
+        [InlineData(ComparismType.EndsWith, "Subject", "invoice", 1, 1)]
         [InlineData(ComparismType.Equal, "Subject", "march report", 1, 1)]
         [InlineData(ComparismType.EqualTo, "Pages", 2, 1, 1)]
         [InlineData(ComparismType.NotEqual, "Pages", 2, 2, 2)]
