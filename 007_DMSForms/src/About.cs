@@ -235,10 +235,11 @@ namespace DMS.Forms
 
             _lvw_info.Items.Add("Data Host Manager", GroupCount.ToString()).SubItems.Add(CoreSingletonManager.CoreGlobals.Current_Host_Plugin.PluginProperties.Name);
             _lvw_info.Items.Add("Manager Description", GroupCount.ToString()).SubItems.Add(CoreSingletonManager.CoreGlobals.Current_Host_Plugin.PluginProperties.Description);
-            _lvw_info.Items.Add("Host Type", GroupCount.ToString()).SubItems.Add(DataSource.SourceType.ToString());
+            if (DataSource != null)
+                _lvw_info.Items.Add("Host Type", GroupCount.ToString()).SubItems.Add(DataSource.SourceType.ToString());
 
             // Server and database rows appear only for SQL Server sources.
-            if (DataSource.SourceType == DataHostType.SqlServer)
+            if (DataSource != null && DataSource.SourceType == DataHostType.SqlServer)
             {
                 _lvw_info.Items.Add("Server Name", GroupCount.ToString()).SubItems.Add(DataSource.Host);
                 _lvw_info.Items.Add("Database Name", GroupCount.ToString()).SubItems.Add(DataSource.Database);
