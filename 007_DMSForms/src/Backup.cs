@@ -196,6 +196,12 @@ namespace DMS.Forms
                 _lvw_cabinet_list.Enabled = true;
                 _grp_media.Enabled = true;
 
+                if (e.Error != null || !(bool)e.Result)
+                {
+                    DMSMessage.ShowMessage("Backup Process Failed.", ProductSettings.ProductName, "Backup Failed", MessageResponseType.Error, false);
+                    return;
+                }
+
                 switch (_backuppath)
                 {
                     case StorageMedium.FileSystem:
@@ -268,11 +274,12 @@ namespace DMS.Forms
         {
             try
             {
-                _backup.BackupOntoFileSystem(_cabinets);
+                e.Result = _backup.BackupOntoFileSystem(_cabinets);
             }
             catch (Exception ex)
             {
                 FileSystemLogger.WriteLog(System.Reflection.MethodBase.GetCurrentMethod(), ex, DateTime.Now);
+                throw;
             }
         }
 
@@ -285,6 +292,12 @@ namespace DMS.Forms
         {
             try
             {
+                if (_size_pending)
+                {
+                    _size_pending = false;
+                    _lvw_cabinet_list_ItemChecked(_lvw_cabinet_list, null);
+                    return;
+                }
                 _lbl_data_size.Text = "Total Size: " + SizeManager.ToSizeString((long)e.Result, 2u).ToString();
                 // The media group starts disabled in the designer and is enabled here, so a target
                 // can be chosen only after a size has been computed.
@@ -375,8 +388,8 @@ namespace DMS.Forms
             try
             {
                 // Both collections are rebuilt from the checked items on every check event, so
-                // they always match the list. _cabinets is what the packer backs up. _names is
-                // passed as the size worker's argument.
+                // they always match the list. _cabinets is what the packer backs up. A copy of
+                // _names is passed as the size worker's argument.
                 _names.Clear();
                 _cabinets.Clear();
                 foreach (ListViewItem item in _lvw_cabinet_list.CheckedItems)
@@ -385,16 +398,17 @@ namespace DMS.Forms
                     _names.Add(((ICabinet)item.Tag).Name);
                 }
                 // A new size count starts only when the worker is idle. Check changes made while a
-                // count is running do not start another count.
+                // count is running start another count once the running one completes.
                 if (!_data_size_worker.IsBusy)
                 {
                     if (_names.Count > 0)
                     {
                         _lbl_data_size.Text = "Checking Size...";
-                        if (!_data_size_worker.IsBusy) _data_size_worker.RunWorkerAsync(_names);
+                        if (!_data_size_worker.IsBusy) _data_size_worker.RunWorkerAsync(new Collection<string>(new System.Collections.Generic.List<string>(_names)));
                     }
                     else _lbl_data_size.Text = "Total Size: 0.00 Bytes";
                 }
+                else _size_pending = true;
             }
             catch { }
         }
@@ -465,6 +479,7 @@ namespace DMS.Forms
         System.ComponentModel.BackgroundWorker _data_size_worker;
         System.ComponentModel.BackgroundWorker _data_packer;
         bool _single;
+        bool _size_pending;
         ImageList _iml_cabinet_32, _iml_cabinet_16;
         #endregion
     }
