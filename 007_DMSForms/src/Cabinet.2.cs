@@ -280,7 +280,7 @@ namespace DMS.Forms
                         return false;
                     }
                 }
-                if (item.Text.Trim().ToLowerInvariant() == _txt_field_name.Text.Trim().ToLowerInvariant())
+                else if (item.Text.Trim().ToLowerInvariant() == _txt_field_name.Text.Trim().ToLowerInvariant())
                 {
                     _erp_error.SetError(_txt_field_name, "Field name already exist in list");
                     _btn_add_field.Enabled = false;
@@ -314,9 +314,8 @@ namespace DMS.Forms
                 _erp_error.SetError(_txt_fields_simple, _lbl_error.Text);
             }
 
-            // Each non-blank line is one field name. The first blank line stops validation and
-            // returns, so the field count label and the Next button keep whatever state they had
-            // before.
+            // Each non-blank line is one field name. The first blank line disables Next and
+            // returns, so the field count label keeps whatever state it had before.
             while (sr.Peek() != -1)
             {
                 string line = sr.ReadLine().Trim();
@@ -325,6 +324,7 @@ namespace DMS.Forms
                     count++;
                 else
                 {
+                    _btn_next.Enabled = false;
                     _erp_error.SetError(_txt_fields_simple, "Please remove blank lines");
                     return;
                 }
@@ -338,6 +338,7 @@ namespace DMS.Forms
                 int index = ("o" + line).IndexOfAny(chars, 0);
                 if (index > 0)
                 {
+                    _btn_next.Enabled = false;
                     _erp_error.SetError(_txt_fields_simple, "Please remove invalid characters");
                     return;
                 }
@@ -467,10 +468,10 @@ namespace DMS.Forms
         {
             ICabinet cabinet = (ICabinet)_cmb_cabinet.SelectedItem;
 
+            _lvw_cabinet_fields_adv.Items.Clear();
+            _lvw_query_fields.Items.Clear();
             if (cabinet.Fields.Count > 0)
             {
-                _lvw_cabinet_fields_adv.Items.Clear();
-                _lvw_query_fields.Items.Clear();
                 foreach (DMS.Core.Field field in cabinet.Fields)
                 {
                     ListViewItem lst = new ListViewItem();
@@ -808,6 +809,12 @@ namespace DMS.Forms
         }
         private void _btn_intelligent_add_Click(object sender, EventArgs e)
         {
+            if (_cmb_intelligent_data_type.SelectedItem == null)
+            {
+                _erp_error.SetError(_cmb_intelligent_data_type, "Please select a data type");
+                return;
+            }
+
             foreach (ListViewItem item in _lvw_intelligent_list.Items)//search for duplicates
             {
                 IntelligentList list = (IntelligentList)item.Tag;
@@ -834,7 +841,8 @@ namespace DMS.Forms
         }
         private void _btn_intelligent_remove_Click(object sender, EventArgs e)
         {
-            _lvw_intelligent_list.SelectedItems[0].Remove();
+            if (_lvw_intelligent_list.SelectedItems.Count > 0)
+                _lvw_intelligent_list.SelectedItems[0].Remove();
         }
         private void _btn_intelligent_save_Click(object sender, EventArgs e)
         {

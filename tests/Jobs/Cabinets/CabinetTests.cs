@@ -164,6 +164,21 @@ namespace DMS.Tests.Jobs.Cabinets
         }
 
         [Fact]
+        public void A_field_list_that_turns_invalid_keeps_Create_disabled()
+        {
+            Cabinet form = _office.Menu<Cabinet>("_mnu_cabinet");
+            Type(form, "_txt_cabinet", "Orders");
+            Press(form, "_btn_next");
+            Button next = Get<Button>(form, "_btn_next");
+            Get<CheckBox>(form, "_chk_enable_field_intelligence").Checked = false;
+            Type(form, "_txt_fields_simple", "Customer\r\nDue");
+            Assert.True(next.Enabled);
+            // Typed on: the list now holds a name with a character that is not allowed.
+            Get<TextBox>(form, "_txt_fields_simple").AppendText("-Date");
+            Assert.False(next.Enabled);
+        }
+
+        [Fact]
         public void The_field_helper_list_is_kept_for_the_next_cabinet()
         {
             Cabinet form = _office.Menu<Cabinet>("_mnu_cabinet");
