@@ -62,9 +62,10 @@ namespace DMS.Forms
                 _lvw_cabinet_list.Items.Remove(_cabinet_item);
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                FileSystemLogger.WriteLog(MethodBase.GetCurrentMethod(), ex, DateTime.Now);
+                return;
             }
             jw(new CabinetManagementEventArgs(false, cabinet));
 
@@ -271,6 +272,8 @@ namespace DMS.Forms
 
         private void _lvw_cabinet_list_AfterLabelEdit(object sender, LabelEditEventArgs e)
         {
+            if (e.Label == null)
+                return;
             ICabinet cabinet = (ICabinet)_lvw_cabinet_list.Items[e.Item].Tag;
             cabinet.DisplayName = e.Label;
             new CabinetManager().Edit(ref cabinet);
@@ -281,6 +284,8 @@ namespace DMS.Forms
 
         private void _lvw_cabinet_fields_AfterLabelEdit(object sender, LabelEditEventArgs e)
         {
+            if (e.Label == null)
+                return;
             Field field = (Field)_lvw_cabinet_fields.Items[e.Item].Tag;
             field.DisplayName = e.Label;
             _lvw_cabinet_fields.Items[e.Item].Tag = field;
