@@ -445,8 +445,8 @@ namespace DMS.Forms {
 		/// <summary>
 		/// Swaps the global current cabinet for the duration of the save, so SaveDocument writes
 		/// into the given cabinet instead of the one the user has open. A null cabinet does
-		/// nothing. The previous cabinet is put back afterwards; if SaveDocument or the lookup
-		/// throws, the restore is skipped and the swapped cabinet stays current.
+		/// nothing. The previous cabinet is put back afterwards, even if SaveDocument or the
+		/// lookup throws.
 		/// </summary>
 		public void SaveToCabinet(ICabinet cabinet) {
 			if (cabinet == null) {
@@ -455,9 +455,12 @@ namespace DMS.Forms {
 			ICabinet temp = CoreSingletonManager.CoreGlobals.Current_Cabinet;
 			// The cabinet is fetched again by its ID through CabinetManager rather than using the
 			// passed object, so the global holds the instance that lookup returns.
-			CoreSingletonManager.CoreGlobals.Current_Cabinet = new CabinetManager().Get(cabinet.ID);
-			SaveDocument();
-			CoreSingletonManager.CoreGlobals.Current_Cabinet = temp;
+			try {
+				CoreSingletonManager.CoreGlobals.Current_Cabinet = new CabinetManager().Get(cabinet.ID);
+				SaveDocument();
+			} finally {
+				CoreSingletonManager.CoreGlobals.Current_Cabinet = temp;
+			}
 		}
 		public void Print() {
 			this._tsb_print.PerformClick();
