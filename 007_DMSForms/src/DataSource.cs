@@ -233,6 +233,9 @@ Please Click on Next to continue.", ProductSettings.ProductName);
             catch (Exception ex)
             {
                 _dmsLogger.WriteLog(MethodInfo.GetCurrentMethod(), ex, DateTime.Now);
+                form.Close();
+                DMSMessage.ShowMessage("Unable To Save Data Source Configuration. Please Check And Try Again!", ProductSettings.ProductName, "Save Failed", MessageResponseType.Error);
+                return;
             }
             form.Close();
 
