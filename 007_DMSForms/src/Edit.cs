@@ -145,7 +145,7 @@ namespace DMS.Forms
 
             // Only single mode sets SlimDocument, and it relies on _item having been set by the
             // ListViewItem constructor.
-            if (_slim_documents == null)
+            if (_slim_documents == null && _item != null)
                 SlimDocument = (SlimDocument)_item.Tag;
 
             // Setup creates the input controls that GetData and ShowChecks look up by name, so it
