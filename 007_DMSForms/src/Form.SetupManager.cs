@@ -196,10 +196,11 @@ namespace DMS.Forms
                 {
                     try
                     {
-                        // A new item has only its main subitem, so index 1 onward throws and those
-                        // fields are skipped without moving k; only the first field value ends up
-                        // set.
-                        item.SubItems[k].Text = table.Rows[0][field.Name].ToString();
+                        // A new item has only its main subitem, so the first field sets it and each
+                        // later field is added as a new subitem.
+                        string value = table.Rows[0][field.Name].ToString();
+                        if (k == 0) item.SubItems[k].Text = value;
+                        else item.SubItems.Add(value);
                         k++;
                     }
                     catch

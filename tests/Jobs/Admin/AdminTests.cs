@@ -54,6 +54,29 @@ namespace DMS.Tests.Jobs.Admin
         }
 
         [Fact]
+        public void The_row_a_reminder_opens_its_document_with_holds_every_field()
+        {
+            using (Desk desk = new Desk())
+            {
+                ICabinet cabinet = new DMS.Core.Cabinet(0, "Invoices", "Invoices", "Bills", CabinetState.Public, false, DateTime.Now, Me);
+                cabinet.Fields.Add(new Field(0, 0, "Customer", "Customer", FieldType.Default, true, false, false, false, "", DMSDataType.ShortText, 100, ""));
+                cabinet.Fields.Add(new Field(0, 0, "Town", "Town", FieldType.Default, true, false, false, false, "", DMSDataType.ShortText, 100, ""));
+                new CabinetManager().Add(ref cabinet);
+                string file = desk.Folder.File("Acme.txt");
+                File.WriteAllText(file, "Acme");
+                IDocument document = new Document("", cabinet.ID, false, DateTime.Now, DateTime.Today, Me, ".TXT", 1)
+                {
+                    Tag = file,
+                    DataItems = new Collection<DataParameter> { new DataParameter("Customer", "Acme"), new DataParameter("Town", "Leeds") },
+                };
+                Assert.NotNull(new DocumentManager().Add(ref document));
+
+                ListViewItem row = new FormSetupManager().GetListViewItem(new SlimDocument(document.ID, file, cabinet.ID, ".TXT"));
+                Assert.Equal(new[] { "Acme", "Leeds" }, row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text));
+            }
+        }
+
+        [Fact]
         public void Only_todays_unseen_reminders_pop_up_and_are_postponed_viewed_and_ignored()
         {
             using (Desk desk = new Desk())
