@@ -496,7 +496,7 @@ namespace DMS.Forms
                             // is used as the row for the replacement. indices maps each Top to its
                             // row, and a duplicate Top would throw because Add does not allow
                             // repeated keys.
-                            if (ctl.Name.StartsWith("__cnt_"))
+                            if (ctl.Name.StartsWith("__cnt_") && !ctl.Name.StartsWith("__cnt_chk"))
                                 indices.Add(ctl.Top, count++);
                         }
                     }
