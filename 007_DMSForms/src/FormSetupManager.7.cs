@@ -407,6 +407,11 @@ namespace DMS.Forms
 
         void _search_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Search", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             try
             {
                 SearchResultHelper srh = e.Result as SearchResultHelper;
@@ -423,8 +428,8 @@ namespace DMS.Forms
         }
 
         /// <summary>
-        /// Background search; if the query throws, e.Result stays null and the completion handler's
-        /// lookup fails inside its own catch.
+        /// Background search; if the query throws, the error reaches the completion handler through
+        /// e.Error.
         /// </summary>
         void _search_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -438,6 +443,7 @@ namespace DMS.Forms
             }
             catch
             {
+                throw;
             }
         }
 
