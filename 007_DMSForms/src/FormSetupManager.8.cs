@@ -79,6 +79,8 @@ namespace DMS.Forms
                         if (drive == null)
                         {
                             DMSMessage.ShowMessage(string.Format("No Drive Found", cabinet.Name, disk), "AID001", "INSERT DISK", MessageResponseType.Conditional, false, "OK", "Cancel", "OK", "OK");
+                            if (_status != null)
+                                _status.Close();
                             return;
                         }
                         if (drive != null && drive.IsReady)
@@ -107,6 +109,7 @@ namespace DMS.Forms
                             // A "p" suffix with a block count of zero makes a single-block
                             // document; it is not gathered into the page list.
                             bool last_block = File.ToLowerInvariant().EndsWith("p") && split == 0;
+                            CoreSingletonManager.CoreGlobals.Paths.CandidateTiffImagePath = string.Empty;
                             Collection<string> pages = new Collection<string>();
                             // The bound is inclusive, so split + 1 block files are probed,
                             // numbered with two uppercase hex digits such as "00", "0A", "1F".
@@ -135,7 +138,7 @@ namespace DMS.Forms
                             {
                                 // Several blocks are merged into one TIFF, and the merged path
                                 // takes the place of the candidate. If no block was found, the
-                                // candidate left over from any earlier open is used.
+                                // candidate stays empty.
                                 CoreSingletonManager.CoreGlobals.Paths.CandidateTiffImagePath = new TiffManager().MergeFilesEx(pages);
                             }
 
@@ -270,8 +273,9 @@ namespace DMS.Forms
                         _pdfviewer.ShowToolbar = !Globus.GetUserConfiguration<bool>(UserSettingTitles.HIDE_PDFVIEWER_TOOLSTRIP);
                     }
                 }
-                // This adds the handler on every call with no matching removal, so repeated opens
-                // make _navigator_SelectedPageChanged fire once per call.
+                // Removing the handler before adding it keeps exactly one subscription, however
+                // often this runs.
+                navigator.SelectedPageChanged -= new EventHandler(_navigator_SelectedPageChanged);
                 navigator.SelectedPageChanged += new EventHandler(_navigator_SelectedPageChanged);
             }
         }
@@ -643,7 +647,10 @@ namespace DMS.Forms
                 if (Globus.ShowMessage("FSH99"))
                     DMSMessage.ShowMessage("Document/Record has been successfully updated", "FSH99", "Record Updated", MessageResponseType.Conditional, true);
             }
-            catch { }
+            catch
+            {
+                MessageBox.Show("Document/Record could not be updated", "Record Update", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void Viewer_Document_View_Details(object sender, EventArgs e)
