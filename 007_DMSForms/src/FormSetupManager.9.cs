@@ -631,14 +631,14 @@ namespace DMS.Forms
 			Control ctrl = sender as Control;
 			if (style == FormSetupManager.LengthStyle.LessThan)
 			{
-				if (!(ctrl.Text.Length < length1))
+				if (ctrl.Text.Length < length1)
 					_error_provider.SetError(ctrl, "");
 				else
 					_error_provider.SetError(ctrl, string.Format(CultureInfo.CurrentUICulture, "Length Must be Less Than {0}", length1));
 			}
 			if (style == FormSetupManager.LengthStyle.GreaterThan)
 			{
-				if (!(ctrl.Text.Length > length1))
+				if (ctrl.Text.Length > length1)
 					_error_provider.SetError(ctrl, "");
 				else
 					_error_provider.SetError(ctrl, string.Format(CultureInfo.CurrentUICulture, "Length Must be Less Than {0}", length1));
