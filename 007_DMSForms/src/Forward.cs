@@ -471,8 +471,8 @@ namespace DMS.Forms
                 }
 
                 // The form is closed in finally whether filing succeeds or throws. On failure the
-                // exception is only logged and DialogResult keeps its prior value, so callers see
-                // no Yes and DocumentForwarded is not raised.
+                // exception is logged and shown to the user, and DialogResult keeps its prior value,
+                // so callers see no Yes and DocumentForwarded is not raised.
                 DialogResult = DialogResult.Yes;
                 if (DocumentForwarded != null)
                     DocumentForwarded(this, null);
@@ -480,6 +480,9 @@ namespace DMS.Forms
             catch (Exception ex)
             {
                 FileSystemLogger.WriteLog(MethodBase.GetCurrentMethod(), ex, DateTime.Now);
+                DMSMessage.ShowMessage(
+                    "The Document(s) Could Not Be Forwarded. Some Files May Not Have Been Sent.\n" + ex.Message,
+                    ProductSettings.DMSTitle, "Forwarding Failed", MessageResponseType.Ok, false);
             }
             finally
             {
@@ -559,6 +562,9 @@ namespace DMS.Forms
             catch (Exception ex)
             {
                 FileSystemLogger.WriteLog(MethodBase.GetCurrentMethod(), ex, DateTime.Now);
+                DMSMessage.ShowMessage(
+                    "The Document Could Not Be Forwarded.\n" + ex.Message,
+                    ProductSettings.DMSTitle, "Forwarding Failed", MessageResponseType.Ok, false);
             }
             finally
             {
