@@ -8,6 +8,7 @@ using DMS.Core;
 using DMS.Components;
 using DMS.Components.Toolkit;
 using System.Collections.ObjectModel;
+using System.Collections.Generic;
 using System.IO;
 using System.Globalization;
 using System.Reflection;
@@ -157,7 +158,7 @@ namespace DMS.Forms
                         // only the import itself.
                         _start_time = DateTime.Now;
                         _tmr_elapsed.Start();
-                        _data_packer.RunWorkerAsync();
+                        _data_packer.RunWorkerAsync(new Collection<ICabinet>(new List<ICabinet>(_cabinets)));
                     }
                     else
                         DMSMessage.ShowMessage("Please select cabinet(s) to import.", ProductSettings.ProductName, "No Cabinets Selected", MessageResponseType.OK, false);
@@ -259,7 +260,7 @@ namespace DMS.Forms
                 {
                     if (!_import.HasErrors)
                     {
-                        // e.Result is the same _cabinets collection passed to ImportData, set only
+                        // e.Result is the same collection passed to ImportData, set only
                         // when DoWork finished without an exception.
                         foreach (ICabinet ic in (Collection<ICabinet>)e.Result)
                         {
@@ -346,10 +347,11 @@ namespace DMS.Forms
                 _import.CancelImport = false;
 
                 // Runs on the worker thread and imports only the cabinets checked when the
-                // selection last changed.
-                _import.ImportData(_cabinets, _importtype);
+                // import was started.
+                Collection<ICabinet> cabinets = (Collection<ICabinet>)e.Argument;
+                _import.ImportData(cabinets, _importtype);
 
-                e.Result = _cabinets;
+                e.Result = cabinets;
             }
             catch (Exception exec)
             {
