@@ -196,7 +196,7 @@ namespace DMS.Forms
 
         void _update_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            UpdateProcessHelper result = e.Result as UpdateProcessHelper;
+            UpdateProcessHelper result = e.Error == null ? e.Result as UpdateProcessHelper : null;
             if (result != null)
             {
                 _lbl_current.Text = result.Current.ToString();
@@ -254,13 +254,13 @@ namespace DMS.Forms
         private void _tmr_trays_Tick(object sender, EventArgs e)
         {
             CheckIntry();
-            StartInfo();
+            if (!this.IsDisposed) StartInfo();
         }
 
         private void _tmr_reminders_Tick(object sender, EventArgs e)
         {
             CheckReminder();
-            StartInfo();
+            if (!this.IsDisposed) StartInfo();
         }
         //Timer Ticks
 
