@@ -300,7 +300,7 @@ namespace DMS.Forms
                 _mnu_manage_cabinet_heading.Text = CoreSingletonManager.CoreGlobals.Current_Cabinet.DisplayName;
                 _mnu_input_document.Visible = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.CreateDocuments, CoreSingletonManager.CoreGlobals.Current_Cabinet.ID);
                 _mnu_import_data.Visible = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ImportDocuments, CoreSingletonManager.CoreGlobals.Current_Cabinet.ID);
-                _mnu_search_cabinet.Visible = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewDocuments, CoreSingletonManager.CoreGlobals.Current_Cabinet.ID);
+                _mnu_search_document.Visible = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewDocuments, CoreSingletonManager.CoreGlobals.Current_Cabinet.ID);
                 _mnu_backup_cabinet.Visible = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.BackupCabinet, CoreSingletonManager.CoreGlobals.Current_Cabinet.ID);
                 // The separators depend on the items next to them so that no separator is left on
                 // its own. For example, with import allowed and backup denied,
