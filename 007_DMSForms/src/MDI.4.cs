@@ -165,13 +165,14 @@ namespace DMS.Forms
         /// <summary>
         /// Ribbon counterpart of the set menu. It checks ItemChildCount of the first group only,
         /// while each set is added as a new group. So the 12-item limit applies only to what sits
-        /// in Items[0], and a freshly created menu has no Items[0].
+        /// in Items[0], and a freshly created menu starts with an empty group as Items[0].
         /// </summary>
         private void CreateRibbonSetMenu(ISet set)
         {
             if (_rbtn_set.KryptonContextMenu == null)
             {
                KryptonContextMenu context_menu = new KryptonContextMenu();
+                context_menu.Items.Add(new KryptonContextMenuItems());
                 _rbtn_set.KryptonContextMenu = context_menu;
             }
             KryptonContextMenu ctm = _rbtn_set.KryptonContextMenu;
@@ -548,6 +549,8 @@ namespace DMS.Forms
 
         #region SEND TO INTRAY
 
+        private StatusEventArgs _intray_last_result;
+
         /// <summary>
         /// The worker packs the total count into Data and the count so far into Value. Maximum is
         /// set before Value so Value never exceeds it.
@@ -565,10 +568,14 @@ namespace DMS.Forms
             _tsp_progress.Visible = false;
             _sts_status.Items["Cancel"].Visible = false;
             _tsl_status_info.Text = "Ready...";
-            // When cancelled, Result still holds the partial count here because DoWork sets it
+            // When cancelled, the partial count is still available here because DoWork stores it
             // after breaking out of the loop.
-            StatusEventArgs result = e.Result as StatusEventArgs;
-            if (!e.Cancelled)
+            StatusEventArgs result = _intray_last_result;
+            if (e.Error != null)
+            {
+                FileSystemLogger.WriteLog(MethodInfo.GetCurrentMethod(), e.Error, DateTime.Now);
+            }
+            else if (!e.Cancelled)
             {
                 if (Globus.ShowMessage("MDI09"))
                     DMSMessage.ShowMessage(string.Format(CultureInfo.CurrentUICulture, "{0} of {1} Files Have Been Sent To Your Intray.", result.Value, (int)result.Data),
@@ -599,7 +606,7 @@ namespace DMS.Forms
                 if (File.Exists(files[j])) if (Globus.SendToMyTray(files[j], stamp)) ++index;
                 _intray_worker.ReportProgress(0, new StatusEventArgs(j + 1, string.Format(CultureInfo.CurrentUICulture, "Sending File {0} of {1} To My Intray", j + 1, files.Length), files.Length));
             }
-            e.Result = new StatusEventArgs(index, "", files.Length);
+            e.Result = _intray_last_result = new StatusEventArgs(index, "", files.Length);
         }
 
         private void _intray_worker_cancel(object sender, EventArgs e)
@@ -628,6 +635,11 @@ namespace DMS.Forms
             _tsl_status_info.Text = "Ready...";
             // Result must be a FileProcessingResultHelper. Globus is updated before LaunchSave so
             // the save step sees these file names and the file-system source.
+            if (e.Error != null)
+            {
+                FileSystemLogger.WriteLog(MethodInfo.GetCurrentMethod(), e.Error, DateTime.Now);
+                return;
+            }
             FileProcessingResultHelper helper = (FileProcessingResultHelper) e.Result;
             Globus.ImageFilename = helper.ImageFile;
             Globus.OtherFilenames = helper.OtherFiles;

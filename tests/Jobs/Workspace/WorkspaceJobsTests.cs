@@ -271,6 +271,18 @@ namespace DMS.Tests.Jobs.Workspace
         }
 
         [Fact]
+        public void Sending_files_to_my_intray_is_cancelled_from_the_status_bar()
+        {
+            string[] files = Enumerable.Range(0, 300).Select(i => _session.Folder.File("n" + i + ".txt")).ToArray();
+            foreach (string file in files)
+                File.WriteAllText(file, "a note");
+            typeof(MDI).GetMethod("ProcessSendToMyIntray", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_session.Mdi, new object[] { files });
+            Get<StatusStrip>(_session.Mdi, "_sts_status").Items["Cancel"].PerformClick();
+            Assert.True(Until(() => _session.Messages.Any(m => m.Contains("The Process Was Cancelled!"))));
+            Assert.InRange(new IntrayManager().Get(Current.ID, TrayType.Intray).Count, 0, 299);
+        }
+
+        [Fact]
         public void An_item_forwarded_to_a_user_shows_in_that_users_tray_and_toast()
         {
             IUser boss = new DMS.Core.User(0, "boss", "pw", true, false, "", "");
