@@ -577,14 +577,14 @@ namespace DMS.Forms
                         // Copies overwrite any existing target. Errors are swallowed so that one
                         // failed copy does not stop the remaining files.
                         File.Copy(file,
-                            Path.Combine(CoreSingletonManager.CoreGlobals.Paths.OtherPluginPath, Path.GetFileName(InstallPluginPath)),
+                            Path.Combine(CoreSingletonManager.CoreGlobals.Paths.OtherPluginPath, Path.GetFileName(file)),
                                 true);
                         // The literal is two backslashes, as in a UNC share path. In that case a
                         // copy is also kept under the local common application data folder.
                         if (CoreSingletonManager.CoreGlobals.Paths.OtherPluginPath.Contains("\\\\"))
                         {
                             File.Copy(file,
-                                Path.Combine(path, Path.GetFileName(InstallPluginPath)),
+                                Path.Combine(path, Path.GetFileName(file)),
                                     true);
                         }
                     }
@@ -598,7 +598,7 @@ namespace DMS.Forms
                     {
                         File.Copy(file, Path.Combine(
                             CoreSingletonManager.CoreGlobals.Paths.SystemPluginPath,
-                            Path.GetFileName(InstallPluginPath)), true);
+                            Path.GetFileName(file)), true);
                     }
                     catch
                     {
