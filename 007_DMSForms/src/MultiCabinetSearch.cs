@@ -473,9 +473,16 @@ namespace DMS.Forms
                 _tsl_status.Text = "Please Wait. Loading Data...";
                 bool it_exists = new SetDocumentManager().SetsExist();
                 SetDocumentManager _document_manager = new SetDocumentManager();
-                // This is null when DoWork failed.
+                // Its Table is null when DoWork failed.
                 SearchResultHelper result = e.Result as SearchResultHelper;
-                new FormSetupManager().LoadListViewRecords(result);
+                if (result.Table == null)
+                {
+                    ListView view = (ListView)(_wsc_display.Pages["__cnt_pag_" + result.Cabinet.Name].Controls["__cnt_lvw_" + result.Cabinet.Name]);
+                    view.Items.Clear();
+                    view.Items.Add("Search failed.");
+                }
+                else
+                    new FormSetupManager().LoadListViewRecords(result);
 
                 _pag_result_panel_place_holder.Visible = false;
                 // Index 0 is the placeholder page, so index 1 is the first results tab, whichever
@@ -498,7 +505,8 @@ namespace DMS.Forms
 
         /// <summary>
         /// This runs off the UI thread and must not touch controls. If the query throws, the error
-        /// is logged and e.Result stays null, so the completion handler receives no result.
+        /// is logged and e.Result holds the argument without a table, so the completion handler
+        /// can show the failure in that cabinet's tab.
         /// </summary>
         private void _search_worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -515,6 +523,7 @@ namespace DMS.Forms
             catch (Exception ex)
             {
                 FileSystemLogger.WriteLog(MethodInfo.GetCurrentMethod(), ex, DateTime.Now);
+                e.Result = e.Argument;
             }
         }
 
