@@ -144,6 +144,9 @@ namespace DMS.Forms
 
         private void _btn_backup_Click(object sender, EventArgs e)
         {
+            if (_backup_worker.IsBusy)
+                return;
+
             // The restart warning is shown only when Globus.ShowMessage returns true for this
             // message code. Otherwise the restore starts without asking.
             if (Globus.ShowMessage("PRT020"))

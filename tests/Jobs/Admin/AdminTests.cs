@@ -327,6 +327,10 @@ namespace DMS.Tests.Jobs.Admin
                 Desk.Get<Control>(restore, "_txt_path").Text = copy;
                 desk.Replies.Enqueue("Yes");
                 Desk.Call(restore, "_btn_backup_Click", null, EventArgs.Empty);
+                // A second click while the restore runs (its warning turned off) is ignored.
+                Globus.UserSettings[UserSettingTitles.ApplicationSettings + "PRT020"] = false;
+                Assert.True(worker.IsBusy);
+                Desk.Call(restore, "_btn_backup_Click", null, EventArgs.Empty);
                 Desk.Pump(0, () => !worker.IsBusy);
                 Assert.Equal(Files(copy), Files(data));
             }
