@@ -253,8 +253,9 @@ namespace DMS.Forms
 
                 Close();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, "Save Reminder", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
