@@ -371,40 +371,47 @@ namespace DMS.Forms
 
             // Follow-up work (the save count, the file copy and the event) happens only when Add
             // returns a document. It uses the ID that Add assigned through ref.
-            if (new DocumentManager().Add(ref doc) != null)
+            try
             {
-                string indexw = doc.ID;
-                string u = doc.Type;
-                string w = CoreSingletonManager.CoreGlobals.Paths.IndexedPath + @"\" + _cabinet.Name + @"\" + indexw;
-               
-                SlimDocument = new SlimDocument(indexw, w, _cabinet.ID, u);
-
-                // Adds one to the count read when the form loaded. A save from another open form
-                // in the meantime is not counted in that value.
-                if (!IsRegisteredProduct)
-                    Globus.AddConfiguration<string>(SystemSettingTitles.SaveCount.ToString(), (_saves_count + 1).ToString());
-
-                this.DialogResult = DialogResult.Yes;
-
-                // If a file already exists at the indexed path for this ID, only the temporary
-                // image is removed. Otherwise the image is copied there.
-                if (File.Exists(w))
+                if (new DocumentManager().Add(ref doc) != null)
                 {
-                    try { File.Delete(_image_filename); }
-                    catch {}
+                    string indexw = doc.ID;
+                    string u = doc.Type;
+                    string w = CoreSingletonManager.CoreGlobals.Paths.IndexedPath + @"\" + _cabinet.Name + @"\" + indexw;
+                   
+                    SlimDocument = new SlimDocument(indexw, w, _cabinet.ID, u);
+
+                    // Adds one to the count read when the form loaded. A save from another open form
+                    // in the meantime is not counted in that value.
+                    if (!IsRegisteredProduct)
+                        Globus.AddConfiguration<string>(SystemSettingTitles.SaveCount.ToString(), (_saves_count + 1).ToString());
+
+                    this.DialogResult = DialogResult.Yes;
+
+                    // If a file already exists at the indexed path for this ID, only the temporary
+                    // image is removed. Otherwise the image is copied there.
+                    if (File.Exists(w))
+                    {
+                        try { File.Delete(_image_filename); }
+                        catch {}
+                    }
+                    else
+                    {
+                        FileSystem.CopyFile(_image_filename, w, false);
+                    }
+
+                    Globus.ImageFilename = "";
+
+                    if (DocumentCreated != null) DocumentCreated(this, null);
+                    Globus.App_Mode = Globus.ApplciationMode.Idle;
+
+                    frm_wait.Close();
+                    this.Close();
                 }
-                else
-                {
-                    FileSystem.CopyFile(_image_filename, w, false);
-                }
-
-                Globus.ImageFilename = "";
-
-                if (DocumentCreated != null) DocumentCreated(this, null);
-                Globus.App_Mode = Globus.ApplciationMode.Idle;
-
+            }
+            finally
+            {
                 frm_wait.Close();
-                this.Close();
             }
         }
 
