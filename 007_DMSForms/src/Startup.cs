@@ -79,8 +79,11 @@ namespace DMS.Forms
                 Application.DoEvents();
                 Globus.MemoryFieldValues = new Dictionary<string, Dictionary<string, string>>();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this.InitializationStarted = true;
+                MessageBox.Show(ex.Message, ProductSettings.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Application.Exit();
             }
         }
 
@@ -95,6 +98,15 @@ namespace DMS.Forms
                 try
                 {
                     this.InitializeSystem();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, ProductSettings.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Application.Exit();
+                    return;
+                }
+                try
+                {
                     // This runs after InitializeSystem, so the admin lookup sees any user created
                     // during first-run setup.
                     GetAdminUser();
