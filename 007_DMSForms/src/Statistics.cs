@@ -222,11 +222,11 @@ namespace DMS.Forms
                 }
             }
 
-            // Earlier items are cleared only when the new table has rows. With zero rows, the
-            // placeholder line is appended after whatever was already listed.
+            // Earlier items are always cleared. With zero rows, the placeholder line is the only
+            // item listed.
+            _lvw_statistic_list.Items.Clear();
             if (tbl.Rows.Count > 0)
             {
-                _lvw_statistic_list.Items.Clear();
             }
             else
             {
@@ -302,7 +302,8 @@ namespace DMS.Forms
                             _statistic.AddCabinets = true;
                             _statistic.CabinetIDs = new Collection<int>();
                             foreach (TreeNode child in parent.Nodes)
-                                _statistic.CabinetIDs.Add((int)child.Tag);
+                                if (child.Checked)
+                                    _statistic.CabinetIDs.Add((int)child.Tag);
                             break;
                         case ReportOptonEnum.Fields:
                             _statistic.AddFields = true;
