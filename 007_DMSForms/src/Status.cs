@@ -145,9 +145,10 @@ namespace DMS.Forms
 			try
 			{
 				// A supplied image wins; otherwise the "__info" bitmap comes from the resource
-				// manager. Any failure here only skips the icon, the text is still drawn.
-				var image = DisplayImage != null ? DisplayImage : Image.FromHbitmap(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__info"].GetHbitmap());
-				e.Graphics.DrawImage(image, new Rectangle(5, 10, 15, 15));
+				// manager and is freed after drawing. Any failure here only skips the icon, the
+				// text is still drawn.
+				using (Image info = DisplayImage == null ? CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__info"] : null)
+					e.Graphics.DrawImage(DisplayImage ?? info, new Rectangle(5, 10, 15, 15));
 			}
 			catch
 			{
