@@ -270,11 +270,10 @@ namespace DMS.Forms
             //Check if it is a Username already registered
             bool userexist = false;
 
-            // The duplicate lookup only runs while editing an existing user whose name changed,
-            // ignoring case. When _edit_user is null, userexist stays false.
-            if (_edit_user != null)
-                if (_edit_user.Username.ToLowerInvariant() != _txt_username.Text.ToLowerInvariant())
-                    userexist = new Core.UserManager().Exist(_txt_username.Text);
+            // The duplicate lookup runs for a new user, or while editing an existing user whose
+            // name changed, ignoring case.
+            if (_edit_user == null || _edit_user.Username.ToLowerInvariant() != _txt_username.Text.ToLowerInvariant())
+                userexist = new Core.UserManager().Exist(_txt_username.Text);
 
             _erp_error.SetError(_txt_username, userexist ? "A User With The Same Username Exist" : "");
             errors += Convert.ToInt32(userexist);

@@ -85,6 +85,11 @@ namespace DMS.Tests.Jobs.Users
             Type(form, "_txt_password", "first");
             Press(form, "_btn_save_user_Click");
             Assert.Equal("first", new UserManager().Get("clerk").Password);
+            // A second new user of the same name is refused.
+            Type(form, "_txt_username", "clerk");
+            Type(form, "_txt_password", "again");
+            Press(form, "_btn_save_user_Click");
+            Assert.Single(new UserManager().GetAll().Where(u => u.Username == "clerk"));
 
             Get<TabControl>(form, "_nav_user").SelectedTab = Get<TabPage>(form, "_pag_search_user");
             ListView list = Get<ListView>(form, "_lvw_user_list");
