@@ -256,10 +256,9 @@ namespace DMS.Forms
                 string name = Path.GetFileNameWithoutExtension(directory);
                 // Folder names are read as positional digit groups: the first 2, next 2, next 4,
                 // then 2 and 2 characters become "aa-bb-cccc dd:ee", so a name of 121120230915
-                // shows as "12-11-2023 09:15". A name shorter than 12 characters makes Substring
-                // throw, and nothing here catches it, so that one folder aborts the whole load of
-                // this watch folder.
-                string batchid = string.Format(CultureInfo.CurrentUICulture, "{0}-{1}-{2} {3}:{4}", name.Substring(0, 2), name.Substring(2, 2), name.Substring(4, 4), name.Substring(8, 2), name.Substring(10, 2));
+                // shows as "12-11-2023 09:15". A name shorter than 12 characters is shown as it
+                // is.
+                string batchid = name.Length < 12 ? name : string.Format(CultureInfo.CurrentUICulture, "{0}-{1}-{2} {3}:{4}", name.Substring(0, 2), name.Substring(2, 2), name.Substring(4, 4), name.Substring(8, 2), name.Substring(10, 2));
 
                 TreeNode batchnode = new TreeNode();
                 batchnode.Text = batchid;
@@ -758,8 +757,8 @@ namespace DMS.Forms
 
         private void BatchAll(TreeNode node, bool batch)
         {
-            // The limit is the sibling count of this node, not its own child count.
-            BatchAll(node, batch, node.Parent.Nodes.Count);
+            // The limit is the child count of this node.
+            BatchAll(node, batch, node.Nodes.Count);
         }
 
         private void BatchAll(TreeNode node, bool batch, int count)

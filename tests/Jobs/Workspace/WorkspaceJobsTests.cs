@@ -159,6 +159,22 @@ namespace DMS.Tests.Jobs.Workspace
         }
 
         [Fact]
+        public void A_multipage_tiff_in_an_intray_path_is_split_into_a_folder_shown_as_a_batch()
+        {
+            string tray = Directory.CreateDirectory(_session.Folder.File("tray")).FullName;
+            Collection<IUserIntrayPath> paths = new Collection<IUserIntrayPath> { new UserIntrayPath(Current.ID, tray, "") };
+            new UserIntrayPathManager().Add(ref paths);
+            string tiff = Path.Combine(tray, "scan.tif");
+            File.Move(new TiffManager().MergeFilesEx(new Collection<string> { Page("p1", Color.Red), Page("p2", Color.Blue) }), tiff);
+
+            DMS.Forms.Workspace workspace = OpenWorkspace();
+            TreeView intray = Get<TreeView>(workspace, "_tvw_intray");
+            Assert.True(Until(() => !File.Exists(tiff) && intray.Nodes.Cast<TreeNode>().Any(n => n.ToolTipText == tray)));
+            TreeNode root = intray.Nodes.Cast<TreeNode>().Single(n => n.ToolTipText == tray);
+            Assert.Equal(2, root.Nodes.Cast<TreeNode>().Single(n => n.Text == "SCAN").Nodes.Count);
+        }
+
+        [Fact]
         public void Each_annotation_tool_and_a_custom_rubber_stamp_annotate_the_page_and_are_kept_in_its_file()
         {
             DMS.Forms.Workspace workspace = OpenWorkspace();
