@@ -228,6 +228,7 @@ namespace DMS.Forms
             BackgroundWorker _worker = new BackgroundWorker();
             _worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_bgw_user_RunWorkerCompleted);
             _worker.DoWork += new DoWorkEventHandler(_bgw_user_DoWork);
+            _worker.RunWorkerAsync();
         }
 
         /// <summary>
@@ -305,6 +306,7 @@ namespace DMS.Forms
                     Globus.SaveDefaultDeviceConfig(_device_name);
 
                     ImagePixelType[] _pixel_types = _device_manager.DeviceDetails.DefaultDevicePixelType;
+                    _mnu_change_profile.DropDown.Items.Clear();
                     // The loop uses the array's own bounds, so an empty pixel-type array adds no
                     // profile items.
                     for (int y = _pixel_types.GetLowerBound(0); y <= _pixel_types.GetUpperBound(0); y++) {
@@ -676,8 +678,10 @@ namespace DMS.Forms
         }
         public void Rotate(int angle) {
             try {
-                // Only an angle of exactly 90 rotates clockwise. Every other value, for example
-                // 180 or 270, does a single counter-clockwise turn.
+                // Only an angle of exactly 90 rotates clockwise. An angle of 180 does two
+                // counter-clockwise turns; every other value, for example 270, does a single
+                // counter-clockwise turn.
+                if (angle == 180) _anv_viewer.RotateDocument(DocumentRotation.CounterClockwise);
                 _anv_viewer.RotateDocument(angle == 90 ? DocumentRotation.Clockwise : DocumentRotation.CounterClockwise);
             } catch { }
             // The thumbnail is refreshed and the image marked modified even when the rotation
@@ -749,7 +753,7 @@ namespace DMS.Forms
 
             // Selection and annotation authoring exclude each other. The rubber band, the two
             // toolbar buttons and the annotation toolbar are always set from the same flag.
-            _anv_viewer.Selection.Visible = !authoring;
+            if (_anv_viewer.Selection != null) _anv_viewer.Selection.Visible = !authoring;
             _tsb_selection.Checked = !authoring;
             _tsb_pointer.Checked = authoring;
             _tsb_annotations.Enabled = authoring;
