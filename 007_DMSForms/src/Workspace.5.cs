@@ -205,7 +205,7 @@ namespace DMS.Forms
         {
             // Ctrl+Space or F12 (key value 123) starts an appending scan, but only when no scan is
             // already running.
-            if ((e.Control && (e.KeyCode == Keys.Space)) || e.KeyValue == 123)
+            if ((e.Control && !e.Shift && (e.KeyCode == Keys.Space)) || e.KeyValue == 123)
             {
                 if (!_is_scanning)
                 {
@@ -214,8 +214,8 @@ namespace DMS.Forms
                 }
             }
 
-            // Ctrl+Shift+Space also satisfies the Ctrl+Space test above, so that keystroke both
-            // starts a scan and opens the append dialog.
+            // Ctrl+Shift+Space is excluded from the Ctrl+Space test above, so that keystroke only
+            // opens the append dialog.
             if (e.Control && e.Shift && e.KeyCode == Keys.Space)
             {
                 openAndAppendToolStripMenuItem.PerformClick();
@@ -291,20 +291,20 @@ namespace DMS.Forms
                 _tsb_zoom_out.PerformClick();
             }
 
-            if (e.Control && e.KeyCode == Keys.Right)
+            if (e.Control && !e.Shift && e.KeyCode == Keys.Right)
             {
                 _mnu_rotate_clockwise.PerformClick();
                 e.Handled = true;
             }
 
-            if (e.Control && e.KeyCode == Keys.Left)
+            if (e.Control && !e.Shift && e.KeyCode == Keys.Left)
             {
                 _mnu_rotate_anticlockwise.PerformClick();
                 e.Handled = true;
             }
 
-            // Ctrl+Shift+Right also matches the Ctrl+Right test above, so both the single-page and
-            // the all-pages rotate are clicked.
+            // Ctrl+Shift+Right is excluded from the Ctrl+Right test above, so only the all-pages
+            // rotate is clicked.
             if (e.Control && e.Shift && e.KeyCode == Keys.Right)
             {
                 _mnu_rotate_all_clockwise.PerformClick();
@@ -578,9 +578,9 @@ namespace DMS.Forms
                 // rotate and delete shortcuts below from running.
                 try
                 {
-                    if (e.KeyCode == Keys.Right)
+                    if (!e.Control && e.KeyCode == Keys.Right)
                         SetImageSeleted(1);
-                    if (e.KeyCode == Keys.Left)
+                    if (!e.Control && e.KeyCode == Keys.Left)
                         SetImageSeleted(-1);
                     if (e.KeyCode == Keys.Home)
                     {
@@ -633,8 +633,8 @@ namespace DMS.Forms
                     {
                         // Removes every selected annotation. The thumbnail refresh after each
                         // removal is best-effort, because no thumbnail may be selected.
-                        for (int i = _anv_viewer.Annotations.SelectedAnnotations.GetLowerBound(0);
-                                i <= _anv_viewer.Annotations.SelectedAnnotations.GetUpperBound(0); i++)
+                        for (int i = _anv_viewer.Annotations.SelectedAnnotations.GetUpperBound(0);
+                                i >= _anv_viewer.Annotations.SelectedAnnotations.GetLowerBound(0); i--)
                         {
                             _anv_viewer.Annotations.SelectedAnnotations[i].Remove();
                             try
@@ -889,9 +889,8 @@ namespace DMS.Forms
                         PDFManager pdfMgr = new PDFManager();
                         sourcefilepath = pdfMgr.ConvertImageToPDF(sourcefilepath);
                     }
-                    // File.Copy does not overwrite, so an existing target throws, and the catch
-                    // below swallows it silently.
-                    File.Copy(sourcefilepath, path);
+                    // An existing target, already confirmed in the save dialog, is overwritten.
+                    File.Copy(sourcefilepath, path, true);
                 }
 
                 // The removal prompt is shown even when the selected node is not an intray item
@@ -901,6 +900,7 @@ namespace DMS.Forms
             }
             catch
             {
+                DMSMessage.ShowMessage("Unable to save selected files. Please reselect files try again", ProductSettings.ProductName, "File Not Saved", MessageResponseType.Error, false);
             }
         }
 
