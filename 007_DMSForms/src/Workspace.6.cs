@@ -102,9 +102,10 @@ namespace DMS.Forms
             _anv_viewer.Annotations.ClearSelection();
             SelectButton(_tsb_selection);
 
-            // This overrides the mouse tool set for "Pointer" or "Selection Tool" in the first
-            // switch, so those choices do not persist past this line.
-            _anv_viewer.MouseTool = MouseToolType.None;
+            // The mouse tool is reset to none unless the "Selection Tool" was chosen in the first
+            // switch, so that choice persists past this line.
+            if (e.ClickedItem.Text != "Selection Tool")
+                _anv_viewer.MouseTool = MouseToolType.None;
 
             // The second switch only starts annotation creation; each branch returns, so nothing
             // after it runs for a creation button.
@@ -579,7 +580,12 @@ namespace DMS.Forms
                     // Forward reads the document to send from this global path, so it is set
                     // before the dialog opens.
                     CoreSingletonManager.CoreGlobals.Paths.CandidateTiffImagePath = path;
+                    // A single item never clears the batch; a batch save or forward still
+                    // open keeps its pending clear.
+                    bool clear_batch = _clear_batch;
+                    _clear_batch = false;
                     forward.ShowDialog(this);
+                    _clear_batch = clear_batch;
                 }
                 #endregion
             }
