@@ -29,8 +29,7 @@ namespace DMS.Forms
     {
         private void _search_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Any failure while filling the list is swallowed, so the status still returns to
-            // "Ready..." and layout still resumes.
+            // A failure while filling the list is reported to the user, and layout still resumes.
             try
             {
                 SearchResultHelper helper = e.Result as SearchResultHelper;
@@ -39,8 +38,12 @@ namespace DMS.Forms
                 // end, so this shows the most recently added cabinet.
                 _wsc_display.SelectedPage = _wsc_display.Pages[_wsc_display.Pages.Count - 1];
             }
-            catch
+            catch (Exception ex)
             {
+                _wsc_display.ResumeLayout();
+                SendStatus(0, "Search failed: " + ex.Message, null);
+                MessageBox.Show(ex.Message, "Search", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             // Pairs with the SuspendLayout in the search click. Every worker that finishes calls
             // this, so with several cabinets checked the resume runs once per worker.
@@ -246,11 +249,10 @@ namespace DMS.Forms
                         // case. "scan.tif" with three pages becomes SCAN\scan0.tif, SCAN\scan1.tif
                         // and SCAN\scan2.tif.
                         string folder = Path.Combine(user_path.Path, filename.ToUpperInvariant());
-                        // Directory.Delete without the recursive flag throws if the folder already
-                        // holds files, so a second split of the same name stops the whole worker
-                        // instead of overwriting.
-                        if (Directory.Exists(folder))
-                            Directory.Delete(folder);
+                        // An existing folder of the same name is kept with its pages; the new
+                        // pages go into the first free name with a number added, e.g. SCAN1.
+                        for (int n = 1; Directory.Exists(folder); n++)
+                            folder = Path.Combine(user_path.Path, filename.ToUpperInvariant() + n);
                         Directory.CreateDirectory(folder);
                         worker.ReportProgress(0, new StatusEventArgs(i, String.Format(CultureInfo.InstalledUICulture, "Loading Tray [Breaking..]", p++), files.GetUpperBound(0)));
                         int fcount = 0;
@@ -556,6 +558,8 @@ namespace DMS.Forms
 
         private void _btn_search_documents_Click(object sender, EventArgs e)
         {
+            if (_pan_controls.Controls.Count == 0)
+                return;
             // Layout stays suspended until a search worker finishes; see the completion handler.
             _wsc_display.SuspendLayout();
             Collection<ICabinet> cabinets = new Collection<ICabinet>();

@@ -172,6 +172,12 @@ namespace DMS.Tests.Jobs.Workspace
             Assert.True(Until(() => !File.Exists(tiff) && intray.Nodes.Cast<TreeNode>().Any(n => n.ToolTipText == tray)));
             TreeNode root = intray.Nodes.Cast<TreeNode>().Single(n => n.ToolTipText == tray);
             Assert.Equal(2, root.Nodes.Cast<TreeNode>().Single(n => n.Text == "SCAN").Nodes.Count);
+            // A second scan of the same name is split beside the first, whose pages stay.
+            File.Move(new TiffManager().MergeFilesEx(new Collection<string> { Page("p3", Color.Green), Page("p4", Color.Red), Page("p5", Color.Blue) }), tiff);
+            Click(workspace, "_btn_refresh");
+            Assert.True(Until(() => !File.Exists(tiff)));
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(tray, "SCAN")).Length);
+            Assert.Equal(3, Directory.GetFiles(Path.Combine(tray, "SCAN1")).Length);
         }
 
         [Fact]
