@@ -3131,7 +3131,7 @@ namespace DMS.Forms
             this.clockwise180ToolStripMenuItem.Name = "clockwise180ToolStripMenuItem";
             this.clockwise180ToolStripMenuItem.Size = new System.Drawing.Size(199, 22);
             this.clockwise180ToolStripMenuItem.Text = "Clockwise 180°";
-            this.clockwise180ToolStripMenuItem.Click += new System.EventHandler(this._mnu_rotate_anti_clockwise_Click);
+            this.clockwise180ToolStripMenuItem.Click += new System.EventHandler(delegate(object sender, System.EventArgs e) { this._mnu_rotate_clockwise_Click(sender, e); this._mnu_rotate_clockwise_Click(sender, e); });
             // 
             // clockwise270ToolStripMenuItem
             // 

@@ -159,6 +159,34 @@ namespace DMS.Tests.Jobs.Workspace
         }
 
         [Fact]
+        public void Clockwise_180_turns_the_page_half_a_turn()
+        {
+            DMS.Forms.Workspace workspace = OpenWorkspace();
+            string page = _session.Folder.File("half.png");
+            using (Bitmap bitmap = new Bitmap(200, 100))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    g.Clear(Color.Red);
+                    g.FillRectangle(Brushes.Blue, 100, 0, 100, 100);
+                }
+                bitmap.Save(page, ImageFormat.Png);
+            }
+            _session.Files = new[] { page };
+            workspace.OpenFile();
+            Thumbnails(workspace).ClearSelection();
+            Thumbnails(workspace).Items[0].Selected = true;
+
+            Click(workspace, "clockwise180ToolStripMenuItem");
+            using (AtalaImage rotated = new AtalaImage(page))
+            using (Bitmap bitmap = rotated.ToBitmap())
+            {
+                Assert.Equal(new Size(200, 100), bitmap.Size);
+                Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(50, 50).ToArgb());
+            }
+        }
+
+        [Fact]
         public void A_multipage_tiff_in_an_intray_path_is_split_into_a_folder_shown_as_a_batch()
         {
             string tray = Directory.CreateDirectory(_session.Folder.File("tray")).FullName;
