@@ -1059,8 +1059,9 @@ namespace DMS.Forms
         /// </summary>
         private void _tsb_search_user_Click(object sender, EventArgs e)
         {
-            // RunWorkerAsync throws if the worker is still busy from an earlier click.
-            this._bgw_user_search_worker.RunWorkerAsync();
+            // A click while the worker is still busy from an earlier click is ignored.
+            if (!this._bgw_user_search_worker.IsBusy)
+                this._bgw_user_search_worker.RunWorkerAsync();
         }
 
         /// <summary>
@@ -1068,7 +1069,8 @@ namespace DMS.Forms
         /// </summary>
         private void _tsb_search_group_Click(object sender, EventArgs e)
         {
-            this._bgw_group_search_worker.RunWorkerAsync();
+            if (!this._bgw_group_search_worker.IsBusy)
+                this._bgw_group_search_worker.RunWorkerAsync();
         }
 
         #endregion
