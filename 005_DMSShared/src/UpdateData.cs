@@ -18,99 +18,99 @@ namespace DMS.Shared
         /// <summary>
         /// Version to check if has updates
         /// </summary>
-        private string fz;
+        private string _version;
 
         /// <summary>
         /// Version to check if has updates
         /// </summary>
         public string Version
         {
-            get { return fz; }
-            set { fz = value; }
+            get { return _version; }
+            set { _version = value; }
         }
 
         /// <summary>
         /// Update Title
         /// </summary>
-        private string ga;
+        private string _title;
 
         /// <summary>
         /// Update Title
         /// </summary>
         public string Title
         {
-            get { return ga; }
-            set { ga = value; }
+            get { return _title; }
+            set { _title = value; }
         }
 
         /// <summary>
         /// Update Description
         /// </summary>
-        private string gb;
+        private string _description;
 
         /// <summary>
         /// Update Description
         /// </summary>
         public string Description
         {
-            get { return gb; }
-            set { gb = value; }
+            get { return _description; }
+            set { _description = value; }
         }
 
         /// <summary>
         /// Update updater
         /// </summary>
-        private bool gc;
+        private bool _update_updater;
 
         /// <summary>
         /// Update updater
         /// </summary>
         public bool UpdateUpdater
         {
-            get { return gc; }
-            set { gc = value; }
+            get { return _update_updater; }
+            set { _update_updater = value; }
         }
 
         /// <summary>
         /// UpdateData
         /// </summary>
-        private Collection<UpdateFile> gd;
+        private Collection<UpdateFile> _update_files;
 
         /// <summary>
         /// UpdateData
         /// </summary>
         public Collection<UpdateFile> UpdateFiles
         {
-            get { return gd; }
-            set { gd = value; }
+            get { return _update_files; }
+            set { _update_files = value; }
         }
 
         /// <summary>
         /// UpdateModules
         /// </summary>
-        private Collection<UpdateFile> ge;
+        private Collection<UpdateFile> _update_modules;
 
         /// <summary>
         /// UpdateModules
         /// </summary>
         public Collection<UpdateFile> UpdateModules
         {
-            get { return ge; }
-            set { ge = value; }
+            get { return _update_modules; }
+            set { _update_modules = value; }
         }
 
         /// <summary>
         /// Patch file
         /// </summary>
-        private PatchAppFile gf;
+        private PatchAppFile _patch_app_file;
 
         /// <summary>
         /// Patch file
         /// </summary>
         public PatchAppFile PatchAppFile
         {
-            get { return gf; }
-            set { gf = value; }
+            get { return _patch_app_file; }
+            set { _patch_app_file = value; }
         }
 
         /// <summary>

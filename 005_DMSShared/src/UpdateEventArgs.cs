@@ -14,17 +14,17 @@ namespace DMS.Shared
         /// <summary>
         /// Update File
         /// </summary>
-        private UpdateFile gm;
+        private UpdateFile _update_file;
 
         /// <summary>
         /// Update File
         /// </summary>
         public UpdateFile UpdateFile
         {
-            get { return gm; }
+            get { return _update_file; }
             // The file can only be set through the constructor, so the event data cannot be
             // swapped by handlers.
-            private set { gm = value; }
+            private set { _update_file = value; }
         }
 
         /// <summary>

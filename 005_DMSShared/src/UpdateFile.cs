@@ -18,7 +18,7 @@ namespace DMS.Shared
         /// <summary>
         /// HostPath
         /// </summary>
-        private string fs;
+        private string _host_path;
 
         /// <summary>
         /// HostPath
@@ -26,22 +26,22 @@ namespace DMS.Shared
         [XmlIgnore]
         public string HostPath
         {
-            get { return fs; }
-            set { fs = value; }
+            get { return _host_path; }
+            set { _host_path = value; }
         }
 
         /// <summary>
         /// Relative path in the destination 
         /// </summary>
-        private string ft;
+        private string _destination;
 
         /// <summary>
         /// Relative path in the destination 
         /// </summary>
         public string Destination
         {
-            get { return ft; }
-            set { ft = value; }
+            get { return _destination; }
+            set { _destination = value; }
         }
 
         /// <summary>
@@ -63,29 +63,29 @@ namespace DMS.Shared
         /// <summary>
         /// Relative path on the host source
         /// </summary>
-        private string fu;
+        private string _source;
 
         /// <summary>
         /// Relative path on the host source
         /// </summary>
         public string Source
         {
-            get { return fu; }
-            set { fu = value; }
+            get { return _source; }
+            set { _source = value; }
         }
 
         /// <summary>
         /// Checksum
         /// </summary>
-        private string fv;
+        private string _check_sum;
 
         /// <summary>
         /// Checksum
         /// </summary>
         public string CheckSum
         {
-            get { return fv; }
-            set { fv = value; }
+            get { return _check_sum; }
+            set { _check_sum = value; }
         }
         /// <summary>
         /// Constructor
@@ -157,42 +157,42 @@ namespace DMS.Shared
         /// <summary>
         /// Execution time
         /// </summary>
-        private PatchExecuteTime fw;
+        private PatchExecuteTime _execute_time;
 
         /// <summary>
         /// Execution time
         /// </summary>
         public PatchExecuteTime ExecuteTime
         {
-            get { return fw; }
-            set { fw = value; }
+            get { return _execute_time; }
+            set { _execute_time = value; }
         }
         /// <summary>
         /// Command Line
         /// </summary>
-        private string fx;
+        private string _command_line;
 
         /// <summary>
         /// Command Line
         /// </summary>
         public string CommandLine
         {
-            get { return fx; }
-            set { fx = value; }
+            get { return _command_line; }
+            set { _command_line = value; }
         }
 
         /// <summary>
         /// Delete after execute
         /// </summary>
-        private bool fy;
+        private bool _delete_after_execute;
 
         /// <summary>
         /// Delete after execute
         /// </summary>
         public bool DeleteAfterExecute
         {
-            get { return fy; }
-            set { fy = value; }
+            get { return _delete_after_execute; }
+            set { _delete_after_execute = value; }
         }
 
     }

@@ -18,85 +18,85 @@ namespace DMS.Shared
         /// <summary>
         /// Current status text
         /// </summary>
-        private string gg;
+        private string _status_text;
 
         /// <summary>
         /// Current status text
         /// </summary>
         public string StatusText
         {
-            get { return gg; }
-            set { gg = value; }
+            get { return _status_text; }
+            set { _status_text = value; }
         }
 
         /// <summary>
         /// Current status value
         /// </summary>
-        private int gh;
+        private int _status_value;
 
         /// <summary>
         /// Current status value
         /// </summary>
         public int StatusValue
         {
-            get { return gh; }
-            set { gh = value; }
+            get { return _status_value; }
+            set { _status_value = value; }
         }
 
         /// <summary>
         /// Max status value
         /// </summary>
-        private int gi;
+        private int _status_max;
 
         /// <summary>
         /// Max status value
         /// </summary>
         public int StatusMax
         {
-            get { return gi; }
-            set { gi = value; }
+            get { return _status_max; }
+            set { _status_max = value; }
         }
 
         /// <summary>
         /// This could, for example, contain the UpdateInfo type so that a pgBar knows how to set it's max etc..
         /// </summary>
-        private object gj;
+        private object _status_data;
 
         /// <summary>
         /// This could, for example, contain the UpdateInfo type so that a pgBar knows how to set it's max etc..
         /// </summary>
         public object StatusData
         {
-            get { return gj; }
-            set { gj = value; }
+            get { return _status_data; }
+            set { _status_data = value; }
         }
 
         /// <summary>
         /// Has Errors
         /// </summary>
-        private bool gk;
+        private bool _has_errors;
 
         /// <summary>
         /// Has Errors
         /// </summary>
         public bool HasErrors
         {
-            get { return gk; }
-            set { gk = value; }
+            get { return _has_errors; }
+            set { _has_errors = value; }
         }
 
         /// <summary>
         /// Extra info
         /// </summary>
-        private Dictionary<string, string> gl;
+        private Dictionary<string, string> _extra_info;
 
         /// <summary>
         /// Extra info
         /// </summary>
         public Dictionary<string, string> ExtraInfo
         {
-            get { return gl; }
-            set { gl = value; }
+            get { return _extra_info; }
+            set { _extra_info = value; }
         }
         /// <summary>
         /// Constructor
