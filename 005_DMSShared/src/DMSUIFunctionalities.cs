@@ -17,85 +17,85 @@ namespace DMS.Shared
         /// <summary>
         /// Current User
         /// </summary>
-        private IUser gt;
+        private IUser _current_user;
 
         /// <summary>
         /// Current User
         /// </summary>
         public IUser CurrentUser
         {
-            get { return gt; }
-            private set { gt = value; }
+            get { return _current_user; }
+            private set { _current_user = value; }
         }
 
         /// <summary>
         /// Current Host
         /// </summary>
-        private IDataHost gu;
+        private IDataHost _current_host;
 
         /// <summary>
         /// Current Host
         /// </summary>
         public IDataHost CurrentHost
         {
-            get { return gu; }
-            private set { gu = value; }
+            get { return _current_host; }
+            private set { _current_host = value; }
         }
 
         /// <summary>
         /// Current Managers
         /// </summary>
-        private Hashtable gv;
+        private Hashtable _managers;
 
         /// <summary>
         /// Current Managers
         /// </summary>
         public Hashtable Managers
         {
-            get { return gv; }
-            private set { gv = value; }
+            get { return _managers; }
+            private set { _managers = value; }
         }
 
         /// <summary>
         /// CurrentDataSource
         /// </summary>
-        private DataSource gw;
+        private DataSource _current_data_source;
 
         /// <summary>
         /// CurrentDataSource
         /// </summary>
         public DataSource CurrentDataSource
         {
-            get { return gw; }
-            private set { gw = value; }
+            get { return _current_data_source; }
+            private set { _current_data_source = value; }
         }
 
         /// <summary>
         /// CurrentPlugins
         /// </summary>
-        private Collection<IPlugin> gx;
+        private Collection<IPlugin> _current_plugins;
 
         /// <summary>
         /// CurrentPlugins
         /// </summary>
         public Collection<IPlugin> CurrentPlugins
         {
-            get { return gx; }
-            private set { gx = value; }
+            get { return _current_plugins; }
+            private set { _current_plugins = value; }
         }
 
         /// <summary>
         /// Global absolute paths
         /// </summary>
-        private IGlobalPaths gy;
+        private IGlobalPaths _global_paths;
 
         /// <summary>
         /// Global absolute paths
         /// </summary>
         public IGlobalPaths GlobalPaths
         {
-            get { return gy; }
-            private set { gy = value; }
+            get { return _global_paths; }
+            private set { _global_paths = value; }
         }
 
         /// <summary>

@@ -16,47 +16,47 @@ namespace DMS.Shared
         /// <summary>
         /// Document 
         /// </summary>
-        private SlimDocument gp;
+        private SlimDocument _document;
 
         /// <summary>
         /// Document 
         /// </summary>
         public SlimDocument Document
         {
-            get { return gp; }
-            private set { gp = value; }
+            get { return _document; }
+            private set { _document = value; }
         }
         /// <summary>
         /// ExportToCabinet - Target Cabinet
         /// </summary>
-        private ICabinet gq;
+        private ICabinet _export_to_cabinet;
 
         /// <summary>
         /// ExportToCabinet - Target Cabinet
         /// </summary>
         public ICabinet ExportToCabinet
         {
-            get { return gq; }
-            private set { gq = value; }
+            get { return _export_to_cabinet; }
+            private set { _export_to_cabinet = value; }
         }
         /// <summary>
         /// ListViewItem
         /// </summary>
-        private ListViewItem gr;
+        private ListViewItem _list_view_item;
 
         /// <summary>
         /// ListViewItem
         /// </summary>
         public ListViewItem ListViewItem
         {
-            get { return gr; }
-            private set { gr = value; }
+            get { return _list_view_item; }
+            private set { _list_view_item = value; }
         }
 
         /// <summary>
         /// ListView
         /// </summary>
-        private ListView gs;
+        private ListView _list_view;
 
         /// <summary>
         /// ListView
@@ -65,8 +65,8 @@ namespace DMS.Shared
         {
             // Unlike the other properties this one is publicly settable, so a handler can attach a
             // ListView and then call ReJiggle.
-            get { return gs; }
-            set { gs = value; }
+            get { return _list_view; }
+            set { _list_view = value; }
         }
         /// <summary>
         /// Constructor

@@ -19,51 +19,51 @@ namespace DMS.Shared
         /// <summary>
         /// Viewer
         /// </summary>
-        private Control fj;
+        private Control _viewer;
         /// <summary>
         /// Viewer
         /// </summary>
         public Control Viewer
         {
-            get { return fj; }
-            set { fj = value; }
+            get { return _viewer; }
+            set { _viewer = value; }
         }
         /// <summary>
         /// ToolStrip
         /// </summary>
-        private ToolStrip fk;
+        private ToolStrip _tool_strip;
         /// <summary>
         /// ToolStrip
         /// </summary>
         public ToolStrip ToolStrip
         {
-            get { return fk; }
-            set { fk = value; }
+            get { return _tool_strip; }
+            set { _tool_strip = value; }
         }
 
         /// <summary>
         /// AttachmentStrip
         /// </summary>
-        private ToolStrip fl;
+        private ToolStrip _attachment_strip;
         /// <summary>
         /// AttachmentStrip
         /// </summary>
         public ToolStrip AttachmentStrip
         {
-            get { return fl; }
-            set { fl = value; }
+            get { return _attachment_strip; }
+            set { _attachment_strip = value; }
         }
         /// <summary>
         /// MenuStrip
         /// </summary>
-        private MenuStrip fm;
+        private MenuStrip _menu_strip;
         /// <summary>
         /// MenuStrip
         /// </summary>
         public MenuStrip MenuStrip
         {
-            get { return fm; }
-            set { fm = value; }
+            get { return _menu_strip; }
+            set { _menu_strip = value; }
         }
         /// <summary>
         /// Override ContextMenuStrip
@@ -173,62 +173,62 @@ namespace DMS.Shared
         /// <summary>
         /// StatusStrip
         /// </summary>
-        private StatusStrip fn;
+        private StatusStrip _status_strip;
         /// <summary>
         /// StatusStrip
         /// </summary>
         public StatusStrip StatusStrip
         {
-            get { return fn; }
-            set { fn = value; }
+            get { return _status_strip; }
+            set { _status_strip = value; }
         }
         /// <summary>
         /// SplitContainer
         /// </summary>
-        private KryptonSplitContainer fo;
+        private KryptonSplitContainer _split_container;
         /// <summary>
         /// SplitContainer
         /// </summary>
         public KryptonSplitContainer SplitContainer
         {
-            get { return fo; }
-            set { fo = value; }
+            get { return _split_container; }
+            set { _split_container = value; }
         }
         /// <summary>
         /// UpdatePanel
         /// </summary>
-        private Panel fp;
+        private Panel _update_panel;
         /// <summary>
         /// UpdatePanel
         /// </summary>
         public Panel UpdatePanel
         {
-            get { return fp; }
-            set { fp = value; }
+            get { return _update_panel; }
+            set { _update_panel = value; }
         }
         /// <summary>
         /// PageType
         /// </summary>
-        private PageType fq;
+        private PageType _page_type;
         /// <summary>
         /// PageType
         /// </summary>
         public PageType PageType
         {
-            get { return fq; }
-            set { fq = value; }
+            get { return _page_type; }
+            set { _page_type = value; }
         }
         /// <summary>
         /// ViewerPanel
         /// </summary>
-        private Panel fr;
+        private Panel _viewer_panel;
         /// <summary>
         /// ViewerPanel
         /// </summary>
         public Panel ViewerPanel
         {
-            get { return fr; }
-            set { fr = value; }
+            get { return _viewer_panel; }
+            set { _viewer_panel = value; }
         }
         /// <summary>
         /// Constructor

@@ -24,28 +24,28 @@ namespace DMS.Shared
         /// <summary>
         /// ICabinet reference
         /// </summary>
-        private ICabinet he;
+        private ICabinet _cabinet;
 
         /// <summary>
         /// ICabinet reference
         /// </summary>
         public ICabinet Cabinet
         {
-            get { return he; }
-            set { he = value; }
+            get { return _cabinet; }
+            set { _cabinet = value; }
         }
         /// <summary>
         /// Path
         /// </summary>
-        private string hf;
+        private string _path;
 
         /// <summary>
         /// Path
         /// </summary>
         public string Path
         {
-            get { return hf; }
-            set { hf = value; }
+            get { return _path; }
+            set { _path = value; }
         }
         /// <summary>
         /// Constructor
@@ -97,29 +97,29 @@ namespace DMS.Shared
         /// <summary>
         /// ItemList
         /// </summary>
-        private List<IRecordItem> hd;
+        private List<IRecordItem> _items;
 
         /// <summary>
         /// ItemList
         /// </summary>
         public List<IRecordItem> Items
         {
-            get { return hd; }
-            set { hd = value; }
+            get { return _items; }
+            set { _items = value; }
         }
 
         /// <summary>
         /// File Type
         /// </summary>
-        private string hg;
+        private string _file_type;
 
         /// <summary>
         /// File Type
         /// </summary>
         public string FileType
         {
-            get { return hg; }
-            set { hg = value; }
+            get { return _file_type; }
+            set { _file_type = value; }
         }
         /// <summary>
         /// Constructor

@@ -15,54 +15,54 @@ namespace DMS.Shared
         /// <summary>
         /// RecordItem Index in IRecord
         /// </summary>
-        private int gz;
+        private int _index;
 
         /// <summary>
         /// RecordItem Index in IRecord
         /// </summary>
         public int Index
         {
-            get { return gz; }
-            set { gz = value; }
+            get { return _index; }
+            set { _index = value; }
         }
         /// <summary>
         /// RecordItem Value
         /// </summary>
-        private object ha;
+        private object _value;
 
         /// <summary>
         /// RecordItem Value
         /// </summary>
         public object Value
         {
-            get { return ha; }
-            set { ha = value; }
+            get { return _value; }
+            set { _value = value; }
         }
         /// <summary>
         /// RecordItem Datatype
         /// </summary>
-        private Type hb;
+        private Type _data_type;
 
         /// <summary>
         /// RecordItem Datatype
         /// </summary>
         public Type DataType
         {
-            get { return hb; }
-            set { hb = value; }
+            get { return _data_type; }
+            set { _data_type = value; }
         }
         /// <summary>
         /// IField
         /// </summary>
-        private IField hc;
+        private IField _field;
 
         /// <summary>
         /// IField
         /// </summary>
         public IField Field
         {
-            get { return hc; }
-            set { hc = value; }
+            get { return _field; }
+            set { _field = value; }
         }
         /// <summary>
         /// Default constructor
