@@ -29,40 +29,40 @@ using DMS.Core;
 
 namespace DMS.Forms {
 	public partial class Workspace : KryptonForm, ISeachForm, ISearchResultForm, IDocumentViewerForm, ISettingModifier, IWorkspaceForm, IScanWindow, IWorkspace, IWatchWindow {
-		private GenericObjectStatusEventHandler u, v, w, y, z;
-		private NotifyTrayRefeshEventHandler aa;
-		private NotifyScanFileProcessedEventHandler ab;
-		private Control ae, af, ai, bg;
-		private DMS.Shared.ICabinet ag;
-		private StatusStrip ah, bu;
-		private ListView aj;
-		private ToolStrip ak, bh, bi;
-		private ToolStripButton al, am, an, ao, ap, aq, ar, at, au, bl, bm, bn, bo, bp, bq, br, bs;
-		private ContextMenuStrip av;
-		private MenuItem aw, ax, ay, az, ba, bb, bc, bd, be;
-		private SlimDocument bf, bt;
-		private KryptonPageEx bj;
-		private SupportedFileTypeCategory bk;
+		private GenericObjectStatusEventHandler _image_acquired, _image_opened, _image_region_selected, _image_annotated, _image_delete;
+		private NotifyTrayRefeshEventHandler _notify_intray_refresh;
+		private NotifyScanFileProcessedEventHandler _notify_scan_file_processed;
+		private Control _clear_x_button, _cancel_x_button, _controls_panel, _viewer_x;
+		private DMS.Shared.ICabinet _current_cabinet;
+		private StatusStrip _status_strip, _status_strip_x;
+		private ListView _list_view;
+		private ToolStrip _tool_strip, _tool_strip_x, _attachment_strip_x;
+		private ToolStripButton _delete_tool_button, _edit_tool_button, _open_tool_button, _open_in_tab_tool_button, _mail_in_tab_tool_button, _print_in_tab_tool_button, _reminder_in_tab_tool_button, _refresh_in_tab_tool_button, _set_in_tab_tool_button, _delete_tool_button_x, _edit_tool_button_x, _save_tool_button_x, _mail_tool_button_x, _print_tool_button_x, _reminder_tool_button_x, _set_tool_button_x, _history_tool_button_x;
+		private ContextMenuStrip _context_menu;
+		private MenuItem _open_menu_item, _open_in_tab_menu_item, _edit_menu_item, _delete_menu_item, _mail_menu_item, _print_menu_item, _refresh_menu_item, _reminder_menu_item, _set_menu_item;
+		private SlimDocument _selected_document, _slim_document;
+		private KryptonPageEx _page_x;
+		private SupportedFileTypeCategory _document_type_x;
 		#region Public Event Handlers...
 		public event GenericObjectStatusEventHandler ImageAcquired {
-			add { u += value; }
-			remove { u -= value; }
+			add { _image_acquired += value; }
+			remove { _image_acquired -= value; }
 		}
 		public event GenericObjectStatusEventHandler ImageOpened {
-			add { v += value; }
-			remove { v -= value; }
+			add { _image_opened += value; }
+			remove { _image_opened -= value; }
 		}
 		public event GenericObjectStatusEventHandler ImageRegionSelected {
-			add { w += value; }
-			remove { w -= value; }
+			add { _image_region_selected += value; }
+			remove { _image_region_selected -= value; }
 		}
 		public event GenericObjectStatusEventHandler ImageAnnotated {
-			add { y += value; }
-			remove { y -= value; }
+			add { _image_annotated += value; }
+			remove { _image_annotated -= value; }
 		}
 		public event GenericObjectStatusEventHandler ImageDelete {
-			add { z += value; }
-			remove { z -= value; }
+			add { _image_delete += value; }
+			remove { _image_delete -= value; }
 		}
 		#endregion Public Event Handlers...
 
@@ -97,213 +97,213 @@ namespace DMS.Forms {
 
 
 		public Control ClearXButton {
-			get { return ae; }
-			private set { ae = value; }
+			get { return _clear_x_button; }
+			private set { _clear_x_button = value; }
 		}
 
 		public Control CancelXButton {
-			get { return af; }
-			private set { af = value; }
+			get { return _cancel_x_button; }
+			private set { _cancel_x_button = value; }
 		}
 
 		public DMS.Shared.ICabinet Cabinet {
-			get { return ag; }
-			private set { ag = value; }
+			get { return _current_cabinet; }
+			private set { _current_cabinet = value; }
 		}
 
 		public StatusStrip StatusStrip {
-			get { return ah; }
-			private set { ah = value; }
+			get { return _status_strip; }
+			private set { _status_strip = value; }
 		}
 
 		public Control ControlsPanel {
-			get { return ai; }
-			private set { ai = value; }
+			get { return _controls_panel; }
+			private set { _controls_panel = value; }
 		}
 
 		public ListView ListView {
-			get { return aj; }
-			private set { aj = value; }
+			get { return _list_view; }
+			private set { _list_view = value; }
 		}
 
 		public ToolStrip ToolStrip {
-			get { return ak; }
-			private set { ak = value; }
+			get { return _tool_strip; }
+			private set { _tool_strip = value; }
 		}
 
 		public ToolStripButton DeleteToolButton {
-			get { return al; }
-			private set { al = value; }
+			get { return _delete_tool_button; }
+			private set { _delete_tool_button = value; }
 		}
 
 		public ToolStripButton EditToolButton {
-			get { return am; }
-			private set { am = value; }
+			get { return _edit_tool_button; }
+			private set { _edit_tool_button = value; }
 		}
 
 		public ToolStripButton OpenToolButton {
-			get { return an; }
-			private set { an = value; }
+			get { return _open_tool_button; }
+			private set { _open_tool_button = value; }
 		}
 
 		public ToolStripButton OpenInTabToolButton {
-			get { return ao; }
-			private set { ao = value; }
+			get { return _open_in_tab_tool_button; }
+			private set { _open_in_tab_tool_button = value; }
 		}
 
 		public ToolStripButton MailInTabToolButton {
-			get { return ap; }
-			private set { ap = value; }
+			get { return _mail_in_tab_tool_button; }
+			private set { _mail_in_tab_tool_button = value; }
 		}
 
 		public ToolStripButton PrintInTabToolButton {
-			get { return aq; }
-			private set { aq = value; }
+			get { return _print_in_tab_tool_button; }
+			private set { _print_in_tab_tool_button = value; }
 		}
 
 		public ToolStripButton ReminderInTabToolButton {
-			get { return ar; }
-			private set { ar = value; }
+			get { return _reminder_in_tab_tool_button; }
+			private set { _reminder_in_tab_tool_button = value; }
 		}
 
 		public ToolStripButton RefreshInTabToolButton {
-			get { return at; }
-			private set { at = value; }
+			get { return _refresh_in_tab_tool_button; }
+			private set { _refresh_in_tab_tool_button = value; }
 		}
 
 		public ToolStripButton SetInTabToolButton {
-			get { return au; }
-			private set { au = value; }
+			get { return _set_in_tab_tool_button; }
+			private set { _set_in_tab_tool_button = value; }
 		}
 
 		public ContextMenuStrip ContextMenu {
-			get { return av; }
-			private set { av = value; }
+			get { return _context_menu; }
+			private set { _context_menu = value; }
 		}
 
 		public MenuItem OpenMenuItem {
-			get { return aw; }
-			private set { aw = value; }
+			get { return _open_menu_item; }
+			private set { _open_menu_item = value; }
 		}
 
 		public MenuItem OpenInTabMenuItem {
-			get { return ax; }
-			private set { ax = value; }
+			get { return _open_in_tab_menu_item; }
+			private set { _open_in_tab_menu_item = value; }
 		}
 
 		public MenuItem EditMenuItem {
-			get { return ay; }
-			private set { ay = value; }
+			get { return _edit_menu_item; }
+			private set { _edit_menu_item = value; }
 		}
 
 		public MenuItem DeleteMenuItem {
-			get { return az; }
-			private set { az = value; }
+			get { return _delete_menu_item; }
+			private set { _delete_menu_item = value; }
 		}
 
 		public MenuItem MailMenuItem {
-			get { return ba; }
-			private set { ba = value; }
+			get { return _mail_menu_item; }
+			private set { _mail_menu_item = value; }
 		}
 
 		public MenuItem PrintMenuItem {
-			get { return bb; }
-			private set { bb = value; }
+			get { return _print_menu_item; }
+			private set { _print_menu_item = value; }
 		}
 
 		public MenuItem RefreshMenuItem {
-			get { return bc; }
-			private set { bc = value; }
+			get { return _refresh_menu_item; }
+			private set { _refresh_menu_item = value; }
 		}
 
 		public MenuItem ReminderMenuItem {
-			get { return bd; }
-			private set { bd = value; }
+			get { return _reminder_menu_item; }
+			private set { _reminder_menu_item = value; }
 		}
 
 		public MenuItem SetMenuItem {
-			get { return be; }
-			private set { be = value; }
+			get { return _set_menu_item; }
+			private set { _set_menu_item = value; }
 		}
 
 		public SlimDocument SelectedDocument {
-			get { return bf; }
-			private set { bf = value; }
+			get { return _selected_document; }
+			private set { _selected_document = value; }
 		}
 
 		public Control ViewerX {
-			get { return bg; }
-			private set { bg = value; }
+			get { return _viewer_x; }
+			private set { _viewer_x = value; }
 		}
 
 		public ToolStrip ToolStripX {
-			get { return bh; }
-			private set { bh = value; }
+			get { return _tool_strip_x; }
+			private set { _tool_strip_x = value; }
 		}
 
 		public ToolStrip AttachmentStripX {
-			get { return bi; }
-			private set { bi = value; }
+			get { return _attachment_strip_x; }
+			private set { _attachment_strip_x = value; }
 		}
 
 		public KryptonPageEx PageX {
-			get { return bj; }
-			private set { bj = value; }
+			get { return _page_x; }
+			private set { _page_x = value; }
 		}
 
 		public SupportedFileTypeCategory DocumentTypeX {
-			get { return bk; }
-			private set { bk = value; }
+			get { return _document_type_x; }
+			private set { _document_type_x = value; }
 		}
 
 		public ToolStripButton DeleteToolButtonX {
-			get { return bl; }
-			private set { bl = value; }
+			get { return _delete_tool_button_x; }
+			private set { _delete_tool_button_x = value; }
 		}
 
 		public ToolStripButton EditToolButtonX {
-			get { return bm; }
-			private set { bm = value; }
+			get { return _edit_tool_button_x; }
+			private set { _edit_tool_button_x = value; }
 		}
 
 		public ToolStripButton SaveToolButtonX {
-			get { return bn; }
-			private set { bn = value; }
+			get { return _save_tool_button_x; }
+			private set { _save_tool_button_x = value; }
 		}
 
 		public ToolStripButton MailToolButtonX {
-			get { return bo; }
-			private set { bo = value; }
+			get { return _mail_tool_button_x; }
+			private set { _mail_tool_button_x = value; }
 		}
 
 		public ToolStripButton PrintToolButtonX {
-			get { return bp; }
-			private set { bp = value; }
+			get { return _print_tool_button_x; }
+			private set { _print_tool_button_x = value; }
 		}
 
 		public ToolStripButton ReminderToolButtonX {
-			get { return bq; }
-			private set { bq = value; }
+			get { return _reminder_tool_button_x; }
+			private set { _reminder_tool_button_x = value; }
 		}
 
 		public ToolStripButton SetToolButtonX {
-			get { return br; }
-			private set { br = value; }
+			get { return _set_tool_button_x; }
+			private set { _set_tool_button_x = value; }
 		}
 
 		public ToolStripButton HistoryToolButtonX {
-			get { return bs; }
-			private set { bs = value; }
+			get { return _history_tool_button_x; }
+			private set { _history_tool_button_x = value; }
 		}
 
 		public DMS.Shared.SlimDocument SlimDocument {
-			get { return bt; }
-			private set { bt = value; }
+			get { return _slim_document; }
+			private set { _slim_document = value; }
 		}
 
 		public StatusStrip StatusStripX {
-			get { return bu; }
-			private set { bu = value; }
+			get { return _status_strip_x; }
+			private set { _status_strip_x = value; }
 		}
 
 
@@ -335,12 +335,12 @@ namespace DMS.Forms {
 			RemoveBatchNode(node);
 		}
 		public event NotifyTrayRefeshEventHandler NotifyIntrayRefresh {
-			add { aa += value; }
-			remove { aa -= value; }
+			add { _notify_intray_refresh += value; }
+			remove { _notify_intray_refresh -= value; }
 		}
 		public event NotifyScanFileProcessedEventHandler NotifyScanFileProcessed {
-			add { ab += value; }
-			remove { ab -= value; }
+			add { _notify_scan_file_processed += value; }
+			remove { _notify_scan_file_processed -= value; }
 		}
 		/// <summary>
 		/// Prints the viewer image together with its annotations at actual size, centred, using the

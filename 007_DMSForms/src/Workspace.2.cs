@@ -31,13 +31,13 @@ namespace DMS.Forms
 
         #endregion
 
-        private string ac;
-        private DMSStatusEventHandler r;
-        private CabinetManagementEventHandler t;
+        private string _current_file;
+        private DMSStatusEventHandler _status_changed;
+        private CabinetManagementEventHandler _cabinet_created;
         private string CurrentFile
         {
-            get { return ac; }
-            set { ac = value; }
+            get { return _current_file; }
+            set { _current_file = value; }
         }
 
         private int _current_frame = -1;
@@ -866,14 +866,14 @@ namespace DMS.Forms
 
         public event DMSStatusEventHandler StatusChanged
         {
-            add { r += value; }
-            remove { r -= value; }
+            add { _status_changed += value; }
+            remove { _status_changed -= value; }
         }
 
         public event CabinetManagementEventHandler CabinetCreated
         {
-            add { t += value; }
-            remove { t -= value; }
+            add { _cabinet_created += value; }
+            remove { _cabinet_created -= value; }
         }
 
         #endregion

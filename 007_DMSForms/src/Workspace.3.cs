@@ -934,9 +934,9 @@ namespace DMS.Forms
         /// <param name="data">Any data that needs to be sent with the status</param>
         private void SendStatus(int value, string status, object data)
         {
-            // r is the status event; it may have no subscribers.
-            if (r != null)
-                r(this, new StatusEventArgs(value, status, data));
+            // _status_changed is the status event; it may have no subscribers.
+            if (_status_changed != null)
+                _status_changed(this, new StatusEventArgs(value, status, data));
         }
 
         /// <summary>

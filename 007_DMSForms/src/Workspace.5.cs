@@ -481,22 +481,22 @@ namespace DMS.Forms
 
         private void _watcher_Deleted(object sender, FileSystemEventArgs e)
         {
-            if (this.ab != null) ab(e);
+            if (this._notify_scan_file_processed != null) _notify_scan_file_processed(e);
         }
 
         private void _watcher_Renamed(object sender, RenamedEventArgs e)
         {
-            if (this.ab != null) ab(e);
+            if (this._notify_scan_file_processed != null) _notify_scan_file_processed(e);
         }
 
         private void _watcher_Changed(object sender, FileSystemEventArgs e)
         {
-            if (this.ab != null) ab(e);
+            if (this._notify_scan_file_processed != null) _notify_scan_file_processed(e);
         }
 
         private void _watcher_Created(object sender, FileSystemEventArgs e)
         {
-            if (this.ab != null) ab(e);
+            if (this._notify_scan_file_processed != null) _notify_scan_file_processed(e);
         }
 
         private void _watcher_Error(object sender, ErrorEventArgs e)
@@ -696,8 +696,8 @@ namespace DMS.Forms
 
         private void _device_manager_ImageAcquired(object sender, DMSAcquireEventArgs e)
         {
-            // Subscribers to u are notified before the scanned file is added to the batch.
-            if (this.u != null) u(sender, new GenericObjectEventArgs(false, e));
+            // Subscribers to _image_acquired are notified before the scanned file is added to the batch.
+            if (this._image_acquired != null) _image_acquired(sender, new GenericObjectEventArgs(false, e));
 
             OpenScanedFile(e.SavedFilename);
         }

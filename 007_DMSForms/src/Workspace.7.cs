@@ -712,7 +712,7 @@ namespace DMS.Forms
             new CabinetManager().Add(ref drcabinet);
             // Fires the cabinet-created event before the reload below. The handler for that event
             // also reloads cabinets, so the list can load twice.
-            t.Invoke(new CabinetManagementEventArgs(false, drcabinet));
+            _cabinet_created.Invoke(new CabinetManagementEventArgs(false, drcabinet));
             _txt_fields_simple.Clear();
             _txt_cabinet.Clear();
             SendStatus(0, "Ready...", null);
