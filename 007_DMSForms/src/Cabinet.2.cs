@@ -534,8 +534,8 @@ namespace DMS.Forms
                     _btn_next.Text = "Next";
                     // Back to Add mode so the next Next click creates a cabinet again.
                     _mode = OperationMode.Add;
-                    if (_cabinetmanagementevent != null)
-                        _cabinetmanagementevent(new CabinetManagementEventArgs(false, cab));//fire event to any registered subscribers.
+                    if (CabinetModified != null)
+                        CabinetModified(new CabinetManagementEventArgs(false, cab));//fire event to any registered subscribers.
 
                     LoadCabinets();
                     if (Globus.ShowMessage("CAB89"))

@@ -30,9 +30,8 @@ namespace DMS.Forms {
         public event CabinetManagementEventHandler CabinetModified;
         public event CabinetManagementEventHandler CabinetDeleted;
         public event System.Data.StateChangeEventHandler StatusChanged;
-        private CabinetManagementEventHandler _cabinetmanagementevent => CabinetModified;
-        private void jv(CabinetManagementEventArgs e) { if (CabinetModified != null) CabinetModified(e); }
-        private void jw(CabinetManagementEventArgs e) { if (CabinetDeleted != null) CabinetDeleted(e); }
+        private void OnCabinetModified(CabinetManagementEventArgs e) { if (CabinetModified != null) CabinetModified(e); }
+        private void OnCabinetDeleted(CabinetManagementEventArgs e) { if (CabinetDeleted != null) CabinetDeleted(e); }
 
         #endregion
 

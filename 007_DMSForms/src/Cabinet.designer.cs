@@ -36,7 +36,7 @@ namespace DMS.Forms
 
             new CabinetManager().Edit(ref cabinet);
             _lvw_cabinet_list.Items[_cabinet_item.Index].Remove();
-            jv(new CabinetManagementEventArgs(false, cabinet));
+            OnCabinetModified(new CabinetManagementEventArgs(false, cabinet));
 
         }
         private void _mnu_completely_remover_Click(object sender, EventArgs e)
@@ -67,7 +67,7 @@ namespace DMS.Forms
                 FileSystemLogger.WriteLog(MethodBase.GetCurrentMethod(), ex, DateTime.Now);
                 return;
             }
-            jw(new CabinetManagementEventArgs(false, cabinet));
+            OnCabinetDeleted(new CabinetManagementEventArgs(false, cabinet));
 
         }
 
@@ -82,7 +82,7 @@ namespace DMS.Forms
             cabinet.CabinetState = CabinetState.Locked;
             new CabinetManager().Edit(ref cabinet);
             _lvw_cabinet_list.Items[_cabinet_item.Index].Tag = cabinet;
-            jv(new CabinetManagementEventArgs(false, cabinet));
+            OnCabinetModified(new CabinetManagementEventArgs(false, cabinet));
 
 
         }
@@ -277,7 +277,7 @@ namespace DMS.Forms
             ICabinet cabinet = (ICabinet)_lvw_cabinet_list.Items[e.Item].Tag;
             cabinet.DisplayName = e.Label;
             new CabinetManager().Edit(ref cabinet);
-            jv(new CabinetManagementEventArgs(
+            OnCabinetModified(new CabinetManagementEventArgs(
                 CoreSingletonManager.CoreGlobals.Current_Host.HasErrors, cabinet));
             _lvw_cabinet_list.Items[e.Item].Tag = cabinet;
         }
