@@ -276,8 +276,8 @@ namespace DMS.Forms
       try
       {
         KryptonButton _btn = sender as KryptonButton;
-        if (kf != null)
-          kf(sender, e);
+        if (CancelButtonClicked != null)
+          CancelButtonClicked(sender, e);
         switch (_btn.Text.ToLowerInvariant())
         {
           case "hide":
@@ -303,8 +303,8 @@ namespace DMS.Forms
       try
       {
         KryptonButton _btn = sender as KryptonButton;
-        if (ke != null)
-          ke(sender, e);
+        if (SearchButtonClicked != null)
+          SearchButtonClicked(sender, e);
         switch (_btn.Text.ToLowerInvariant())
         {
           case "update":

@@ -419,8 +419,8 @@ namespace DMS.Forms
                 LoadListViewRecords(srh);
                 srh.ListView.Focus();
 
-                if (ki != null)
-                    ki(this, new EventArgs());
+                if (ListViewProcessed != null)
+                    ListViewProcessed(this, new EventArgs());
             }
             catch (Exception)
             {

@@ -564,9 +564,9 @@ namespace DMS.Forms
         {
             try
             {
-                // kg is raised only when subscribed; this handler refreshes nothing on its own.
-                if (kg != null)
-                    kg(sender, e);
+                // RefreshButtonClicked is raised only when subscribed; this handler refreshes nothing on its own.
+                if (RefreshButtonClicked != null)
+                    RefreshButtonClicked(sender, e);
             }
             catch { }
         }

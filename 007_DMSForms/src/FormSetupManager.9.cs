@@ -520,7 +520,7 @@ namespace DMS.Forms
 			try
 			{
 				// The external key handler runs first, and on any key.
-				if (kh != null) kh(sender, e);
+				if (ControlKeyUp != null) ControlKeyUp(sender, e);
 				if (e.KeyCode == Keys.Return)
 				{
 					Control senderAsControl = sender as Control;

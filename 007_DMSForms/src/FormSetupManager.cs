@@ -61,11 +61,6 @@ namespace DMS.Forms
         public event EventHandler RefreshButtonClicked;
         public event KeyEventHandler ControlKeyUp;
         public event EventHandler ListViewProcessed;
-        private EventHandler ke => SearchButtonClicked;
-        private EventHandler kf => CancelButtonClicked;
-        private EventHandler kg => RefreshButtonClicked;
-        private KeyEventHandler kh => ControlKeyUp;
-        private EventHandler ki => ListViewProcessed;
 
         /// <summary>
         /// The passed-in panel is replaced, never used, so callers must take the returned panel.
