@@ -373,7 +373,7 @@ namespace DMS.Forms {
                 _cmb_cabinet.DataSource = cabinets;
                 foreach (ICabinet cab in cabinets) {
                     // Cabinets that fail this check are left out of the list and the count.
-                    if (!CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewCabinet, cab.ID)) continue;
+                    if (!CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewCabinet, cab.ID)) continue;
                     ListViewItem item = new ListViewItem(cab.DisplayName);
                     // Index 0 is the cabinet icon added to both image lists at load.
                     item.ImageIndex = 0;

@@ -654,7 +654,7 @@ namespace DMS.Forms
 
             // Users without the ModifyDocuments right on the cabinet get no toolbar wiring and no
             // context menus, and the viewer's mouse-down handler is suppressed by name.
-            if (CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ModifyDocuments, doc.CabinetID))
+            if (CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ModifyDocuments, doc.CabinetID))
             {
                 bigview.ToolStrip = toolstrip;
                 bigview.SetupToolbar();

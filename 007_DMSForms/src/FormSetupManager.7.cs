@@ -168,19 +168,19 @@ namespace DMS.Forms
             {
                 case PageType.SearchListView:
                     {
-                        toolstrip.Items["_mnu_preview"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewDocuments, cabinetid);
+                        toolstrip.Items["_mnu_preview"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewDocuments, cabinetid);
                         // Each separator follows the availability of the command above it so a
                         // hidden command does not leave a stray separator.
-                        toolstrip.Items["_sep_preview"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewDocuments, cabinetid);
+                        toolstrip.Items["_sep_preview"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewDocuments, cabinetid);
 
-                        toolstrip.Items["_mnu_open"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewDocuments, cabinetid);
-                        toolstrip.Items["_mnu_open_in_new_tab"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewDocuments, cabinetid);
+                        toolstrip.Items["_mnu_open"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewDocuments, cabinetid);
+                        toolstrip.Items["_mnu_open_in_new_tab"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewDocuments, cabinetid);
 
-                        toolstrip.Items["_mnu_edit"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ModifyDocuments, cabinetid);
-                        toolstrip.Items["_sep_edit"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ModifyDocuments, cabinetid);
+                        toolstrip.Items["_mnu_edit"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ModifyDocuments, cabinetid);
+                        toolstrip.Items["_sep_edit"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ModifyDocuments, cabinetid);
 
-                        toolstrip.Items["_mnu_delete"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.DeleteDocuments, cabinetid);
-                        toolstrip.Items["_sep_delete"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.DeleteDocuments, cabinetid);
+                        toolstrip.Items["_mnu_delete"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.DeleteDocuments, cabinetid);
+                        toolstrip.Items["_sep_delete"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.DeleteDocuments, cabinetid);
 
                         // Sets, history and reminders depend on user-wide settings rather than on
                         // the cabinet.
@@ -218,11 +218,11 @@ namespace DMS.Forms
             {
                 case PageType.SearchListView:
                     {
-                        toolstrip.Items["_tsb_open"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewDocuments, cabinetid);
-                        toolstrip.Items["_tsb_open_in_new_tab"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewDocuments, cabinetid);
-                        toolstrip.Items["_tsb_edit"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ModifyDocuments, cabinetid);
-                        toolstrip.Items["_tsb_delete"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.DeleteDocuments, cabinetid);
-                        toolstrip.Items["_tsb_mail"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.EmailDocument, cabinetid);
+                        toolstrip.Items["_tsb_open"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewDocuments, cabinetid);
+                        toolstrip.Items["_tsb_open_in_new_tab"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewDocuments, cabinetid);
+                        toolstrip.Items["_tsb_edit"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ModifyDocuments, cabinetid);
+                        toolstrip.Items["_tsb_delete"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.DeleteDocuments, cabinetid);
+                        toolstrip.Items["_tsb_mail"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.EmailDocument, cabinetid);
                         toolstrip.Items["_tsb_reminder"].Available = CoreSingletonManager.CoreSecurity.UseReminders;
                         toolstrip.Items["_tsb_set"].Available = CoreSingletonManager.CoreSecurity.UseSets;
                         toolstrip.Items["_tsb_history"].Available = CoreSingletonManager.CoreSecurity.ViewAuditTrail;
@@ -240,7 +240,7 @@ namespace DMS.Forms
                         ToolStripSplitButton tssb_export = toolstrip.Items["_tsb_export"] as ToolStripSplitButton;
                         if (tssb_export != null)
                         {
-                            tssb_export.DropDownItems["_tsm_file_system"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ExportToFileSystem, cabinetid);
+                            tssb_export.DropDownItems["_tsm_file_system"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ExportToFileSystem, cabinetid);
                             // The file-system separator is shown only when the file-system entry
                             // is.
                             tssb_export.DropDownItems["_tss_files_system_sep"].Available = tssb_export.DropDownItems["_tsm_file_system"].Available;
@@ -263,12 +263,12 @@ namespace DMS.Forms
                         // assignments in this block are skipped.
                         try
                         {
-                            toolstrip.Items["_tsb_save"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ModifyDocuments, cabinetid);
+                            toolstrip.Items["_tsb_save"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ModifyDocuments, cabinetid);
                             if (tssb_export != null)
                                 tssb_export.Available = Convert.ToBoolean(masks);
-                            toolstrip.Items["_tsb_view"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ModifyDocuments, cabinetid);
-                            toolstrip.Items["_tsb_delete"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.DeleteDocuments, cabinetid);
-                            toolstrip.Items["_tsb_mail"].Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.EmailDocument, cabinetid);
+                            toolstrip.Items["_tsb_view"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ModifyDocuments, cabinetid);
+                            toolstrip.Items["_tsb_delete"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.DeleteDocuments, cabinetid);
+                            toolstrip.Items["_tsb_mail"].Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.EmailDocument, cabinetid);
                             toolstrip.Items["_tsb_reminder"].Available = CoreSingletonManager.CoreSecurity.UseReminders;
                             toolstrip.Items["_tsb_set"].Available = CoreSingletonManager.CoreSecurity.UseSets;
                         }

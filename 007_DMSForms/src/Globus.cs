@@ -587,7 +587,7 @@ namespace DMS.Forms
 		public static Collection<ICabinet> GetCurrentUserCabinets()
 		{
 			return new Collection<ICabinet>(new CabinetManager().GetAll(true)
-				.Where(c => CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewCabinet, c.ID)).ToList());
+				.Where(c => CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewCabinet, c.ID)).ToList());
 		}
 
 		/// <summary>

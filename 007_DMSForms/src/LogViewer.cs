@@ -1048,7 +1048,7 @@ namespace DMS.Forms
 
 			if(_doc != null)
 			{				
-				if(CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewDocuments,_doc.CabinetID))
+				if(CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewDocuments,_doc.CabinetID))
 				{
 					Collection<SearchParameter> _params = new Collection<SearchParameter>();
 					// The record view is filtered to the single document by its DMS ID.

@@ -292,16 +292,16 @@ namespace DMS.Forms
             // Reads Current_Cabinet without a null check, so a current cabinet must be set before
             // this is called.
             int id = CoreSingletonManager.CoreGlobals.Current_Cabinet.ID;
-            if (CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.CreateDocuments, id) ||
-                CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewCabinet, id) ||
-                CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.BackupCabinet, id) ||
-                CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ImportDocuments, id))
+            if (CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.CreateDocuments, id) ||
+                CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewCabinet, id) ||
+                CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.BackupCabinet, id) ||
+                CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ImportDocuments, id))
             {
                 _mnu_manage_cabinet_heading.Text = CoreSingletonManager.CoreGlobals.Current_Cabinet.DisplayName;
-                _mnu_input_document.Visible = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.CreateDocuments, CoreSingletonManager.CoreGlobals.Current_Cabinet.ID);
-                _mnu_import_data.Visible = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ImportDocuments, CoreSingletonManager.CoreGlobals.Current_Cabinet.ID);
-                _mnu_search_document.Visible = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewDocuments, CoreSingletonManager.CoreGlobals.Current_Cabinet.ID);
-                _mnu_backup_cabinet.Visible = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.BackupCabinet, CoreSingletonManager.CoreGlobals.Current_Cabinet.ID);
+                _mnu_input_document.Visible = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.CreateDocuments, CoreSingletonManager.CoreGlobals.Current_Cabinet.ID);
+                _mnu_import_data.Visible = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ImportDocuments, CoreSingletonManager.CoreGlobals.Current_Cabinet.ID);
+                _mnu_search_document.Visible = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewDocuments, CoreSingletonManager.CoreGlobals.Current_Cabinet.ID);
+                _mnu_backup_cabinet.Visible = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.BackupCabinet, CoreSingletonManager.CoreGlobals.Current_Cabinet.ID);
                 // The separators depend on the items next to them so that no separator is left on
                 // its own. For example, with import allowed and backup denied,
                 // _mnu_import_data_sep is hidden.
@@ -329,13 +329,13 @@ namespace DMS.Forms
         /// </summary>
         private void SetupCabinetMenus(int cabinetid)
         {
-            _mnu_tool_search.Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewDocuments, cabinetid);
+            _mnu_tool_search.Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewDocuments, cabinetid);
             // Follows _mnu_search_document.Visible, so SetupCabinetTabContextMenus must run first
             // for this value to reflect the current cabinet.
             _mnu_search_cabinet.Available = _mnu_search_document.Visible;
             // _mnu_recover_data.Available is read later in SetupSystemMenus to decide
             // _mnu_import_recover_sep and _mnu_password_sep, so this method should run before it.
-            _mnu_recover_data.Available = CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.RecoverDocument, cabinetid);
+            _mnu_recover_data.Available = CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.RecoverDocument, cabinetid);
             _rbtn_recover_data.Visible = _mnu_recover_data.Available;
 
         }

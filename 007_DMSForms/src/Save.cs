@@ -497,7 +497,7 @@ namespace DMS.Forms
             {
                 // Cabinets without view permission for the current user are left out of the switch
                 // menu.
-                if (CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewCabinet, cb.ID) == false)
+                if (CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewCabinet, cb.ID) == false)
                 {
                     //user is denied view access
                 }

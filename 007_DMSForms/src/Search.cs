@@ -304,7 +304,7 @@ namespace DMS.Forms
             foreach (ICabinet cab in cabs)
             {
                 // Only cabinets the current user may view are listed.
-                if(CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewCabinet, cab.ID))
+                if(CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewCabinet, cab.ID))
                 {
                     ToolStripMenuItem mnu = new ToolStripMenuItem();
                     mnu.Click += new EventHandler(_cabinet_menu_Click);

@@ -199,7 +199,7 @@ namespace DMS.Forms
                 // A cabinet is skipped unless the current user passes the ViewCabinet check for
                 // that cabinet's ID. This keeps the cabinet lists and the rights combos limited to
                 // the same set.
-                if (!CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewCabinet, cabinet.ID))
+                if (!CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewCabinet, cabinet.ID))
                     continue;
 
                 _lst_user_cabinets.Items.Add(cabinet);

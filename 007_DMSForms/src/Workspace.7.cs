@@ -140,7 +140,7 @@ namespace DMS.Forms
             {
                 // Cabinets the user may not view are left out of both lists. Each list gets its
                 // own item, because a ListViewItem can belong to only one ListView.
-                if (!CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewCabinet, cabinet.ID))
+                if (!CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewCabinet, cabinet.ID))
                     continue;
 
                 ListViewItem i = new ListViewItem(cabinet.DisplayName);

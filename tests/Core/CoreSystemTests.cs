@@ -53,10 +53,10 @@ namespace DMS.Tests.Core
 
             CoreSingletonManager.CoreGlobals.Current_User = owner;
             Assert.True(CoreSingletonManager.CoreSecurity.ManageUsersAndGroup);
-            Assert.False(CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewDocuments, 7));
+            Assert.False(CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewDocuments, 7));
             CoreSingletonManager.CoreSystem.ApplyAdministrativeRights(7);
             CoreSingletonManager.CoreSecurity.GetUserRights(owner.ID);
-            Assert.True(CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewDocuments, 7));
+            Assert.True(CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewDocuments, 7));
         }
 
         [Fact]
@@ -106,16 +106,16 @@ namespace DMS.Tests.Core
 
             CoreSingletonManager.CoreGlobals.Current_User = user;
             CoreSingletonManager.CoreSecurity.GetUserRights(user.ID);
-            Assert.True(CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewDocuments, 5));
-            Assert.False(CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewDocuments, 6));
-            Assert.False(CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.DeleteDocuments, 5));
+            Assert.True(CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewDocuments, 5));
+            Assert.False(CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewDocuments, 6));
+            Assert.False(CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.DeleteDocuments, 5));
 
             Collection<IUserRight> own = new Collection<IUserRight> { new UserRight(user.ID, CoreSingletonManager.CoreSecurity.DeleteDocuments, 5) };
             new UserRightManager().Add(ref own);
             new UserGroupManager().Delete(user.ID);
             CoreSingletonManager.CoreSecurity.GetUserRights(user.ID);
             Assert.True(CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.DeleteDocuments, 5));
-            Assert.False(CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ViewDocuments, 5));
+            Assert.False(CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ViewDocuments, 5));
             Assert.Single(new GroupManager().Get(group.ID, true, true).NonMembers);
         }
 

@@ -155,7 +155,7 @@ namespace DMS.Tests.Jobs.Users
 
             _office.LogOff();
             Assert.Equal(Globus.LoginResult.FirstLogin, _office.LogIn("clerk", "first"));
-            Assert.True(CoreSingletonManager.CoreSecurity.A(CoreSingletonManager.CoreSecurity.ModifyDocuments, new CabinetManager().GetAll(false)[0].ID));
+            Assert.True(CoreSingletonManager.CoreSecurity.Authorize(CoreSingletonManager.CoreSecurity.ModifyDocuments, new CabinetManager().GetAll(false)[0].ID));
             Assert.True(Get<ToolStripMenuItem>(_office.Mdi, "_mnu_statistics").Available);
             Assert.False(Get<ToolStripMenuItem>(_office.Mdi, "_mnu_cabinet").Available);
             Assert.False(Get<ToolStripMenuItem>(_office.Mdi, "_mnu_user").Available);

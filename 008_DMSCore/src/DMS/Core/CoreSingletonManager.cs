@@ -146,20 +146,20 @@ namespace DMS.Core
             private static int _user = -1;
             private static HashSet<string> _granted = new HashSet<string>();
 
-            public static bool UseWorkspace => A("__SM_01", 0);
-            public static bool UseSets => A("__SM_02", 0);
-            public static bool UseReminders => A("__SM_03", 0);
-            public static bool ManageCabinet => A("__SM_04", 0);
-            public static bool ManageUsersAndGroup => A("__SM_05", 0);
-            public static bool SystemConfiguration => A("__SM_06", 0);
-            public static bool BackupSystem => A("__SM_07", 0);
-            public static bool ImportSystem => A("__SM_08", 0);
-            public static bool RegisterProduct => A("__SM_09", 0);
-            public static bool UpdateProduct => A("__SM_10", 0);
-            public static bool ViewStatistics => A("__SM_11", 0);
-            public static bool InstallModules => A("__SM_12", 0);
-            public static bool ViewLogs => A("__SM_14", 0);
-            public static bool ViewAuditTrail => A("__SM_15", 0);
+            public static bool UseWorkspace => Authorize("__SM_01", 0);
+            public static bool UseSets => Authorize("__SM_02", 0);
+            public static bool UseReminders => Authorize("__SM_03", 0);
+            public static bool ManageCabinet => Authorize("__SM_04", 0);
+            public static bool ManageUsersAndGroup => Authorize("__SM_05", 0);
+            public static bool SystemConfiguration => Authorize("__SM_06", 0);
+            public static bool BackupSystem => Authorize("__SM_07", 0);
+            public static bool ImportSystem => Authorize("__SM_08", 0);
+            public static bool RegisterProduct => Authorize("__SM_09", 0);
+            public static bool UpdateProduct => Authorize("__SM_10", 0);
+            public static bool ViewStatistics => Authorize("__SM_11", 0);
+            public static bool InstallModules => Authorize("__SM_12", 0);
+            public static bool ViewLogs => Authorize("__SM_14", 0);
+            public static bool ViewAuditTrail => Authorize("__SM_15", 0);
 
             /// <summary>
             /// The rights catalogue, as SetupSystemRights stored it.
@@ -172,7 +172,7 @@ namespace DMS.Core
             /// <summary>
             /// Whether the current user holds the right on the cabinet (0: system-wide).
             /// </summary>
-            public static bool A(string rightcode, int cabinetid)
+            public static bool Authorize(string rightcode, int cabinetid)
             {
                 IUser user = CoreGlobals.Current_User;
                 if (user == null)
@@ -181,8 +181,6 @@ namespace DMS.Core
                     GetUserRights(user.ID);
                 return _granted.Contains(rightcode + "|" + cabinetid);
             }
-
-            public static bool Authorize(string rightcode, int cabinetid) => A(rightcode, cabinetid);
 
             /// <summary>
             /// Stores the rights catalogue's missing entries and loads it into Rights.
@@ -198,7 +196,7 @@ namespace DMS.Core
             }
 
             /// <summary>
-            /// Loads the rights of the user and of the user's groups; A answers from them.
+            /// Loads the rights of the user and of the user's groups; Authorize answers from them.
             /// </summary>
             public static void GetUserRights(int userid)
             {
@@ -213,7 +211,7 @@ namespace DMS.Core
             }
 
             /// <summary>
-            /// Drops the loaded rights, so that A loads them again (from a new host).
+            /// Drops the loaded rights, so that Authorize loads them again (from a new host).
             /// </summary>
             internal static void Forget()
             {
