@@ -33,10 +33,10 @@ namespace DMS.Shared
         {
             try
             {
-                using (FileStream fileWriter = new FileStream(filename, FileMode.Open, FileAccess.Read,
+                using (FileStream fileReader = new FileStream(filename, FileMode.Open, FileAccess.Read,
                                                               FileShare.ReadWrite | FileShare.Delete))
                 {
-                    return ReadXML<T>(fileWriter);
+                    return ReadXML<T>(fileReader);
                 }
             }
             catch
@@ -49,7 +49,7 @@ namespace DMS.Shared
         {
             using (MemoryStream ms = new MemoryStream(data))
             {
-                using (TextReader xmlWriter = new StreamReader(ms))
+                using (TextReader textReader = new StreamReader(ms))
                 {
                     T obj = Activator.CreateInstance<T>();
 
@@ -57,12 +57,12 @@ namespace DMS.Shared
                     XmlReaderSettings settings = new XmlReaderSettings();
                     settings.DtdProcessing = DtdProcessing.Prohibit;
                     settings.XmlResolver = null;
-                    using (XmlReader reader = XmlReader.Create(xmlWriter, settings))
+                    using (XmlReader reader = XmlReader.Create(textReader, settings))
                     {
                         obj = (T)xs.Deserialize(reader);
                     }
 
-                    xmlWriter.Close();
+                    textReader.Close();
 
                     return obj;
                 }

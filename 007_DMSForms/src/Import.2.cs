@@ -244,14 +244,14 @@ namespace DMS.Forms
         {
             try
             {
-                DialogResult ahh;
+                DialogResult answer;
                 // Either the worker ended by an exception in DoWork or a cancel flag was raised on
                 // the import; both are reported as a stopped import.
                 if (e.Cancelled || _import.CancelImport)
                 {
-                    ahh = DMSMessage.ShowMessage("An import error has caused the import process to stop!! Please contact administrator/vendor for assistance.\nDo you wish to do another Import?",
+                    answer = DMSMessage.ShowMessage("An import error has caused the import process to stop!! Please contact administrator/vendor for assistance.\nDo you wish to do another Import?",
                         ProductSettings.ProductName, "Import Completed", MessageResponseType.YesNo, false);
-                    if (ahh == DialogResult.Yes)
+                    if (answer == DialogResult.Yes)
                         CleanUp();
                     else
                         this.Close();
@@ -269,8 +269,8 @@ namespace DMS.Forms
                                 CabinetImported(new CabinetManagementEventArgs(false, ic));
                         }
 
-                        ahh = DMSMessage.ShowMessage("Import Process Has Completed.\nDo you wish to do another Import?", ProductSettings.ProductName, "Import Completed", MessageResponseType.YesNo, false);
-                        if (ahh == DialogResult.Yes)
+                        answer = DMSMessage.ShowMessage("Import Process Has Completed.\nDo you wish to do another Import?", ProductSettings.ProductName, "Import Completed", MessageResponseType.YesNo, false);
+                        if (answer == DialogResult.Yes)
                             CleanUp();
                         else
                             this.Close();
