@@ -882,34 +882,34 @@ namespace DMS.Imaging.Components
             try
             {
                 //flip
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__rotate_anticlockwise"]);//15
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__rotate_anticlockwise"]);//16
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__rotate_anticlockwise"]);//17
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__rotate_clockwise"]);//18
+                imagelst.Images.Add(ResourceManager.Bitmaps["__rotate_anticlockwise"]);//15
+                imagelst.Images.Add(ResourceManager.Bitmaps["__rotate_anticlockwise"]);//16
+                imagelst.Images.Add(ResourceManager.Bitmaps["__rotate_anticlockwise"]);//17
+                imagelst.Images.Add(ResourceManager.Bitmaps["__rotate_clockwise"]);//18
 
                 //rotate
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__rotate_anticlockwise"]);//19
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__zoom_in"]);//20
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__zoom_out"]);//21
+                imagelst.Images.Add(ResourceManager.Bitmaps["__rotate_anticlockwise"]);//19
+                imagelst.Images.Add(ResourceManager.Bitmaps["__zoom_in"]);//20
+                imagelst.Images.Add(ResourceManager.Bitmaps["__zoom_out"]);//21
 
                 //selction_tool
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__pointer"]);//22
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__rectangle_selection"]);//23
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__more"]);//24
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__zoom"]);//25
+                imagelst.Images.Add(ResourceManager.Bitmaps["__pointer"]);//22
+                imagelst.Images.Add(ResourceManager.Bitmaps["__rectangle_selection"]);//23
+                imagelst.Images.Add(ResourceManager.Bitmaps["__more"]);//24
+                imagelst.Images.Add(ResourceManager.Bitmaps["__zoom"]);//25
 
                 //edit
                 //file
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__print"]);//26
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__redo"]);//27
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__undo"]);//28
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__cut"]);//29
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__copy"]);//30
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__paste"]);//31
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__zoom"]);//32
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__add"]);//33
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__scanner"]);//34
-                imagelst.Images.Add((System.Drawing.Image)ResourceManager.Bitmaps["__export"]);//35
+                imagelst.Images.Add(ResourceManager.Bitmaps["__print"]);//26
+                imagelst.Images.Add(ResourceManager.Bitmaps["__redo"]);//27
+                imagelst.Images.Add(ResourceManager.Bitmaps["__undo"]);//28
+                imagelst.Images.Add(ResourceManager.Bitmaps["__cut"]);//29
+                imagelst.Images.Add(ResourceManager.Bitmaps["__copy"]);//30
+                imagelst.Images.Add(ResourceManager.Bitmaps["__paste"]);//31
+                imagelst.Images.Add(ResourceManager.Bitmaps["__zoom"]);//32
+                imagelst.Images.Add(ResourceManager.Bitmaps["__add"]);//33
+                imagelst.Images.Add(ResourceManager.Bitmaps["__scanner"]);//34
+                imagelst.Images.Add(ResourceManager.Bitmaps["__export"]);//35
             }
             catch { }
             return imagelst;

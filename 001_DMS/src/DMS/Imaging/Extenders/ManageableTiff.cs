@@ -127,7 +127,7 @@ namespace DMS.Imaging.Extenders
                             else
                                 encoder.Append = true;
 
-                            using (AtalaImage img = new AtalaImage(filestream, (int)i))
+                            using (AtalaImage img = new AtalaImage(filestream, i))
                             {
                                 img.Save(this.CacheFilename, encoder, null);
                             }
@@ -211,7 +211,7 @@ namespace DMS.Imaging.Extenders
                     else
                         encoder.Append = true;
 
-                    using (AtalaImage img = new AtalaImage(filestream, (int)i))
+                    using (AtalaImage img = new AtalaImage(filestream, i))
                     {
                         img.Save(this.CacheFilename, encoder, null);
                     }

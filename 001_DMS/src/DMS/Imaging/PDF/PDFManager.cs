@@ -114,7 +114,7 @@ namespace DMS.Imaging.PDF
             int count = FileManager.GetPageCount(filename);
             int[] pages = new int[count];
             for (int k = 0; k < count; k++)
-                pages[k] = (int)k;
+                pages[k] = k;
 
             return ConvertImageToPDF(filename, pages, savename);
         }
@@ -134,7 +134,7 @@ namespace DMS.Imaging.PDF
             int[] pages = new int[topage - frompage + 1];
             for(int k = pages.GetLowerBound(0); k <=pages.GetUpperBound(0); k++)
             {
-                pages[k] = (int)frompage - 1;
+                pages[k] = frompage - 1;
                 frompage++;
             }
 
@@ -180,7 +180,7 @@ namespace DMS.Imaging.PDF
 
                     PdfPage newpage = new PdfPage();
 
-                    using (AtalaImage img = new AtalaImage(filename, (int)pages[k], new ProgressEventHandler(PDFManager_Progress)))
+                    using (AtalaImage img = new AtalaImage(filename, pages[k], new ProgressEventHandler(PDFManager_Progress)))
                     {
                         using (XGraphics xgraps = XGraphics.FromPdfPage(doc.AddPage(newpage)))
                         {
