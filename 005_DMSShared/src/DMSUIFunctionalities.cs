@@ -135,7 +135,7 @@ namespace DMS.Shared
         {
             // Managers are keyed by the type's full name string, for example "DMS.Shared.Volume";
             // an unknown type gives null.
-            return Managers[mtype.ToString()] as Object;
+            return Managers[mtype.ToString()];
         }
 
         /// <summary>

@@ -303,7 +303,7 @@ namespace DMS.Shared
             {
                 if (existingsources[i] != null)
                 {
-                    if (existingsources[i].Equals((object)datasource))
+                    if (existingsources[i].Equals(datasource))
                         existingsources[i].Default = true;
                     else
                         existingsources[i].Default = false;

@@ -17,7 +17,7 @@ namespace DMS.Shared
         private int _max_joins;
         private int _dhFrequency;
 
-        private readonly int _dhf = (int)30;
+        private readonly int _dhf = 30;
 
         public Product()
         {
@@ -33,11 +33,11 @@ namespace DMS.Shared
         public Product(int max_users, int max_records, int max_cabinets, int max_days, int max_joins)
             : this()
         {
-            Maximum_Users = max_users > 0 ? max_users : (int)1;
-            Maximum_Records = max_records > 0 ? max_records : (int)1;
-            Maximum_Cabinets = max_cabinets > 0 ? max_cabinets : (int)1;
-            Maximum_Days = max_days > 0 ? max_days : (int)1;
-            Maximum_Joins = max_joins > 0 ? max_joins : (int)1;
+            Maximum_Users = max_users > 0 ? max_users : 1;
+            Maximum_Records = max_records > 0 ? max_records : 1;
+            Maximum_Cabinets = max_cabinets > 0 ? max_cabinets : 1;
+            Maximum_Days = max_days > 0 ? max_days : 1;
+            Maximum_Joins = max_joins > 0 ? max_joins : 1;
         }
 
         public Product(int max_users, int max_records, int max_cabinets, int max_days, int max_joins, int dial_home_frequency)
