@@ -79,11 +79,11 @@ namespace DMS.Forms
                 _tlt_tooltip.SetToolTip(_lnk_feedback, ProductSettings.ProductFeedbackURL);
                 _tlt_tooltip.SetToolTip(_lnk_support, ProductSettings.ProductSupportURL);
 
-                _hdp_header.Icon = System.Drawing.Icon.FromHandle(((System.Drawing.Bitmap)(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__info"])).GetHicon());
-                this.Icon = System.Drawing.Icon.FromHandle(((System.Drawing.Bitmap)(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__info", 16, 16])).GetHicon());
+                _hdp_header.Icon = System.Drawing.Icon.FromHandle(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__info"].GetHicon());
+                this.Icon = System.Drawing.Icon.FromHandle(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__info", 16, 16].GetHicon());
                 // The logo key drops underscores from the enum name, so MIVABEX_GUEST looks up
                 // "__logo_MIVABEXGUEST".
-                _pic_picture.Image = (System.Drawing.Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__logo_" + ProductSettings.ProductType.ToString().Replace("_", "")];
+                _pic_picture.Image = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__logo_" + ProductSettings.ProductType.ToString().Replace("_", "")];
             }
             catch
             {

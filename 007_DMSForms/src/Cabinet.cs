@@ -286,12 +286,12 @@ namespace DMS.Forms {
                 Globus.SetupHeaderPanel(this, _hdp_header);
                 // The same resource bitmap is turned into an icon for each image list. Each list
                 // gets one image, at index 0, which LoadCabinets relies on.
-                _iml_cabinet_16.Images.Add(Icon.FromHandle(((Bitmap)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet"]).GetHicon()));
-                _iml_cabinet_32.Images.Add(Icon.FromHandle(((Bitmap)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet"]).GetHicon()));
+                _iml_cabinet_16.Images.Add(Icon.FromHandle(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet"].GetHicon()));
+                _iml_cabinet_32.Images.Add(Icon.FromHandle(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet"].GetHicon()));
 
-                _tsb_NewCabinet.Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet"];
+                _tsb_NewCabinet.Image = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet"];
 
-                _hdp_header.Icon = Icon.FromHandle(((Bitmap)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet"]).GetHicon());
+                _hdp_header.Icon = Icon.FromHandle(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet"].GetHicon());
 
                 Icon = _hdp_header.Icon;
                 // Row i holds the heading and the subheading for page i of _pages. Both arrays

@@ -65,11 +65,11 @@ namespace DMS.Forms
                 CoreSingletonManager.CoreGlobals.LoadResourceModules();
 
                 //set image
-                this.BackgroundImage = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__splasher_clearest" + ProductSettings.ImageSuffix];
-                _hdp_header.Icon = Icon.FromHandle(((System.Drawing.Bitmap)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__database"]).GetHicon());
+                this.BackgroundImage = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__splasher_clearest" + ProductSettings.ImageSuffix];
+                _hdp_header.Icon = Icon.FromHandle(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__database"].GetHicon());
                 this.Icon = _hdp_header.Icon;
-                _btn_server.BackgroundImage = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__server"];
-                _btn_client.BackgroundImage = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__client"];
+                _btn_server.BackgroundImage = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__server"];
+                _btn_client.BackgroundImage = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__client"];
 
                 _lbl_header.Text = string.Format(CultureInfo.CurrentUICulture, @"THANK YOU FOR INSTALLING {0}", ProductSettings.ProductName.ToUpperInvariant());
 

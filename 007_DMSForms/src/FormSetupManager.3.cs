@@ -630,7 +630,7 @@ namespace DMS.Forms
                 #region create action button handlers
 
                 #region export button
-                ToolStripSplitButton _export_split_button = new ToolStripSplitButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__export", General.__16x16]);
+                ToolStripSplitButton _export_split_button = new ToolStripSplitButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__export", General.__16x16]);
                 _export_split_button.ToolTipText = "Export File";
                 _export_split_button.Text = "Export File";
                 _export_split_button.Name = "_tsb_export";
@@ -645,7 +645,7 @@ namespace DMS.Forms
                 _mnu_export_to_file_system.ToolTipText = "File System";
                 _mnu_export_to_file_system.Text = "File System";
                 _mnu_export_to_file_system.Name = "_tsm_file_system";
-                _mnu_export_to_file_system.Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__document", General.__16x16];
+                _mnu_export_to_file_system.Image = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__document", General.__16x16];
                 _mnu_export_to_file_system.Tag = new ExportFileEventArgs((SlimDocument)item.Tag);
                 _mnu_export_to_file_system.Click += new EventHandler(_mnu_file_system_Click);
 
@@ -659,7 +659,7 @@ namespace DMS.Forms
                 _mnu_export_to_intray.ToolTipText = "Intray";
                 _mnu_export_to_intray.Text = "Intay";
                 _mnu_export_to_intray.Name = "_tsm_export_to_intray";
-                _mnu_export_to_intray.Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__intray", General.__16x16];
+                _mnu_export_to_intray.Image = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__intray", General.__16x16];
                 _mnu_export_to_intray.Tag = new ExportFileEventArgs((SlimDocument)item.Tag);
                 _mnu_export_to_intray.Click += new EventHandler(_mnu_export_to_intray_Click);
 
@@ -683,7 +683,7 @@ namespace DMS.Forms
                         // drop-down.
                         _mnu_export_to_another_cabinet.Name = "_tsm_export_to_cabinet_" + _cabinet.ID.ToString();
                         _mnu_export_to_another_cabinet.Text = _cabinet.DisplayName;
-                        _mnu_export_to_another_cabinet.Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet", General.__16x16];
+                        _mnu_export_to_another_cabinet.Image = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet", General.__16x16];
                         _mnu_export_to_another_cabinet.Tag = new ExportFileEventArgs((SlimDocument)item.Tag, _cabinet, item);
                         _mnu_export_to_another_cabinet.Click += new EventHandler(_mnu_export_to_another_cabinet_Click);
 
@@ -693,43 +693,43 @@ namespace DMS.Forms
 
                 #endregion
 
-                ToolStripButton _save = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__save", General.__16x16], Viewer_Document_Save);
+                ToolStripButton _save = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__save", General.__16x16], Viewer_Document_Save);
                 _save.ToolTipText = "Save Changes";
                 _save.Text = "Save Changes";
                 _save.Name = "_tsb_save";
                 _save.Tag = item;
 
-                ToolStripButton _view = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__edit", General.__16x16], Viewer_Document_View_Details);
+                ToolStripButton _view = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__edit", General.__16x16], Viewer_Document_View_Details);
                 _view.ToolTipText = "View Details";
                 _view.Text = "View Details";
                 _view.Name = "_tsb_view";
                 _view.Tag = item;
 
-                ToolStripButton _delete = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__delete", General.__16x16], Viewer_Document_Delete);
+                ToolStripButton _delete = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__delete", General.__16x16], Viewer_Document_Delete);
                 _delete.ToolTipText = "Delete Document";
                 _delete.Text = "Delete Document";
                 _delete.Name = "_tsb_delete";
                 _delete.Tag = item;
 
-                ToolStripButton _mail = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__mail", General.__16x16], Viewer_Document_Mail);
+                ToolStripButton _mail = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__mail", General.__16x16], Viewer_Document_Mail);
                 _mail.ToolTipText = "Mail Document";
                 _mail.Text = "Mail Document";
                 _mail.Name = "_tsb_mail";
                 _mail.Tag = item;
 
-                ToolStripButton _reminder = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__reminder", General.__16x16], Viewer_Document_Reminder);
+                ToolStripButton _reminder = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__reminder", General.__16x16], Viewer_Document_Reminder);
                 _reminder.ToolTipText = "Add Reminder";
                 _reminder.Text = "Add Reminder";
                 _reminder.Name = "_tsb_reminder";
                 _reminder.Tag = item;
 
-                ToolStripButton _history = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__history", General.__16x16], Viewer_Document_History);
+                ToolStripButton _history = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__history", General.__16x16], Viewer_Document_History);
                 _history.ToolTipText = "History";
                 _history.Text = "History";
                 _history.Name = "_tsb_history";
                 _history.Tag = item;
 
-                ToolStripButton _attachment = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__attachment", General.__16x16], Viewer_Document_Attachment);
+                ToolStripButton _attachment = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__attachment", General.__16x16], Viewer_Document_Attachment);
                 _attachment.ToolTipText = "Attachments";
                 _attachment.Text = "Attachments";
                 _attachment.Name = "_tsb_attachments";

@@ -34,7 +34,7 @@ namespace DMS.Forms
             {
                 var _mnu_export = new ToolStripMenuItem(
                     string.Empty,
-                    (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__export", General.__16x16]);
+                    CoreGlobals.Current_Resource_Manager.Bitmaps["__export", General.__16x16]);
 
                 _mnu_export.ToolTipText = "Export File";
                 _mnu_export.Text = "Export File";
@@ -48,7 +48,7 @@ namespace DMS.Forms
                 _tsm_file_system.ToolTipText = "File System";
                 _tsm_file_system.Text = "File System";
                 _tsm_file_system.Name = "_tsm_file_system";
-                _tsm_file_system.Image = (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__document", General.__16x16];
+                _tsm_file_system.Image = CoreGlobals.Current_Resource_Manager.Bitmaps["__document", General.__16x16];
                 _tsm_file_system.Tag = new ExportFileEventArgs((SlimDocument)item.Tag);
                 _tsm_file_system.Click += new EventHandler(_mnu_file_system_Click);
                 _mnu_export.DropDownItems.Add(_tsm_file_system);
@@ -61,7 +61,7 @@ namespace DMS.Forms
                 _tsm_export_to_intray.ToolTipText = "Intray";
                 _tsm_export_to_intray.Text = "Intray";
                 _tsm_export_to_intray.Name = "_tsm_export_to_intray";
-                _tsm_export_to_intray.Image = (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__intray", General.__16x16];
+                _tsm_export_to_intray.Image = CoreGlobals.Current_Resource_Manager.Bitmaps["__intray", General.__16x16];
                 _tsm_export_to_intray.Tag = new ExportFileEventArgs((SlimDocument)item.Tag);
                 _tsm_export_to_intray.Click += new EventHandler(_mnu_export_to_intray_Click);
                 _mnu_export.DropDownItems.Add(_tsm_export_to_intray);
@@ -80,7 +80,7 @@ namespace DMS.Forms
                         ToolStripMenuItem _tsm_export_to_another_cabinet = new ToolStripMenuItem();
                         _tsm_export_to_another_cabinet.ToolTipText = cabinet.DisplayName;
                         _tsm_export_to_another_cabinet.Text = cabinet.DisplayName;
-                        _tsm_export_to_another_cabinet.Image = (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet", General.__16x16];
+                        _tsm_export_to_another_cabinet.Image = CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet", General.__16x16];
                         // Each cabinet entry carries that cabinet as the export target. Its
                         // handler tells the destinations apart by this Tag alone.
                         _tsm_export_to_another_cabinet.Tag = new ExportFileEventArgs((SlimDocument)item.Tag, cabinet, item);
@@ -92,7 +92,7 @@ namespace DMS.Forms
 
                 var _mnu_save = new ToolStripButton(
                     string.Empty,
-                    (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__save", General.__16x16],
+                    CoreGlobals.Current_Resource_Manager.Bitmaps["__save", General.__16x16],
                     new EventHandler(Viewer_Document_Save));
 
                 _mnu_save.ToolTipText = "Save Changes";
@@ -102,7 +102,7 @@ namespace DMS.Forms
 
                 var _mnu_view = new ToolStripButton(
                     string.Empty,
-                    (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__edit", General.__16x16],
+                    CoreGlobals.Current_Resource_Manager.Bitmaps["__edit", General.__16x16],
                     new EventHandler(Viewer_Document_View_Details));
 
                 _mnu_view.ToolTipText = "View Details";
@@ -112,7 +112,7 @@ namespace DMS.Forms
 
                 var _mnu_delete = new ToolStripButton(
                     string.Empty,
-                    (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__delete", General.__16x16],
+                    CoreGlobals.Current_Resource_Manager.Bitmaps["__delete", General.__16x16],
                     new EventHandler(Viewer_Document_Delete));
 
                 _mnu_delete.ToolTipText = "Delete Document";
@@ -122,7 +122,7 @@ namespace DMS.Forms
 
                 var _mnu_mail = new ToolStripButton(
                     string.Empty,
-                    (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__mail", General.__16x16],
+                    CoreGlobals.Current_Resource_Manager.Bitmaps["__mail", General.__16x16],
                     new EventHandler(Viewer_Document_Mail));
 
                 _mnu_mail.ToolTipText = "Mail Document";
@@ -132,7 +132,7 @@ namespace DMS.Forms
 
                 var _mnu_reminder = new ToolStripButton(
                     string.Empty,
-                    (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__reminder", General.__16x16],
+                    CoreGlobals.Current_Resource_Manager.Bitmaps["__reminder", General.__16x16],
                     new EventHandler(Viewer_Document_Reminder));
 
                 _mnu_reminder.ToolTipText = "Add Reminder";
@@ -142,7 +142,7 @@ namespace DMS.Forms
 
                 var _mnu_history = new ToolStripButton(
                     string.Empty,
-                    (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__history", General.__16x16],
+                    CoreGlobals.Current_Resource_Manager.Bitmaps["__history", General.__16x16],
                     new EventHandler(Viewer_Document_History));
 
                 // This button, unlike its siblings, gets no Name, so it cannot be found by name in
@@ -154,7 +154,7 @@ namespace DMS.Forms
 
                 var _mnu_attachments = new ToolStripButton(
                     string.Empty,
-                    (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__attachment", General.__16x16],
+                    CoreGlobals.Current_Resource_Manager.Bitmaps["__attachment", General.__16x16],
                     new EventHandler(Viewer_Document_Attachment));
 
                 _mnu_attachments.ToolTipText = "Attachments";
@@ -164,7 +164,7 @@ namespace DMS.Forms
 
                 var _mnu_document = new ToolStripMenuItem(
                     "Document",
-                    (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__database", General.__16x16]);
+                    CoreGlobals.Current_Resource_Manager.Bitmaps["__database", General.__16x16]);
 
                 _mnu_document.DropDown.Items.AddRange(
                     new ToolStripItem[]
@@ -427,7 +427,7 @@ namespace DMS.Forms
             _mnu_context.Opening += new CancelEventHandler(_records_page_context_menu_Opening);
             var _tsm_show_preview = new ToolStripMenuItem(
                 "Show Preview",
-                (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__preview", General.__16x16],
+                CoreGlobals.Current_Resource_Manager.Bitmaps["__preview", General.__16x16],
                 new EventHandler(ShowPreview));
             _tsm_show_preview.Tag = _preview;
             _tsm_show_preview.Name = "_mnu_preview";
@@ -439,7 +439,7 @@ namespace DMS.Forms
 
             var _tsm_open_in_new_tab = new ToolStripMenuItem(
                 "Open In New Tab",
-                (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__tab", General.__16x16],
+                CoreGlobals.Current_Resource_Manager.Bitmaps["__tab", General.__16x16],
                 new EventHandler(ShowBigviewInTab));
 
             _tsm_open_in_new_tab.Tag = _listview;
@@ -448,7 +448,7 @@ namespace DMS.Forms
 
             var _tsm_open = new ToolStripMenuItem(
                 "Open",
-                (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__open", General.__16x16],
+                CoreGlobals.Current_Resource_Manager.Bitmaps["__open", General.__16x16],
                 new EventHandler(ShowBigview));
 
             _tsm_open.Tag = _listview;
@@ -463,7 +463,7 @@ namespace DMS.Forms
             // in its Tag.
             var _tsm_open_sets = new ToolStripMenuItem(
                 "Open Sets",
-                (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__favorite", General.__16x16]);
+                CoreGlobals.Current_Resource_Manager.Bitmaps["__favorite", General.__16x16]);
 
             _tsm_open_sets.Name = "_mnu_open_sets";
             _tsm_open_sets.Tag = _listview;
@@ -471,7 +471,7 @@ namespace DMS.Forms
 
             var _mnu_export = new ToolStripMenuItem(
                 string.Empty,
-                (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__export", General.__16x16]);
+                CoreGlobals.Current_Resource_Manager.Bitmaps["__export", General.__16x16]);
 
             _mnu_export.ToolTipText = "Export File";
             _mnu_export.Text = "Export File";
@@ -485,7 +485,7 @@ namespace DMS.Forms
             _tsm_file_system.ToolTipText = "File System";
             _tsm_file_system.Text = "File System";
             _tsm_file_system.Name = "_tsm_file_system";
-            _tsm_file_system.Image = (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__document", General.__16x16];
+            _tsm_file_system.Image = CoreGlobals.Current_Resource_Manager.Bitmaps["__document", General.__16x16];
             _tsm_file_system.Tag = new ExportFileEventArgs() { ListView = _listview };
             _tsm_file_system.Click += new EventHandler(_mnu_file_system_Click);
             _mnu_export.DropDownItems.Add(_tsm_file_system);
@@ -498,7 +498,7 @@ namespace DMS.Forms
             _tsm_export_to_intray.ToolTipText = "Intray";
             _tsm_export_to_intray.Text = "Intray";
             _tsm_export_to_intray.Name = "_tsm_export_to_intray";
-            _tsm_export_to_intray.Image = (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__intray", General.__16x16];
+            _tsm_export_to_intray.Image = CoreGlobals.Current_Resource_Manager.Bitmaps["__intray", General.__16x16];
             _tsm_export_to_intray.Tag = new ExportFileEventArgs() { ListView = _listview };
             _tsm_export_to_intray.Click += new EventHandler(_mnu_export_to_intray_Click);
             _mnu_export.DropDownItems.Add(_tsm_export_to_intray);
@@ -515,7 +515,7 @@ namespace DMS.Forms
                     ToolStripMenuItem _tsm_export_to_another_cabinet = new ToolStripMenuItem();
                     _tsm_export_to_another_cabinet.ToolTipText = cabinet.DisplayName;
                     _tsm_export_to_another_cabinet.Text = cabinet.DisplayName;
-                    _tsm_export_to_another_cabinet.Image = (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet", General.__16x16];
+                    _tsm_export_to_another_cabinet.Image = CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet", General.__16x16];
                     // Each entry carries the list and its target cabinet.
                     _tsm_export_to_another_cabinet.Tag = new ExportFileEventArgs(null, cabinet) { ListView = _listview } ;
                     _tsm_export_to_another_cabinet.Click += new EventHandler(_mnu_export_to_another_cabinet_Click);
@@ -530,7 +530,7 @@ namespace DMS.Forms
 
             var _tsm_edit = new ToolStripMenuItem(
                 "Edit",
-                (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__edit", General.__16x16],
+                CoreGlobals.Current_Resource_Manager.Bitmaps["__edit", General.__16x16],
                 new EventHandler(Edit));
 
             _tsm_edit.Tag = _listview;
@@ -539,7 +539,7 @@ namespace DMS.Forms
 
             var _tsm_history = new ToolStripMenuItem(
                 "History",
-                (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__history", General.__16x16],
+                CoreGlobals.Current_Resource_Manager.Bitmaps["__history", General.__16x16],
                 new EventHandler(History));
 
             _tsm_history.Name = "_mnu_history";
@@ -552,7 +552,7 @@ namespace DMS.Forms
 
             var _tsm_delete = new ToolStripMenuItem(
                 "Delete",
-                (Image)CoreGlobals.Current_Resource_Manager.Bitmaps["__delete", General.__16x16],
+                CoreGlobals.Current_Resource_Manager.Bitmaps["__delete", General.__16x16],
                 new EventHandler(Delete));
 
             _tsm_delete.Tag = _listview;

@@ -12,26 +12,26 @@ namespace DMS.Forms {
 		MenuStrip CreateRecordsPageMenuStrip(ListView listview) {
 			// Every item here carries the list view in Tag. The shared handlers read the selected
 			// rows from it, so they work from any page.
-			ToolStripMenuItem _mnu_tab = new ToolStripMenuItem("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__tab"), General.__16x16], new EventHandler(Cabinet_Document_Open_In_Workspace));
+			ToolStripMenuItem _mnu_tab = new ToolStripMenuItem("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__tab"), General.__16x16], new EventHandler(Cabinet_Document_Open_In_Workspace));
 			_mnu_tab.ToolTipText = "Open In New Tab";
 			_mnu_tab.Text = "Open In New Tab";
 			// The handler finds the rows to open through this Tag. Without it the click has no
 			// target.
 			_mnu_tab.Tag = listview;
 			_mnu_tab.Name = "_mnu_open_in_new_tab";
-			ToolStripMenuItem _mnu_open = new ToolStripMenuItem("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__open"), General.__16x16], new EventHandler(Cabinet_Document_Open));
+			ToolStripMenuItem _mnu_open = new ToolStripMenuItem("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__open"), General.__16x16], new EventHandler(Cabinet_Document_Open));
 			_mnu_open.ToolTipText = "Open Record";
 			_mnu_open.Text = "Open Record";
 			_mnu_open.Tag = listview;
 			_mnu_open.Name = "_mnu_open";
 
-			ToolStripMenuItem _mnu_export = new ToolStripMenuItem("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__export"), General.__16x16]);
+			ToolStripMenuItem _mnu_export = new ToolStripMenuItem("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__export"), General.__16x16]);
 			_mnu_export.ToolTipText = "Export File"; _mnu_export.Text = "Export File"; _mnu_export.Name = "_mnu_export";
 			// Export handlers receive the list view wrapped in ExportFileEventArgs rather than as
 			// the bare Tag. Each export item gets its own args instance.
 			_mnu_export.Tag = new ExportFileEventArgs { ListView = listview };
 			//File System submenu item
-			ToolStripMenuItem _tsm_export_to_file_system = new ToolStripMenuItem { ToolTipText = "File System", Text = "File System", Name = "_tsm_file_system", Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__document"), General.__16x16] };
+			ToolStripMenuItem _tsm_export_to_file_system = new ToolStripMenuItem { ToolTipText = "File System", Text = "File System", Name = "_tsm_file_system", Image = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__document"), General.__16x16] };
 			_tsm_export_to_file_system.Tag = new ExportFileEventArgs { ListView = listview };
 			_tsm_export_to_file_system.Click += new EventHandler(_mnu_file_system_Click);
 			_mnu_export.DropDownItems.Add(_tsm_export_to_file_system);
@@ -39,7 +39,7 @@ namespace DMS.Forms {
 			_mnu_export.DropDownItems.Add(_tss_files_system_sep);
 
 			//Intray submenu item
-			ToolStripMenuItem _tsm_export_to_intray = new ToolStripMenuItem { ToolTipText = "Intray", Text = "Intay", Name = "_tsm_export_to_intray", Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__intray"), General.__16x16] };
+			ToolStripMenuItem _tsm_export_to_intray = new ToolStripMenuItem { ToolTipText = "Intray", Text = "Intay", Name = "_tsm_export_to_intray", Image = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__intray"), General.__16x16] };
 			_tsm_export_to_intray.Tag = new ExportFileEventArgs { ListView = listview };
 			_tsm_export_to_intray.Click += new EventHandler(_mnu_export_to_intray_Click);
 			_mnu_export.DropDownItems.Add(_tsm_export_to_intray);
@@ -52,33 +52,33 @@ namespace DMS.Forms {
 				// Only cabinets of the current user are offered as export targets. If there are
 				// none, the separator is still added and nothing follows it.
 				foreach (ICabinet cab in Globus.GetCurrentUserCabinets()) {
-					ToolStripMenuItem _tsm_export_to_cabinet = new ToolStripMenuItem { ToolTipText = cab.DisplayName, Text = cab.DisplayName, Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__cabinet"), General.__16x16] };
+					ToolStripMenuItem _tsm_export_to_cabinet = new ToolStripMenuItem { ToolTipText = cab.DisplayName, Text = cab.DisplayName, Image = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__cabinet"), General.__16x16] };
 					_tsm_export_to_cabinet.Tag = new ExportFileEventArgs(null, cab) { ListView = listview };
 					_tsm_export_to_cabinet.Click += new EventHandler(_mnu_export_to_another_cabinet_Click);
 					_mnu_export.DropDownItems.Add(_tsm_export_to_cabinet);
 				}
 			}
-			ToolStripMenuItem _mnu_edit = new ToolStripMenuItem("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__edit"), General.__16x16], new EventHandler(Cabinet_Document_Edit));
+			ToolStripMenuItem _mnu_edit = new ToolStripMenuItem("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__edit"), General.__16x16], new EventHandler(Cabinet_Document_Edit));
 			_mnu_edit.ToolTipText = "Edit";
 			_mnu_edit.Text = "Edit";
 			_mnu_edit.Tag = listview;
 			_mnu_edit.Name = "_mnu_edit";
-			ToolStripMenuItem _mnu_delete = new ToolStripMenuItem("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__delete"), General.__16x16], new EventHandler(Cabinet_Document_Delete));
+			ToolStripMenuItem _mnu_delete = new ToolStripMenuItem("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__delete"), General.__16x16], new EventHandler(Cabinet_Document_Delete));
 			_mnu_delete.ToolTipText = "Delete Record";
 			_mnu_delete.Text = "Delete Record";
 			_mnu_delete.Tag = listview;
 			_mnu_delete.Name = "_mnu_delete";
-			ToolStripMenuItem _mnu_mail = new ToolStripMenuItem("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__mail"), General.__16x16], new EventHandler(Cabinet_Document_Mail));
+			ToolStripMenuItem _mnu_mail = new ToolStripMenuItem("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__mail"), General.__16x16], new EventHandler(Cabinet_Document_Mail));
 			_mnu_mail.ToolTipText = "Mail Record";
 			_mnu_mail.Text = "Mail Record";
 			_mnu_mail.Tag = listview;
 			_mnu_mail.Name = "_mnu_mail";
-			ToolStripMenuItem _mnu_reminder = new ToolStripMenuItem("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__reminder"), General.__16x16], new EventHandler(Cabinet_Document_Reminder));
+			ToolStripMenuItem _mnu_reminder = new ToolStripMenuItem("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__reminder"), General.__16x16], new EventHandler(Cabinet_Document_Reminder));
 			_mnu_reminder.ToolTipText = "Add Reminder";
 			_mnu_reminder.Text = "Add Reminder";
 			_mnu_reminder.Tag = listview;
 			_mnu_reminder.Name = "_mnu_reminder";
-			var _mnu_set = new ToolStripSplitButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__favorite"), General.__16x16], new EventHandler(Cabinet_Document_Set));
+			var _mnu_set = new ToolStripSplitButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__favorite"), General.__16x16], new EventHandler(Cabinet_Document_Set));
 			_mnu_set.ToolTipText = "Add To Set";
 			_mnu_set.Text = "Add To Set";
 			_mnu_set.Tag = listview;
@@ -98,18 +98,18 @@ namespace DMS.Forms {
 			// Sets are hidden for the two OCR product types. The item is still built and tagged,
 			// so code that looks it up by name finds it.
 			if ((ProductSettings.ProductType == ProductType.CoreOCR) || (ProductSettings.ProductType == ProductType.ImagingOCR)) _mnu_set.Visible = false;
-			ToolStripMenuItem _mnu_refresh = new ToolStripMenuItem("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__refresh"), General.__16x16], new EventHandler(Cabinet_Document_Refresh));
+			ToolStripMenuItem _mnu_refresh = new ToolStripMenuItem("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__refresh"), General.__16x16], new EventHandler(Cabinet_Document_Refresh));
 			_mnu_refresh.ToolTipText = "Refresh";
 			_mnu_refresh.Text = "Refresh";
 			_mnu_refresh.Tag = listview;
-			ToolStripMenuItem _mnu_history = new ToolStripMenuItem("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__history"), General.__16x16], new EventHandler(Cabinet_Document_History));
+			ToolStripMenuItem _mnu_history = new ToolStripMenuItem("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__history"), General.__16x16], new EventHandler(Cabinet_Document_History));
 			_mnu_history.ToolTipText = "History";
 			_mnu_history.Text = "History";
 			_mnu_history.Tag = listview;
 			_mnu_history.Name = "_mnu_history";
 
 			MenuStrip _menu_strip = new MenuStrip();
-			ToolStripMenuItem _main_mnu = new ToolStripMenuItem("Record", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__database"), General.__16x16]);
+			ToolStripMenuItem _main_mnu = new ToolStripMenuItem("Record", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__database"), General.__16x16]);
 			_main_mnu.DropDown.Items.AddRange(new ToolStripItem[] { _mnu_tab, _mnu_open, _mnu_export, _mnu_edit, _mnu_mail, _mnu_delete, _mnu_reminder, _mnu_set, _mnu_history, _mnu_refresh });
 
 			// When this strip is merged into a host MenuStrip, MergeAction.Insert below places the
@@ -125,10 +125,10 @@ namespace DMS.Forms {
 		/// button is tagged with the list view so the handlers know which rows to act on.
 		/// </summary>
 		ToolStrip CreateRecordsPageToolStrip(ListView listview) {
-			ToolStripButton _tsb_open_tab = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__tab"), General.__16x16], new EventHandler(Cabinet_Document_Open_In_Workspace));
+			ToolStripButton _tsb_open_tab = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__tab"), General.__16x16], new EventHandler(Cabinet_Document_Open_In_Workspace));
 			_tsb_open_tab.ToolTipText = "Open In New Tab"; _tsb_open_tab.Text = "Open In New Tab";
 			_tsb_open_tab.Tag = listview; _tsb_open_tab.Name = "_tsb_open_in_new_tab";
-			ToolStripSplitButton _tsb_export = new ToolStripSplitButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__export"), General.__16x16]);
+			ToolStripSplitButton _tsb_export = new ToolStripSplitButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__export"), General.__16x16]);
 			_tsb_export.ToolTipText = "Export File"; _tsb_export.Text = "Export File"; _tsb_export.Name = "_tsb_export";
 			_tsb_export.Tag = new ExportFileEventArgs { ListView = listview };
 			// Clicking the button part of the split button does the same as choosing File System
@@ -136,7 +136,7 @@ namespace DMS.Forms {
 			_tsb_export.ButtonClick += new System.EventHandler(_mnu_file_system_Click);
 
 			//File System submenu item
-			ToolStripMenuItem _tsm_export_to_file_system = new ToolStripMenuItem { ToolTipText = "File System", Text = "File System", Name = "_tsm_file_system", Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__document"), General.__16x16] };
+			ToolStripMenuItem _tsm_export_to_file_system = new ToolStripMenuItem { ToolTipText = "File System", Text = "File System", Name = "_tsm_file_system", Image = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__document"), General.__16x16] };
 			_tsm_export_to_file_system.Tag = new ExportFileEventArgs { ListView = listview };
 			_tsm_export_to_file_system.Click += new EventHandler(_mnu_file_system_Click);
 			_tsb_export.DropDownItems.Add(_tsm_export_to_file_system);
@@ -144,7 +144,7 @@ namespace DMS.Forms {
 			_tsb_export.DropDownItems.Add(_tss_files_system_sep);
 
 			//Intray submenu item
-			ToolStripMenuItem _tsm_export_to_intray = new ToolStripMenuItem { ToolTipText = "Intray", Text = "Intay", Name = "_tsm_export_to_intray", Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__intray"), General.__16x16] };
+			ToolStripMenuItem _tsm_export_to_intray = new ToolStripMenuItem { ToolTipText = "Intray", Text = "Intay", Name = "_tsm_export_to_intray", Image = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__intray"), General.__16x16] };
 			_tsm_export_to_intray.Tag = new ExportFileEventArgs { ListView = listview };
 			_tsm_export_to_intray.Click += new EventHandler(_mnu_export_to_intray_Click);
 			_tsb_export.DropDownItems.Add(_tsm_export_to_intray);
@@ -158,31 +158,31 @@ namespace DMS.Forms {
 				// both show the same targets.
 				foreach (ICabinet cab in Globus.GetCurrentUserCabinets()) {
 					ToolStripMenuItem _tsm_export_to_cabinet = new ToolStripMenuItem {
-						ToolTipText = cab.DisplayName, Name = "_tsm_export_to_cabinet_" + cab.ID.ToString(), Text = cab.DisplayName, Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__cabinet"), General.__16x16]
+						ToolTipText = cab.DisplayName, Name = "_tsm_export_to_cabinet_" + cab.ID.ToString(), Text = cab.DisplayName, Image = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__cabinet"), General.__16x16]
 					};
 					_tsm_export_to_cabinet.Tag = new ExportFileEventArgs(null, cab) { ListView = listview };
 					_tsm_export_to_cabinet.Click += new EventHandler(_mnu_export_to_another_cabinet_Click);
 					_tsb_export.DropDownItems.Add(_tsm_export_to_cabinet);
 				}
 			}
-			ToolStripButton _tsb_open = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__open"), General.__16x16], new EventHandler(Cabinet_Document_Open));
+			ToolStripButton _tsb_open = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__open"), General.__16x16], new EventHandler(Cabinet_Document_Open));
 			_tsb_open.ToolTipText = "Open Record"; _tsb_open.Text = "Open Record"; _tsb_open.Tag = listview; _tsb_open.Name = "_tsb_open";
-			ToolStripButton _tsb_edit = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__edit"), General.__16x16], new EventHandler(Cabinet_Document_Edit));
+			ToolStripButton _tsb_edit = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__edit"), General.__16x16], new EventHandler(Cabinet_Document_Edit));
 			_tsb_edit.ToolTipText = "Edit"; _tsb_edit.Text = "Edit"; _tsb_edit.Tag = listview; _tsb_edit.Name = "_tsb_edit";
-			ToolStripButton _tsb_delete = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__delete"), General.__16x16], new EventHandler(Cabinet_Document_Delete));
+			ToolStripButton _tsb_delete = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__delete"), General.__16x16], new EventHandler(Cabinet_Document_Delete));
 			_tsb_delete.ToolTipText = "Delete Record"; _tsb_delete.Text = "Delete Record"; _tsb_delete.Tag = listview; _tsb_delete.Name = "_tsb_delete";
-			ToolStripButton _tsb_mail = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__mail"), General.__16x16], new EventHandler(Cabinet_Document_Mail));
+			ToolStripButton _tsb_mail = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__mail"), General.__16x16], new EventHandler(Cabinet_Document_Mail));
 			_tsb_mail.ToolTipText = "Mail Record"; _tsb_mail.Text = "Mail Record"; _tsb_mail.Tag = listview; _tsb_mail.Name = "_tsb_mail";
-			ToolStripButton _tsb_reminder = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__reminder"), General.__16x16], new EventHandler(Cabinet_Document_Reminder));
+			ToolStripButton _tsb_reminder = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__reminder"), General.__16x16], new EventHandler(Cabinet_Document_Reminder));
 			_tsb_reminder.ToolTipText = "Add Reminder"; _tsb_reminder.Text = "Add Reminder"; _tsb_reminder.Tag = listview; _tsb_reminder.Name = "_tsb_reminder";
-			var _tsb_set = new ToolStripSplitButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__favorite"), General.__16x16]);
+			var _tsb_set = new ToolStripSplitButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__favorite"), General.__16x16]);
 			_tsb_set.ToolTipText = "Add To Set"; _tsb_set.Text = "Add To Set"; _tsb_set.Tag = listview; _tsb_set.Name = "_tsb_set";
 			_tsb_set.ButtonClick += new EventHandler(Cabinet_Document_Set);
-			ToolStripButton _tsb_refresh = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__refresh"), General.__16x16], new EventHandler(Cabinet_Document_Refresh));
+			ToolStripButton _tsb_refresh = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__refresh"), General.__16x16], new EventHandler(Cabinet_Document_Refresh));
 			_tsb_refresh.ToolTipText = "Refresh"; _tsb_refresh.Text = "Refresh"; _tsb_refresh.Tag = listview; _tsb_refresh.Name = "_tsb_refresh";
-			ToolStripButton _tsb_history = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__history"), General.__16x16], new EventHandler(Cabinet_Document_History));
+			ToolStripButton _tsb_history = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__history"), General.__16x16], new EventHandler(Cabinet_Document_History));
 			_tsb_history.ToolTipText = "History"; _tsb_history.Text = "History"; _tsb_history.Tag = listview; _tsb_history.Name = "_tsb_history";
-			ToolStripButton _tsb_search = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__search"), General.__16x16], new EventHandler(Cabinet_Document_Search));
+			ToolStripButton _tsb_search = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__search"), General.__16x16], new EventHandler(Cabinet_Document_Search));
 			// Search Again reruns the search for the rows in this view, so it carries the view
 			// like the rest.
 			_tsb_search.ToolTipText = "Search Again"; _tsb_search.Text = "Search Again"; _tsb_search.Tag = listview; _tsb_search.Name = "_tsb_search";
@@ -267,19 +267,19 @@ namespace DMS.Forms {
 		/// Separators keep those groups apart.
 		/// </summary>
 		ToolStrip SetupAttachmentssPageToolStrip(ListView listview, ListViewItem item) {
-			ToolStripButton _tsb_open_tab = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__tab"), General.__16x16], new EventHandler(Cabinet_Document_Open_In_Workspace));
+			ToolStripButton _tsb_open_tab = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__tab"), General.__16x16], new EventHandler(Cabinet_Document_Open_In_Workspace));
 			_tsb_open_tab.ToolTipText = "Open In New Tab"; _tsb_open_tab.Text = "Open In New Tab"; _tsb_open_tab.Name = "_tsb_open_in_new_tab"; _tsb_open_tab.Tag = listview;
-			ToolStripButton _tsb_open = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__open"), General.__16x16], new EventHandler(Cabinet_Document_Open));
+			ToolStripButton _tsb_open = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__open"), General.__16x16], new EventHandler(Cabinet_Document_Open));
 			_tsb_open.ToolTipText = "Open"; _tsb_open.Text = "Open"; _tsb_open.Name = "_tsb_open"; _tsb_open.Tag = listview;
-			ToolStripButton _tsb_delete = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__delete"), General.__16x16], new EventHandler(Document_Attachment_Delete));
+			ToolStripButton _tsb_delete = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__delete"), General.__16x16], new EventHandler(Document_Attachment_Delete));
 			_tsb_delete.ToolTipText = "Delete"; _tsb_delete.Text = "Delete"; _tsb_delete.Name = "_tsb_delete"; _tsb_delete.Tag = listview;
-			ToolStripButton _tsb_history = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__history"), General.__16x16], new EventHandler(Cabinet_Document_History));
+			ToolStripButton _tsb_history = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__history"), General.__16x16], new EventHandler(Cabinet_Document_History));
 			_tsb_history.ToolTipText = "History"; _tsb_history.Text = "History"; _tsb_history.Tag = listview;
-			ToolStripButton _tsb_add = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__save"), General.__16x16], new EventHandler(Document_Attachment_Add));
+			ToolStripButton _tsb_add = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__save"), General.__16x16], new EventHandler(Document_Attachment_Add));
 			// Add and Refresh carry the parent record's ListViewItem, not the list view, because
 			// they act on the record owning the attachments rather than on selected rows.
 			_tsb_add.ToolTipText = "Add Attachment"; _tsb_add.Text = "Add Attachment"; _tsb_add.Name = "_tsb_add"; _tsb_add.Tag = item;
-			ToolStripButton _tsb_refresh = new ToolStripButton("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__refresh"), General.__16x16], new EventHandler(Document_Attachment_Refresh));
+			ToolStripButton _tsb_refresh = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__refresh"), General.__16x16], new EventHandler(Document_Attachment_Refresh));
 			_tsb_refresh.ToolTipText = "Refresh"; _tsb_refresh.Text = "Refresh"; _tsb_refresh.Name = "_tsb_refresh"; _tsb_refresh.Tag = item;
 			// History is built but not placed on this strip, so it has no effect on the page.
 			ToolStrip _strip = new ToolStrip();
@@ -294,25 +294,25 @@ namespace DMS.Forms {
 		/// Builds the Attachment menu, with the same items and order as the attachments toolbar.
 		/// </summary>
 		MenuStrip SetupAttachmentssPageMenuStrip(ListView listview, ListViewItem item) {
-			ToolStripMenuItem _mnu_tab = new ToolStripMenuItem("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__tab"), General.__16x16], new EventHandler(Cabinet_Document_Open_In_Workspace));
+			ToolStripMenuItem _mnu_tab = new ToolStripMenuItem("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__tab"), General.__16x16], new EventHandler(Cabinet_Document_Open_In_Workspace));
 			_mnu_tab.Text = "Open In New Tab"; _mnu_tab.Name = "_mnu_open_in_new_tab"; _mnu_tab.Tag = listview;
-			ToolStripMenuItem _mnu_open = new ToolStripMenuItem("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__open"), General.__16x16], new EventHandler(Cabinet_Document_Open));
+			ToolStripMenuItem _mnu_open = new ToolStripMenuItem("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__open"), General.__16x16], new EventHandler(Cabinet_Document_Open));
 			_mnu_open.Text = "Open"; _mnu_open.Name = "_mnu_open"; _mnu_open.Tag = listview;
 			// Double-clicking an attachment row opens it, the same as the Open menu item.
 			listview.DoubleClick += new EventHandler(Cabinet_Document_Open);
-			ToolStripMenuItem _mnu_delete = new ToolStripMenuItem("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__delete"), General.__16x16], new EventHandler(Document_Attachment_Delete));
+			ToolStripMenuItem _mnu_delete = new ToolStripMenuItem("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__delete"), General.__16x16], new EventHandler(Document_Attachment_Delete));
 			_mnu_delete.Text = "Delete"; _mnu_delete.Name = "_mnu_delete"; _mnu_delete.Tag = listview;
-			ToolStripMenuItem _mnu_history = new ToolStripMenuItem("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__history"), General.__16x16], new EventHandler(Cabinet_Document_History));
+			ToolStripMenuItem _mnu_history = new ToolStripMenuItem("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__history"), General.__16x16], new EventHandler(Cabinet_Document_History));
 			_mnu_history.Text = "History"; _mnu_history.Tag = listview;
-			ToolStripMenuItem _mnu_add = new ToolStripMenuItem("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__save"), General.__16x16], new EventHandler(Document_Attachment_Add));
+			ToolStripMenuItem _mnu_add = new ToolStripMenuItem("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__save"), General.__16x16], new EventHandler(Document_Attachment_Add));
 			// Tagged with the parent record item, the same as the toolbar's Add button.
 			_mnu_add.Text = "Add Attachment"; _mnu_add.Name = "_mnu_add"; _mnu_add.Tag = item;
-			ToolStripMenuItem _mnu_refresh = new ToolStripMenuItem("", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__refresh"), General.__16x16], new EventHandler(Document_Attachment_Refresh));
+			ToolStripMenuItem _mnu_refresh = new ToolStripMenuItem("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__refresh"), General.__16x16], new EventHandler(Document_Attachment_Refresh));
 			// Refresh reloads the attachments of this record item, so it carries the item and not
 			// the view.
 			_mnu_refresh.Text = "Refresh"; _mnu_refresh.Name = "_mnu_refresh"; _mnu_refresh.Tag = item;
 			MenuStrip _menu_strip = new MenuStrip();
-			ToolStripMenuItem _main_mnu = new ToolStripMenuItem("Attachment", (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__database"), General.__16x16]);
+			ToolStripMenuItem _main_mnu = new ToolStripMenuItem("Attachment", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[("__database"), General.__16x16]);
 			_main_mnu.DropDown.Items.AddRange(new ToolStripItem[] { _mnu_add, new ToolStripSeparator(), _mnu_tab, _mnu_open, _mnu_delete, new ToolStripSeparator(), _mnu_refresh });
 			_main_mnu.Tag = listview;
 			// As on the records page, the Attachment menu is inserted at index 2 of the host menu

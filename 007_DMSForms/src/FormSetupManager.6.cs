@@ -124,25 +124,25 @@ namespace DMS.Forms
 
     ToolStrip CreateThumbnailViewerToolStrip()
     {
-      var _tsb_left = new ToolStripButton("", (Image)(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps)["__arrow_left"], new EventHandler(Thumbnail_Viewer_Dock));
+      var _tsb_left = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__arrow_left"], new EventHandler(Thumbnail_Viewer_Dock));
       _tsb_left.ToolTipText = "Dock Left";
       _tsb_left.Text = "Left";
       _tsb_left.Name = "_tsb_dock_left";
       _tsb_left.Tag = "left";
 
-      var _tsb_right = new ToolStripButton("", (Image)(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps)["__arrow_right"], new EventHandler(Thumbnail_Viewer_Dock));
+      var _tsb_right = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__arrow_right"], new EventHandler(Thumbnail_Viewer_Dock));
       _tsb_right.ToolTipText = "Dock Right";
       _tsb_right.Text = "Right";
       _tsb_right.Name = "_tsb_dock_right";
       _tsb_right.Tag = "right";
 
-      var _tsb_top = new ToolStripButton("", (Image)(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps)["__arrow_top"], new EventHandler(Thumbnail_Viewer_Dock));
+      var _tsb_top = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__arrow_top"], new EventHandler(Thumbnail_Viewer_Dock));
       _tsb_top.ToolTipText = "Dock Top";
       _tsb_top.Text = "Top";
       _tsb_top.Name = "_tsb_dock_top";
       _tsb_top.Tag = "top";
 
-      var _tsb_bottom = new ToolStripButton("", (Image)(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps)["__arrow_bottom"], new EventHandler(Thumbnail_Viewer_Dock));
+      var _tsb_bottom = new ToolStripButton("", CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__arrow_bottom"], new EventHandler(Thumbnail_Viewer_Dock));
       _tsb_bottom.ToolTipText = "Bottom";
       _tsb_bottom.Text = "Bottom";
       _tsb_bottom.Name = "_tsb_dock_bottom";

@@ -447,7 +447,7 @@ namespace DMS.Forms {
         }
         private void DisplayMessage(String message, String image) {
             this._lbl_info.Text = message;
-            this._pic_warning.Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[image];
+            this._pic_warning.Image = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps[image];
             this._lbl_info.Visible = true;
             this._tim_timer.Start();
         }
@@ -484,10 +484,10 @@ namespace DMS.Forms {
 
             SetupStatusBar();
             if (CoreSingletonManager.CoreGlobals.Current_Resource_Manager != null) {
-                this.BackgroundImage = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__splash" + ProductSettings.ImageSuffix];
+                this.BackgroundImage = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__splash" + ProductSettings.ImageSuffix];
                 this._hdp_header.Icon = System.Drawing.Icon.FromHandle(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__key"].GetHicon());
                 this.Icon = System.Drawing.Icon.FromHandle(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__lock", 16, 16].GetHicon());
-                this._pic_warning.Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__warning"];
+                this._pic_warning.Image = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__warning"];
 
             }
             this.SetForm(PrepareFor.Login);

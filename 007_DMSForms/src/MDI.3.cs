@@ -108,14 +108,14 @@ namespace DMS.Forms {
                 if (bgimage != null)
                     this.BackgroundImage = bgimage;
                 else
-                    this.BackgroundImage = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__background" + ProductSettings.ImageSuffix];
+                    this.BackgroundImage = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__background" + ProductSettings.ImageSuffix];
             }
             catch
             {
                 // The resource manager is checked here because the failure being handled may have
                 // come from it.
                 if (CoreSingletonManager.CoreGlobals.Current_Resource_Manager != null)
-                    this.BackgroundImage = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__background" + ProductSettings.ImageSuffix];
+                    this.BackgroundImage = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__background" + ProductSettings.ImageSuffix];
             }
         }
         private void SetBackgroundImage(Image image)
@@ -129,11 +129,11 @@ namespace DMS.Forms {
                 if (image != null)
                     this.BackgroundImage = image;
                 else
-                    this.BackgroundImage = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__background" + ProductSettings.ImageSuffix];
+                    this.BackgroundImage = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__background" + ProductSettings.ImageSuffix];
             }
             catch
             {
-                this.BackgroundImage = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__background" + ProductSettings.ImageSuffix];
+                this.BackgroundImage = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__background" + ProductSettings.ImageSuffix];
             }
         }
         private void SetupCabinetMenu(CabinetManagementEventArgs e) {

@@ -262,15 +262,15 @@ namespace DMS.Forms
 				// Setup Header
             Globus.SetupHeaderPanel(null, _hdp_header);
 
-				_hdp_header.Icon = Icon.FromHandle((CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__search_selected"] as Bitmap).GetHicon());
-				Icon = Icon.FromHandle((CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__search_selected", 16, 16] as Bitmap).GetHicon());
+				_hdp_header.Icon = Icon.FromHandle(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__search_selected"].GetHicon());
+				Icon = Icon.FromHandle(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__search_selected", 16, 16].GetHicon());
 
 				_img_search_document_large = new ImageList();
 				_img_search_document_small = new ImageList();
 				// Index 0 in both image lists is the cabinet icon, which LoadCabinets assigns to
 				// every item.
-				_img_search_document_large.Images.Add(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet"] as Bitmap);
-				_img_search_document_small.Images.Add(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet", 16, 16] as Bitmap);
+				_img_search_document_large.Images.Add(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet"]);
+				_img_search_document_small.Images.Add(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet", 16, 16]);
 
 				// Make column headers for listviews if any
 				_lvw_cabinet_list.Columns.Add("", Convert.ToInt32(_lvw_cabinet_list.Width * .95), HorizontalAlignment.Left);

@@ -23,8 +23,8 @@ namespace DMS.Forms {
 
         private void QuickUser_Load(object sender, EventArgs e) {
             _lbl_header.Text = ProductSettings.ProductName + " Setup";
-            _pan_info.BackgroundImage = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__splasher_clearest" + ProductSettings.ImageSuffix];
-            _pan_user_account.BackgroundImage = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__splash" + ProductSettings.ImageSuffix];
+            _pan_info.BackgroundImage = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__splasher_clearest" + ProductSettings.ImageSuffix];
+            _pan_user_account.BackgroundImage = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__splash" + ProductSettings.ImageSuffix];
             _hdp_header.Icon = Icon.FromHandle(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__user"].GetHicon());
             this.Icon = Icon.FromHandle(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__key", 16, 16].GetHicon());
             this.AcceptButton = this._btn_ok;

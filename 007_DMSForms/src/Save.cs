@@ -83,9 +83,9 @@ namespace DMS.Forms
 
             _hdp_header.Icon = System.Drawing.Icon.FromHandle(CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__add_document"].GetHicon());
             this.Icon = _hdp_header.Icon;
-            _tsb_option.Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__folder", 16, 16];
+            _tsb_option.Image = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__folder", 16, 16];
             _hdp_header.SubTitle = string.Format(CultureInfo.CurrentUICulture, "Save Files To {0}", _cabinet.DisplayName);
-            _mnu_cabinet.Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet", General.__16x16];
+            _mnu_cabinet.Image = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet", General.__16x16];
 
             Globus.PreviousForm = this;
             Globus.App_Mode = Globus.ApplciationMode.Save;
@@ -507,7 +507,7 @@ namespace DMS.Forms
                     mnu.Click += new EventHandler(_cabinet_menu_Click);
                     mnu.Tag = cb;
                     mnu.Text = cb.DisplayName + "...";
-                    mnu.Image = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet", 16, 16];
+                    mnu.Image = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__cabinet", 16, 16];
                     _mnu_cabinet.DropDownItems.Add(mnu);
                 }
             }

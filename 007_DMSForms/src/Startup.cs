@@ -175,7 +175,7 @@ namespace DMS.Forms
                 }
 
             if (use_defaut)
-                this.BackgroundImage = (Image)CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__splash" + ProductSettings.ImageSuffix]; 
+                this.BackgroundImage = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__splash" + ProductSettings.ImageSuffix]; 
         }
 
         private void InitializeSystem()
