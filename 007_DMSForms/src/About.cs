@@ -312,7 +312,7 @@ namespace DMS.Forms
                     using (FileStream filestream = new FileStream(dialog.FileName, FileMode.Create, FileAccess.Write, FileShare.Delete))
                     {
                         // Open file writer...
-                        using (StreamWriter writer = new StreamWriter((Stream)filestream))
+                        using (StreamWriter writer = new StreamWriter(filestream))
                         {
                             // Write to file...
                             writer.Write(stringBuilder.ToString());

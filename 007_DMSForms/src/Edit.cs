@@ -250,7 +250,7 @@ namespace DMS.Forms
                     {
                         Control pan = ControlsPanel;
 
-                        (pan.Controls["__cnt_" + field.Name] as Control).Text = dt.Rows[0][field.Name].ToString();
+                        pan.Controls["__cnt_" + field.Name].Text = dt.Rows[0][field.Name].ToString();
                     }
                     catch { }
                 }
@@ -262,7 +262,7 @@ namespace DMS.Forms
             foreach (Field field in _cabinet.Fields)
             {
                 Control pan = ControlsPanel;
-                Control control = pan.Controls["__cnt_" + field.Name] as Control;
+                Control control = pan.Controls["__cnt_" + field.Name];
                 control.TextChanged += new EventHandler(Control_TextChanged);
             }
         }
@@ -370,7 +370,7 @@ namespace DMS.Forms
                     if (helper != null)
                         dataItems.Add(helper.DataItem);
                     else
-                        dataItems.Add(new DataParameter((string)field.Name, (object)_items[j].SubItems[n].Text));
+                        dataItems.Add(new DataParameter(field.Name, _items[j].SubItems[n].Text));
                     n++;
                 }
                 string docid = ((SlimDocument)_items[j].Tag).ID;
@@ -447,7 +447,7 @@ namespace DMS.Forms
             foreach (Field field in _cabinet.Fields)
             {
                 Control pan = ControlsPanel;
-                Control control = pan.Controls["__cnt_" + field.Name] as Control;
+                Control control = pan.Controls["__cnt_" + field.Name];
                 control.Text = "";
             }
         }

@@ -447,7 +447,7 @@ namespace DMS.Forms
                 cab.DisplayName = e.Label.Trim();
                 cab.Name = e.Label.Trim();
 
-                this._lvw_cabinet_list.Items[e.Item].Tag = (object)cab;
+                this._lvw_cabinet_list.Items[e.Item].Tag = cab;
 
             }
             catch (Exception exec)
@@ -613,7 +613,7 @@ namespace DMS.Forms
 
                 foreach (DMS.Shared.ICabinet cabinet in cabinets)
                 {
-                    lvi = new ListViewItem((cabinet as ICabinet).DisplayName);
+                    lvi = new ListViewItem(cabinet.DisplayName);
                     lvi.ImageIndex = 0;
                     lvi.SubItems.Add(cabinet.Description);
 
@@ -622,7 +622,7 @@ namespace DMS.Forms
                     // Importing into a given cabinet points each source cabinet at the target's
                     // Name while keeping its own display name.
                     if (_destination_specified)
-                        (cabinet as ICabinet).Name = (_destination_cabinet as ICabinet).Name;
+                        cabinet.Name = _destination_cabinet.Name;
 
                     // The cabinet travels with its list item so later renames and checks act on
                     // the same object.

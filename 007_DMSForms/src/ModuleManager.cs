@@ -532,7 +532,7 @@ namespace DMS.Forms
             Hashtable dupcheck = new Hashtable();
             foreach (var item in InstallPlugins)
             {
-                var plugin = item as IPlugin;
+                var plugin = item;
                 // Hashtable.Add throws if two plugins in the file share a UniqueID. All entries
                 // start true, meaning "not yet loaded".
                 dupcheck.Add(plugin.UniqueID, true);
@@ -553,7 +553,7 @@ namespace DMS.Forms
             errorProvider1.SetError(_txt_activation_key, "");
             foreach (var item in InstallPlugins)
             {
-                var plugin = item as IPlugin;
+                var plugin = item;
                 // Stores two settings per plugin: "Plugins"+Name holds the UniqueID and
                 // "Plugins"+Name+"Key" holds the activation key.
                 Globus.AddConfiguration<string>(string.Concat(SystemSettingTitles.Plugins.ToString(), plugin.PluginProperties.Name), plugin.UniqueID);
@@ -608,7 +608,7 @@ namespace DMS.Forms
 
             foreach (var item in CoreSingletonManager.CoreGlobals.Plugins)
             {
-                var plugin = item as IPlugin;
+                var plugin = item;
                 // Plugins already loaded in this session are marked false, so they are not added a
                 // second time below.
                 if (dupcheck.Contains(plugin.UniqueID))
@@ -618,7 +618,7 @@ namespace DMS.Forms
             }
             foreach (var item in InstallPlugins)
             {
-                var plugin = item as IPlugin;
+                var plugin = item;
                 // Only ids still marked true are added to the loaded plugins. This makes
                 // reinstalling a module idempotent within a session.
                 if (Convert.ToBoolean(dupcheck[plugin.UniqueID]))

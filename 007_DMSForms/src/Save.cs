@@ -317,7 +317,7 @@ namespace DMS.Forms
                     _attachment2.Tag = doc.Tag;
                     _attachments.Add(_attachment2);
 
-                    doc.Attachments = ((Collection<IAttachment>)(_attachments));
+                    doc.Attachments = _attachments;
                     doc.Type = type;
                 }
             }

@@ -490,7 +490,7 @@ namespace DMS.Forms
             KryptonContextMenuCheckBox checkbox;
             foreach (KryptonContextMenuItemBase pathItem in sourceMenu.Items)
             {
-                item = pathItem as KryptonContextMenuItemBase;
+                item = pathItem;
                 try
                 {
                     // Headings and separators fail this cast. The catch logs them and moves on, so
@@ -501,7 +501,7 @@ namespace DMS.Forms
                         rightItemsToRemove.Add(checkbox);
                         // The path is deleted as soon as it is found. Deleting a path does not
                         // depend on the menu items being removed afterwards.
-                        new UserIntrayPathManager().Delete(((UserIntrayPath)checkbox.Tag) as IUserIntrayPath);
+                        new UserIntrayPathManager().Delete((UserIntrayPath)checkbox.Tag);
                     }
                 }
                 catch (Exception ex)
