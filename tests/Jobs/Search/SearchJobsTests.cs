@@ -232,7 +232,7 @@ namespace DMS.Tests.Jobs.Search
             Record record = Search("Customer", "Acme");
             Select(List(record), "Acme");
             Tool(record, "_tsb_open");
-            Assert.Equal("Acme", ((Control)Open<Viewer>().PageX.Viewer).Text);
+            Assert.Equal("Acme", Open<Viewer>().PageX.Viewer.Text);
             _answers.Enqueue(f =>
             {
                 Edit edit = (Edit)f;
@@ -315,7 +315,7 @@ namespace DMS.Tests.Jobs.Search
             string[] types = { ".TIF", ".png", ".pdf", ".html", ".mp3", ".docx" };
             foreach (string type in types)
                 Add(type.Substring(1), 1, DateTime.Today, false, type, type == ".TIF" || type == ".png" ? tiff : type == ".html" ? html : null);
-            Assert.Equal("Other", ((Control)Open("Other").PageX.Viewer).Text);
+            Assert.Equal("Other", Open("Other").PageX.Viewer.Text);
             Assert.Equal(SupportedFileTypeCategory.Image, Open("png").DocumentTypeX);
             Viewer pdf = Open("pdf"), media = Open("mp3");
             Assert.Equal(pdf.SlimDocument.Path, Get<string>(pdf.PageX.Viewer, "_file"));
@@ -424,7 +424,7 @@ namespace DMS.Tests.Jobs.Search
             Assert.Equal(new[] { "note.txt" }, Texts(List(attachments)));
             Select(List(attachments), "note.txt");
             Tool(attachments, "_tsb_open");
-            Assert.Equal("attached note", ((Control)Open<Viewer>().PageX.Viewer).Text);
+            Assert.Equal("attached note", Open<Viewer>().PageX.Viewer.Text);
 
             string[] sent = Directory.Exists(Mail.Outbox.Folder) ? Directory.GetFiles(Mail.Outbox.Folder) : new string[0];
             _answers.Enqueue(f =>
