@@ -310,12 +310,11 @@ namespace DMS.Network
         {
             try
             {
-                UpdateData upd = data;
                 string path = Path.Combine(destination, "info.txt");
                 using (StreamWriter fs = new StreamWriter(path, false))
                 {
-                    fs.WriteLine("{0}>{1}>{2}", upd.Version, upd.UpdateUpdater.ToString(), upd.Title);
-                    foreach (UpdateFile file in upd.UpdateFiles)
+                    fs.WriteLine("{0}>{1}>{2}", data.Version, data.UpdateUpdater.ToString(), data.Title);
+                    foreach (UpdateFile file in data.UpdateFiles)
                     {
                         fs.WriteLine(@"\{0}{1}>{2}", file.Destination, (file.Destination == string.Empty) ? "" : @"\", file.Source);
                     }

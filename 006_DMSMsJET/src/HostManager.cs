@@ -304,7 +304,6 @@ namespace DMS.MsJET
             }
             catch (Exception ex)
             {
-                Exception e = ex;
                 return new ActionResult(ResultType.Exception);
             }
         }
@@ -581,7 +580,6 @@ namespace DMS.MsJET
             }
             catch (Exception ex)
             {
-                Exception s = ex;
                 return new ActionResult(ResultType.Exception);
             }
         }
@@ -714,7 +712,6 @@ namespace DMS.MsJET
             }
             catch (Exception ex)
             {
-                Exception s = ex;
                 return new ActionResult(ResultType.Exception);
             }
         }

@@ -476,9 +476,8 @@ namespace DMS.Forms
         // from the source cabinet.
         if (_doc.HasAttachments)
         {
-          foreach (var item in _doc.Attachments)
+          foreach (var _attach in _doc.Attachments)
           {
-            IAttachment _attach = item;
             string _f = CoreSingletonManager.CoreGlobals.Paths.IndexedPath + "\\" + _source_cabinet.Name + "\\" + _attach.ID;
             _attach.Tag = _f;
           }
@@ -590,9 +589,8 @@ namespace DMS.Forms
         if (_doc.HasAttachments)
         {
           var _old_cabinet = new CabinetManager().Get(new DocumentManager().Get(_doc.ID).CabinetID);
-          foreach (var item in _doc.Attachments)
+          foreach (var _attach in _doc.Attachments)
           {
-            IAttachment _attach = item;
             string _f = CoreSingletonManager.CoreGlobals.Paths.IndexedPath + "\\" + _old_cabinet.Name + "\\" + _attach.ID;
             _attach.Tag = _f;
           }

@@ -547,22 +547,19 @@ namespace DMS.Forms
         private void RbtnShareClick(object sender, EventArgs e)
         {
             if (_workspaceMain == null) return;
-            IWorkspaceForm _tmpworkpace = _workspaceMain;
-            _tmpworkpace.Share();
+            _workspaceMain.Share();
         }
 
         private void RbtnForwardClick(object sender, EventArgs e)
         {
             if (_workspaceMain == null) return;
-            IWorkspaceForm _tmpworkpace = _workspaceMain;
-            _tmpworkpace.Forward();
+            _workspaceMain.Forward();
         }
 
         private void RbtnSaveClick(object sender, EventArgs e)
         {
             if (_workspaceMain == null) return;
-            IWorkspaceForm _tmpworkpace = _workspaceMain;
-            _tmpworkpace.SaveDocument();
+            _workspaceMain.SaveDocument();
         
 
         }
@@ -570,29 +567,25 @@ namespace DMS.Forms
         private void RbtnSendToIntrayClick(object sender, EventArgs e)
         {
             if (_workspaceMain == null) return;
-            IWorkspaceForm _tmpworkpace = _workspaceMain;
-            _tmpworkpace.SendToIntray();
+            _workspaceMain.SendToIntray();
         }
 
         private void RbtnOpenClick(object sender, EventArgs e)
         {
             if (_workspaceMain == null) return;
-            IWorkspaceForm _tmpworkpace = _workspaceMain;
-            _tmpworkpace.OpenFile();
+            _workspaceMain.OpenFile();
         }
 
         private void RbtnMailClick(object sender, EventArgs e)
         {
             if (_workspaceMain == null) return;
-            IWorkspaceForm _tmpworkpace = _workspaceMain;
-            _tmpworkpace.Mail();
+            _workspaceMain.Mail();
         }
 
         private void RbtnPrintClick(object sender, EventArgs e)
         {
             if (_workspaceMain == null) return;
-            IWorkspaceForm _tmpworkpace = _workspaceMain;
-            _tmpworkpace.Print();
+            _workspaceMain.Print();
         }
 
         private void RbtnBackupClick(object sender, EventArgs e)

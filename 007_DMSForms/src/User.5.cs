@@ -72,9 +72,8 @@ namespace DMS.Forms
             _lvw_user_right_system_viewer.CheckBoxes = false;
 
             //Reset and fill Viewer Lists
-            foreach (var lstv in viewerRights)
+            foreach (var vew in viewerRights)
             {
-                ListView vew = lstv;
                 vew.Items.Clear();
                 vew.View = View.Details;
 
@@ -92,9 +91,8 @@ namespace DMS.Forms
             }
 
             //Reset and fill Document Lists
-            foreach (var lstv in documentRights)
+            foreach (var docvw in documentRights)
             {
-                ListView docvw = lstv;
                 docvw.Items.Clear();
                 docvw.View = View.Details;
 
@@ -110,10 +108,8 @@ namespace DMS.Forms
             }
 
             //Add Rights only to viewer list
-            foreach (var lstv in viewerRights)
+            foreach (var vew in viewerRights)
             {
-                ListView vew = lstv;
-
                 //Add Rights
                 foreach (IRight rgt in rights)
                 {
@@ -142,16 +138,14 @@ namespace DMS.Forms
             }
 
             //autoresize column 0 of all listviews in viewerrights
-            foreach (var lstv in viewerRights)
+            foreach (var vew in viewerRights)
             {
-                ListView vew = lstv;
                 vew.Columns[0].AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
             }
 
             //Add Rights only to document lists
-            foreach (var lstv in documentRights)
+            foreach (var doc in documentRights)
             {
-                ListView doc = lstv;
                 //Add Rights
                 foreach (IRight rgt in rights)
                 {
@@ -181,9 +175,8 @@ namespace DMS.Forms
             }
 
             //autoresize column 0 of all listviews in documentrights
-            foreach (var lstv in documentRights)
+            foreach (var vew in documentRights)
             {
-                ListView vew = lstv;
                 vew.Columns[0].AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
             }
         }
