@@ -1125,7 +1125,7 @@ namespace DMS.MsJET
         {
             // This identifier must stay fixed, because it is what names this plugin apart from
             // others.
-            get { return "{C9546EA4-C171-4589-8A1B-178A3487FC39}"; }
+            get { return ProductSettings.JET_MODULE_ID; }
         }
 
         #endregion

@@ -78,7 +78,7 @@ namespace DMS.Forms
             int count = 0;
             var _plugin_manager = new PluginManager();
             ImageList _il = new ImageList();
-            _il.ImageSize = new Size(16, 16);
+            _il.ImageSize = General.__16x16;
             _lvw_modules.Items.Clear();
             _lvw_modules.Groups.Clear();
             _lvw_modules.LargeImageList = _il;
@@ -161,7 +161,7 @@ namespace DMS.Forms
             try
             {
                 ImageList _il = new ImageList();
-                _il.ImageSize = new Size(16, 16);
+                _il.ImageSize = General.__16x16;
                 _lvw_module.Items.Clear();
                 _lvw_module.Groups.Clear();
                 _lvw_module.LargeImageList = _il;

@@ -494,7 +494,7 @@ namespace DMS.Forms
         /// </summary>
         private void LoadAnnotationToolbarImages() {
             _annotation_images = new ImageList();
-            _annotation_images.ImageSize = new Size(16, 16);
+            _annotation_images.ImageSize = General.__16x16;
             _annotation_images.ColorDepth = ColorDepth.Depth32Bit;
 
             _annotation_images.Images.Add(Atalasoft.Annotate.Icons.IconResource.ExtractAnnotationIcon(Atalasoft.Annotate.Icons.AnnotateIcon.CalloutTool, Atalasoft.Annotate.Icons.AnnotateIconSize.Size16));

@@ -96,7 +96,7 @@ namespace DMS.Components
 			Array.Reverse(buttons);
 			row.Controls.AddRange(buttons);
 			TableLayoutPanel table = new TableLayoutPanel { AutoSize = true, ColumnCount = 2, Padding = new Padding(10) };
-			table.Controls.Add(new PictureBox { Image = icon.ToBitmap(), Size = new Size(32, 32), Margin = new Padding(3, 3, 12, 3) }, 0, 0);
+			table.Controls.Add(new PictureBox { Image = icon.ToBitmap(), Size = General.__32x32, Margin = new Padding(3, 3, 12, 3) }, 0, 0);
 			table.Controls.Add(text, 1, 0);
 			table.Controls.Add(check, 1, 1);
 			table.Controls.Add(row, 0, 2);

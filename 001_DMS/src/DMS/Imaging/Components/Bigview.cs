@@ -858,7 +858,7 @@ namespace DMS.Imaging.Components
         public ImageList GetMenuImageList()
         {
             ImageList imagelst = new ImageList();
-            imagelst.ImageSize = new Size(16, 16);
+            imagelst.ImageSize = General.__16x16;
             imagelst.ColorDepth = ColorDepth.Depth32Bit;
 
             imagelst.Images.Add(IconResource.ExtractAnnotationIcon(AnnotateIcon.StickyNote, AnnotateIconSize.Small));//0
