@@ -606,7 +606,7 @@ namespace DMS.Forms
                 if (File.Exists(files[j])) if (Globus.SendToMyTray(files[j], stamp)) ++index;
                 _intray_worker.ReportProgress(0, new StatusEventArgs(j + 1, string.Format(CultureInfo.CurrentUICulture, "Sending File {0} of {1} To My Intray", j + 1, files.Length), files.Length));
             }
-            e.Result = _intray_last_result = new StatusEventArgs(index, "", files.Length);
+            _intray_last_result = new StatusEventArgs(index, "", files.Length);
         }
 
         private void _intray_worker_cancel(object sender, EventArgs e)

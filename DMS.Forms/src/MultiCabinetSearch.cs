@@ -477,9 +477,8 @@ namespace DMS.Forms
                 SearchResultHelper result = e.Result as SearchResultHelper;
                 if (result.Table == null)
                 {
-                    ListView view = (ListView)(_wsc_display.Pages["__cnt_pag_" + result.Cabinet.Name].Controls["__cnt_lvw_" + result.Cabinet.Name]);
-                    view.Items.Clear();
-                    view.Items.Add("Search failed.");
+                    result.ListView.Items.Clear();
+                    result.ListView.Items.Add("Search failed.");
                 }
                 else
                     new FormSetupManager().LoadListViewRecords(result);

@@ -78,12 +78,11 @@ namespace DMS.MsJET
 
         public void Initialize(DataHostAuthentication DataHostAuthentication)
         {
-            string ext = Path.GetExtension(DataHostAuthentication.Database);
             _authentication = DataHostAuthentication;
             // The password is placed into the connection string as it stands, and ".mdb" is
             // appended to the data source only when the database path has no extension, e.g.
             // "data" becomes "data.mdb" while "data.accdb" is kept.
-            _connection_string = string.Format(CultureInfo.InvariantCulture, "Provider = Microsoft.Jet.OLEDB.4.0; Data Source={0}{2}; JET OLEDB:Database Password ={1};", DataHostAuthentication.Database, DataHostAuthentication.Password, ext == "" ? ".mdb" : "");
+            _connection_string = string.Format(CultureInfo.InvariantCulture, "Provider = Microsoft.Jet.OLEDB.4.0; Data Source={0}; JET OLEDB:Database Password ={1};", GetDatabaseFile(), DataHostAuthentication.Password);
         }
 
         public ActionResult TestConnection()

@@ -58,14 +58,11 @@ namespace DMS.Shared
         }
 
         /// <summary>
-        /// The variable starts at the default of T, so T needs no parameterless
-        /// constructor. The cast throws when Generic is not a T.
+        /// T needs no parameterless constructor. The cast throws when Generic is not a T.
         /// </summary>
         public T GetActualObject<T>()
         {
-            T obj = default(T);
-            obj = (T)Generic;
-            return obj;
+            return (T)Generic;
         }
     }
 }

@@ -13,19 +13,12 @@ namespace DMS.Shared
         public static byte[] Serialize<T>(T obj)
         {
             byte[] buffer = null;
-            try
+            using (MemoryStream stream = new MemoryStream())
             {
-                using (MemoryStream stream = new MemoryStream())
-                {
-                    BinaryFormatter bf = new BinaryFormatter();
-                    bf.Serialize(stream, obj);
-                    buffer = stream.ToArray();
-                    stream.Close();                 
-                }
-            }
-            catch
-            {
-                throw;
+                BinaryFormatter bf = new BinaryFormatter();
+                bf.Serialize(stream, obj);
+                buffer = stream.ToArray();
+                stream.Close();                 
             }
 
             return buffer;

@@ -1116,10 +1116,7 @@ namespace DMS.Imaging.Components
         }
         public bool ReOpenImageFile()
         {
-            string sourcefile = _currentFile;
-            bool opened = OpenImageFile(TiffFile.CacheFilename, true, -1);
-            _currentFile = sourcefile;
-            return opened;
+            return ReOpenImageFile(-1);
         }
         public bool ReOpenImageFile(int location)
         {

@@ -274,14 +274,7 @@ namespace DMS.Imaging.Extenders
 
         public void Save(string filename)
         {
-            try
-            {
-                File.Copy(this.CacheFilename, filename, true);
-            }
-            catch
-            {
-                throw;
-            }
+            File.Copy(this.CacheFilename, filename, true);
         }
 
         /// <summary>
