@@ -341,8 +341,8 @@ namespace DMS.Forms
         }
 
         /// <summary>
-        /// Relies on _item being assigned by the Edit branch of the save handler before SetModified
-        /// is raised. The row has no description cell (sub-item 1 is the document count).
+        /// Relies on _item being assigned by the Edit menu handler, which keeps the row of the set
+        /// being edited. The row has no description cell (sub-item 1 is the document count).
         /// </summary>
         void Set_SetModified(SetManagementEventArgs e)
         {
@@ -386,7 +386,8 @@ namespace DMS.Forms
             {
                 if (_lvw_my_set.SelectedItems.Count > 0)
                 {
-                    ISet set = (ISet)_lvw_my_set.SelectedItems[0].Tag;
+                    _item = _lvw_my_set.SelectedItems[0];
+                    ISet set = (ISet)_item.Tag;
                     _txt_name.Text = set.Name;
                     _txt_description.Text = set.Description;
                     _previous_name = set.Name; 
@@ -530,7 +531,6 @@ namespace DMS.Forms
 
                         if (_lvw_my_set.SelectedItems != null)
                         {
-                            _item = _lvw_my_set.SelectedItems[0];
                             ISet set = _item.Tag as ISet;
                             set.Name = _txt_name.Text;
                             set.Description = _txt_description.Text;

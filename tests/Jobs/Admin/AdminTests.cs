@@ -146,6 +146,8 @@ namespace DMS.Tests.Jobs.Admin
 
                 mine.Items[0].Selected = true;
                 Desk.Call(sets, "_mnu_edit_Click", null, EventArgs.Empty);
+                // Update saves the set chosen at Edit, whatever is selected by then.
+                mine.SelectedItems.Clear();
                 Desk.Get<Control>(sets, "_txt_name").Text = "Paid";
                 Desk.Call(sets, "_btn_save_set_Click", null, EventArgs.Empty);
                 Assert.Equal("Paid", new SetManager().Get(set.ID, false).Name);
