@@ -148,8 +148,8 @@ namespace DMS.Forms
                 {
                     searchParameters.Add(new SearchParameter(new DataColumn("Username"), name, ComparismType.Like));
                 }
-                // On an exception e.Result stays null, and the completed handler then throws on
-                // its foreach.
+                // On an exception e.Result stays null, and the completed handler then leaves the
+                // list as it was.
                 e.Result = new UserManager().Get(searchParameters);
             }
             catch (Exception ex)
@@ -188,9 +188,10 @@ namespace DMS.Forms
         {
             // These rows carry no Tag, so the manage-user menu cannot read a user from them. They
             // also add a colour that the full load does not.
+            if (e.Result == null)
+                return;
             _lvw_user_list.Items.Clear();
             ListViewItem lvwLog;
-            // Throws when the search failed and left e.Result null.
             foreach (IUser user in (Collection<IUser>)e.Result)
             {
                 lvwLog = new ListViewItem(user.Username);
@@ -203,6 +204,8 @@ namespace DMS.Forms
 
         private void _bgw_group_search_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Result == null)
+                return;
             _lvw_group_list.Items.Clear();
             ListViewItem lvwLog;
             foreach (IGroup group in (Collection<IGroup>)e.Result)
