@@ -186,8 +186,7 @@ namespace DMS.Forms
 
         private void _bgw_user_search_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // These rows carry no Tag, so the manage-user menu cannot read a user from them. They
-            // also add a colour that the full load does not.
+            // These rows add a colour that the full load does not.
             if (e.Result == null)
                 return;
             _lvw_user_list.Items.Clear();
@@ -198,6 +197,7 @@ namespace DMS.Forms
                 lvwLog.ForeColor = user.IsLocked ? Color.Red : Color.Black;
                 lvwLog.SubItems.Add(user.IsActive ? "YES" : "NO");
                 lvwLog.SubItems.Add(user.IsLocked ? "YES" : "NO");
+                lvwLog.Tag = user;
                 _lvw_user_list.Items.Add(lvwLog);
             }
         }
@@ -215,6 +215,7 @@ namespace DMS.Forms
                 // The full group load shows no member-count column; this column is added only
                 // here.
                 lvwLog.SubItems.Add(group.Members.Count.ToString());
+                lvwLog.Tag = group;
                 _lvw_group_list.Items.Add(lvwLog);
             }
         }
@@ -473,8 +474,6 @@ namespace DMS.Forms
             {
                 if (_lvw_user_list.SelectedItems[0] != null)
                 {
-                    // Search-result rows have no Tag, so user is null here and the next line
-                    // throws.
                     IUser user = _lvw_user_list.SelectedItems[0].Tag as IUser;
                     _mnu_lock.Text = user.IsLocked ? "Unlock" : "Lock";
                 }
