@@ -292,11 +292,10 @@ namespace DMS.Forms
             //Check if it is a groupname already registered
             bool groupnameexist = false;
 
-            // The name lookup only runs when _edit_group is set and its name changed, ignoring
-            // case. For a new group, groupnameexist stays false.
-            if (_edit_group != null)
-                if (_edit_group.Name.ToLowerInvariant() != _txt_group_name.Text.ToLowerInvariant())
-                    groupnameexist = new GroupManager().Exist(_txt_group_name.Text);
+            // The name lookup runs for a new group, or while editing a group whose name changed,
+            // ignoring case.
+            if (_edit_group == null || _edit_group.Name.ToLowerInvariant() != _txt_group_name.Text.ToLowerInvariant())
+                groupnameexist = new GroupManager().Exist(_txt_group_name.Text);
 
             _erp_error.SetError(_txt_group_name, groupnameexist ? "A Group With The Same Group Name Exist" : "");
             errors += Convert.ToInt32(groupnameexist);
@@ -335,6 +334,7 @@ namespace DMS.Forms
 
             _btn_save_user.Text = "Save";
             _btn_cancel_user.Text = "Cancel";
+            _edit_user = null;
 
             _rad_user_none.Checked = true;
         }
@@ -346,6 +346,7 @@ namespace DMS.Forms
 
             _btn_save_group.Text = "Save";
             _btn_cancel_group.Text = "Cancel";
+            _edit_group = null;
 
             // Clears every group-right checkbox so that the next group starts with no rights.
             CheckAllGroupRights(false);
