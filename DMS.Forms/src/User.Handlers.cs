@@ -491,6 +491,7 @@ namespace DMS.Forms
                 if (this._lvw_domain_accounts.CheckedItems.Count > 0)
                 {
                     Form _state = Globus.ShowStatus("Adding Selected Users. Please Wait...", this);
+                    bool saved = true;
 
                     try
                     {
@@ -529,12 +530,16 @@ namespace DMS.Forms
                                 this._lvw_domain_accounts.Items[i].BackColor = Color.LightGreen;
                         }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        FileSystemLogger.WriteLog(MethodBase.GetCurrentMethod(), ex, DateTime.Now);
+                        saved = false;
+                    }
 
-                    // The status form is closed even when the import threw, because the catch is
-                    // empty and execution continues.
+                    // The status form is closed even when the import threw; the failure is logged
+                    // and no success is shown.
                     Globus.CloseStatus(_state);
-                    if (Globus.ShowMessage("USR69"))
+                    if (saved && Globus.ShowMessage("USR69"))
                         DMSMessage.ShowMessage("Users have been saved",
                             "USR69", "Users Saved", MessageResponseType.OK, true);
                     this.ReloadGroupsAndUsers();
