@@ -758,6 +758,8 @@ namespace DMS.Forms
         /// </summary>
         private void _mnu_remove_document_Click(object sender, EventArgs e)
         {
+            if (_lvw_sets.SelectedItems.Count == 0 || _lvw_set_documents.SelectedItems.Count == 0)
+                return;
             ISet set = (ISet)_lvw_sets.SelectedItems[0].Tag;
             ListViewItem item = _lvw_set_documents.SelectedItems[0];
             SlimDocument doc = item.Tag as SlimDocument;
@@ -772,6 +774,8 @@ namespace DMS.Forms
         /// </summary>
         private void _mnu_remove_document_Click1(object sender, EventArgs e)
         {
+            if (_lvw_single_set_members.SelectedItems.Count == 0)
+                return;
             ListViewItem item = _lvw_single_set_members.SelectedItems[0];
             SlimDocument doc = item.Tag as SlimDocument;
             new SetDocumentManager().Delete(doc.ID, this._setid); 

@@ -144,6 +144,13 @@ namespace DMS.Tests.Jobs.Admin
                     Desk.Call(records, "Set_Menu_Click", new ToolStripMenuItem { Tag = set }, EventArgs.Empty);
                 }
 
+                // Remove Document with no document selected removes nothing, from a document's sets and from a set's members.
+                DMS.Forms.Set search = new DMS.Forms.Set(DMS.Forms.Set.SetFor.SearchSet, acme.ID) { MdiParent = desk.Main };
+                search.Show();
+                Desk.Pump(300);
+                Desk.Call(search, "_mnu_remove_document_Click", null, EventArgs.Empty);
+                Assert.Equal(2, new SetManager().GetDocumentCount(set.ID));
+
                 mine.Items[0].Selected = true;
                 Desk.Call(sets, "_mnu_edit_Click", null, EventArgs.Empty);
                 // Update saves the set chosen at Edit, whatever is selected by then.
@@ -157,6 +164,8 @@ namespace DMS.Tests.Jobs.Admin
                 DMS.Forms.Set open = desk.Main.MdiChildren.OfType<DMS.Forms.Set>().Last();
                 ListView members = Desk.Get<ListView>(open, "_lvw_single_set_members");
                 Assert.Equal(new[] { "Acme", "Other" }, members.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+                Desk.Call(open, "_mnu_remove_document_Click1", null, EventArgs.Empty);
+                Assert.Equal(2, new SetManager().GetDocumentCount(set.ID));
                 members.Items[0].Selected = true;
                 Desk.Call(open, "_mnu_view_document_Click", null, EventArgs.Empty);
                 Assert.Single(desk.Main.MdiChildren.OfType<Viewer>());
