@@ -227,7 +227,6 @@ namespace DMS.Forms
                     break;
             }
 
-            if (sets.Count > 0)
             _lvw_my_set.Items.Clear();
 
             foreach (ISet set in sets)

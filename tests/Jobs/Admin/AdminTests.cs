@@ -175,6 +175,16 @@ namespace DMS.Tests.Jobs.Admin
                 Desk.Call(sets, "_mnu_delete_Click", null, EventArgs.Empty);
                 Assert.Empty(mine.Items);
                 Assert.Empty(new SetManager().GetAll(false));
+
+                // All Sets lists another user's set; back on My Sets, which are none, it is gone.
+                IUser clerk = new DMS.Core.User(0, "clerk", "first", false, false, "", "");
+                new UserManager().Add(ref clerk);
+                ISet theirs = new DMS.Core.Set(0, "Theirs", "", DateTime.Now, clerk.ID);
+                new SetManager().Add(ref theirs);
+                Desk.Get<RadioButton>(sets, "_rad_all_sets").Checked = true;
+                Assert.Equal(new[] { "Theirs", "clerk" }, new[] { 0, 3 }.Select(i => mine.Items[0].SubItems[i].Text));
+                Desk.Get<RadioButton>(sets, "_rad_my_sets").Checked = true;
+                Assert.Empty(mine.Items);
             }
         }
 
