@@ -653,8 +653,8 @@ namespace DMS.Forms
                         _item.SubItems.Add(_au.EntityType.ToString());
                         _item.SubItems.Add(_au.Description);
                         _item.SubItems.Add(_au.Status.ToString());
-                        _item.SubItems.Add(_au.Receipient == null ? "SYSTEM" : _au.Receipient.Username);
                         _item.SubItems.Add(_au.Source == null ? "SYSTEM" : _au.Source.Username);
+                        _item.SubItems.Add(_au.Receipient == null ? "SYSTEM" : _au.Receipient.Username);
                         _item.SubItems.Add(_au.WinUser);
                         _item.SubItems.Add(_au.Workstation);
                         _item.SubItems.Add(_au.Domain);

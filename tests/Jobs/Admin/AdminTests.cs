@@ -283,10 +283,14 @@ namespace DMS.Tests.Jobs.Admin
             using (Desk desk = new Desk())
             {
                 IDocument document = desk.NewDocument(Desk.NewCabinet(), "Acme");
-                new ApplicationAuditManager().Add(new ApplicationAudit(0, DMSAction.Delete, DMSEntityType.Document, "Document Removed", ResultType.Success, DateTime.Now, Me, Me, General.NoneInBytes(), document.ID));
+                IUser clerk = new DMS.Core.User(0, "clerk", "first", false, false, "", "");
+                new UserManager().Add(ref clerk);
+                new ApplicationAuditManager().Add(new ApplicationAudit(0, DMSAction.Delete, DMSEntityType.Document, "Document Removed", ResultType.Success, DateTime.Now, clerk.ID, Me, General.NoneInBytes(), document.ID));
                 FileSystemLogger.WriteLog(System.Reflection.MethodBase.GetCurrentMethod(), new InvalidOperationException("Broken", new Exception("Cause")), DateTime.Now);
 
-                Assert.Equal("Document Removed", Log(desk, desk.Open<LogViewer>("_mnu_applicaton_log_Click"))[2]);
+                // The user who acted is under User, the one it concerns under Receipient.
+                string[] row = Log(desk, desk.Open<LogViewer>("_mnu_applicaton_log_Click"));
+                Assert.Equal(new[] { "Document Removed", "admin", "clerk" }, new[] { 2, 4, 5 }.Select(i => row[i]));
                 Assert.StartsWith("System Set Up By", Log(desk, desk.Open<LogViewer>("_mnu_system_log_Click"))[2]);
                 Desk.Call(new FormSetupManager(), "Cabinet_Document_History", desk.Records(document), EventArgs.Empty);
                 Assert.Equal("Document Removed", Log(desk, desk.Main.MdiChildren.OfType<LogViewer>().Last())[2]);
