@@ -780,13 +780,13 @@ namespace DMS.Forms
 				switch(_logtype)
 				{
 					case LogType.System:
-					e.Result = _system_audit_manager.Get(_datefrom,_dateto);
+					e.Result = _system_audit_manager.Get(_datefrom.Date,_dateto.Date.AddDays(1).AddSeconds(-1));
 					if(e.Result == null)
 						e.Result = new Collection<ISystemAudit>();
 					break;
 
 					case LogType.Application:
-					e.Result = _application_audit_manager.Get(_datefrom,_dateto);
+					e.Result = _application_audit_manager.Get(_datefrom.Date,_dateto.Date.AddDays(1).AddSeconds(-1));
 					if(e.Result == null)
 						e.Result = new Collection<IApplicationAudit>();
 					break;

@@ -289,8 +289,14 @@ namespace DMS.Tests.Jobs.Admin
                 FileSystemLogger.WriteLog(System.Reflection.MethodBase.GetCurrentMethod(), new InvalidOperationException("Broken", new Exception("Cause")), DateTime.Now);
 
                 // The user who acted is under User, the one it concerns under Receipient.
-                string[] row = Log(desk, desk.Open<LogViewer>("_mnu_applicaton_log_Click"));
+                LogViewer application = desk.Open<LogViewer>("_mnu_applicaton_log_Click");
+                string[] row = Log(desk, application);
                 Assert.Equal(new[] { "Document Removed", "admin", "clerk" }, new[] { 2, 4, 5 }.Select(i => row[i]));
+                // The chosen days count whole, whatever time of day the pickers hold.
+                Desk.Get<DateTimePicker>(application, "_dtp_dateto").Value = DateTime.Today;
+                Desk.Get<ListView>(application, "_lvw_log").Items.Clear();
+                Desk.Call(application, "_btn_search_Click", null, EventArgs.Empty);
+                Assert.Equal("Document Removed", Log(desk, application)[2]);
                 Assert.StartsWith("System Set Up By", Log(desk, desk.Open<LogViewer>("_mnu_system_log_Click"))[2]);
                 Desk.Call(new FormSetupManager(), "Cabinet_Document_History", desk.Records(document), EventArgs.Empty);
                 Assert.Equal("Document Removed", Log(desk, desk.Main.MdiChildren.OfType<LogViewer>().Last())[2]);
