@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -101,6 +102,11 @@ namespace DMS.Tests.Jobs.Users
             Assert.Null(new UserManager().Get("clerk"));
             Assert.Equal("second", new UserManager().Get("cashier").Password);
             Assert.Contains("cashier", list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            // A new user may not take the name of the user just edited either.
+            Type(form, "_txt_username", "cashier");
+            Type(form, "_txt_password", "third");
+            Press(form, "_btn_save_user_Click");
+            Assert.Single(new UserManager().GetAll().Where(u => u.Username == "cashier"));
         }
 
         [Fact]
@@ -108,7 +114,8 @@ namespace DMS.Tests.Jobs.Users
         {
             IUser clerk = Clerk();
             User form = Open();
-            foreach (string name in new[] { "Accounts", "Sales" })
+            // A second new group of the same name is refused.
+            foreach (string name in new[] { "Accounts", "Sales", "Sales" })
             {
                 Type(form, "_txt_group_name", name);
                 Press(form, "_btn_save_group_Click");
@@ -121,6 +128,10 @@ namespace DMS.Tests.Jobs.Users
             Type(form, "_txt_group_name", "Accounting");
             Press(form, "_btn_save_group_Click");
             Assert.True(new GroupManager().Exist("Accounting"));
+            // A new group may not take the name of the group just edited either.
+            Type(form, "_txt_group_name", "Accounting");
+            Press(form, "_btn_save_group_Click");
+            Assert.Single(new GroupManager().GetAll().Where(g => g.Name == "Accounting"));
 
             // Members of a group, and groups of a user.
             groups.SelectedItem = groups.Items.Cast<IGroup>().First(g => g.Name == "Accounting");
@@ -133,6 +144,47 @@ namespace DMS.Tests.Jobs.Users
             Move(form, "mover2");
             Press(form, "_btn_save_user_group_Click");
             Assert.Equal(new[] { "Accounting", "Sales" }, new UserGroupManager().GetGroups(clerk.ID).Select(g => g.Name).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void The_searches_list_users_and_groups_that_the_menus_act_on()
+        {
+            Clerk();
+            IGroup sales = new Group(0, "Sales", "", DateTime.Now, Office.Current.ID);
+            new GroupManager().Add(ref sales);
+            User form = Open();
+            Get<TabControl>(form, "_nav_user").SelectedTab = Get<TabPage>(form, "_pag_search_user");
+            ListView users = Get<ListView>(form, "_lvw_user_list");
+            BackgroundWorker search = Get<BackgroundWorker>(form, "_bgw_user_search_worker");
+            // A search that fails, as on a lost connection, leaves the list as it was.
+            IDataHost host = CoreSingletonManager.CoreGlobals.Current_Host;
+            CoreSingletonManager.CoreGlobals.Current_Host = null;
+            Get<ToolStripTextBox>(form, "_tst_search_user").Text = "clerk";
+            try
+            {
+                Call(form, "_tsb_search_user_Click", form, EventArgs.Empty);
+                Assert.True(Pump(() => !search.IsBusy));
+            }
+            finally
+            {
+                CoreSingletonManager.CoreGlobals.Current_Host = host;
+            }
+            Assert.Equal(new[] { "clerk" }, users.Items.Cast<ListViewItem>().Select(i => i.Text));
+
+            Call(form, "_tsb_search_user_Click", form, EventArgs.Empty);
+            Assert.True(Pump(() => !search.IsBusy));
+            users.Items.Cast<ListViewItem>().Single(i => i.Text == "clerk").Selected = true;
+            Call(form, "_ctm_manage_user_Opening", form, new CancelEventArgs());
+            Assert.Equal("Lock", Get<ToolStripMenuItem>(form, "_mnu_lock").Text);
+
+            Get<TabControl>(form, "_nav_main").SelectedTab = Get<TabPage>(form, "_pag_group");
+            Get<TabControl>(form, "_nav_group").SelectedTab = Get<TabPage>(form, "_pag_search_group");
+            Get<ToolStripTextBox>(form, "_tst_search_group").Text = "Sales";
+            Call(form, "_tsb_search_group_Click", form, EventArgs.Empty);
+            Assert.True(Pump(() => !Get<BackgroundWorker>(form, "_bgw_group_search_worker").IsBusy));
+            Get<ListView>(form, "_lvw_group_list").Items.Cast<ListViewItem>().Single(i => i.Text == "Sales").Selected = true;
+            Get<ToolStripMenuItem>(form, "_mnu_delete_group").PerformClick();
+            Assert.False(new GroupManager().Exist("Sales"));
         }
 
         [Fact]
