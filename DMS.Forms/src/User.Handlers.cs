@@ -518,6 +518,8 @@ namespace DMS.Forms
                                     CoreSingletonManager.CoreSystem.ApplyDefaultUserSettings(user.ID);
                                     count++;
                                 }
+                                else
+                                    saved = false;
                             }
                         }
 
@@ -536,8 +538,8 @@ namespace DMS.Forms
                         saved = false;
                     }
 
-                    // The status form is closed even when the import threw; the failure is logged
-                    // and no success is shown.
+                    // The status form is closed even when the import threw; the failure is logged,
+                    // and neither it nor a refused add is shown as saved.
                     Globus.CloseStatus(_state);
                     if (saved && Globus.ShowMessage("USR69"))
                         DMSMessage.ShowMessage("Users have been saved",
