@@ -195,9 +195,9 @@ namespace DMS.Forms
             // Later copies (a restore, a cabinet backup) must not report to this finished worker.
             FileSystem.DirectoryCopyStatusChanged -= new DMSStatusEventHandler(FileSystem_DirectoryCopyStatusChanged);
 
-            // The result array holds outcome, message, message code and title, in that order. A
-            // null result means no message is shown and the form stays open.
-            string[] state = e.Result as string[];
+            // The result array holds outcome, message, message code and title, in that order; a
+            // copy that threw gives a failed one. A null result means no message is shown.
+            string[] state = e.Error != null ? new string[] { "error", e.Error.Message, "BAK05", "Failed!" } : e.Result as string[];
 
             if (state != null)
             {
@@ -240,7 +240,7 @@ namespace DMS.Forms
             if (Directory.Exists(path))
             {
                 // Any exception thrown by the copy ends the worker with no success result.
-                // RunWorkerCompleted then finds no state array and shows nothing.
+                // RunWorkerCompleted then reports its error as a failed backup.
                 FileSystem.CopyDirectory(CoreSingletonManager.CoreGlobals.Paths.DataFolderPath, path);
 
                 e.Result = new string[] { "success", "Backup Created!", "BAK06", "Successful" };

@@ -344,6 +344,18 @@ namespace DMS.Tests.Jobs.Admin
                 string data = CoreSingletonManager.CoreGlobals.Paths.DataFolderPath, copy = Path.Combine(target, "b1");
                 Assert.Equal(Files(data), Files(copy));
 
+                // A data file in use stops the copy: the backup says so and stays open.
+                PocketBackup failed = desk.Open<PocketBackup>("_mnu_system_backup_Click");
+                Desk.Get<Control>(failed, "_txt_backup_name").Text = "b2";
+                int shown = desk.Messages.Count;
+                using (File.Open(Directory.GetFiles(CoreSingletonManager.CoreGlobals.Paths.IndexedPath, "*", SearchOption.AllDirectories).First(), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                    Desk.Call(failed, "_btn_ok_Click", null, EventArgs.Empty);
+                    Desk.Pump(0, () => desk.Messages.Count > shown);
+                }
+                Assert.True(desk.Messages.Count > shown, "no message");
+                Assert.False(failed.IsDisposed);
+
                 PocketImport restore = desk.Open<PocketImport>("_mnu_restore_Click");
                 desk.Replies.Enqueue("Yes");
                 desk.Replies.Enqueue("OK");
