@@ -569,7 +569,7 @@ namespace DMS.Forms
               _tmp_file = new PDFManager().ConvertImageToPDF(_ex.Document.Path);
             }
           }
-          File.Copy(String.IsNullOrEmpty(_tmp_file) ? _ex.Document.Path : _tmp_file, _file);
+          File.Copy(String.IsNullOrEmpty(_tmp_file) ? _ex.Document.Path : _tmp_file, _file, true);
         }
         catch
         {

@@ -376,6 +376,11 @@ namespace DMS.Tests.Jobs.Search
             _answers.Enqueue(f => FileName(f, _s.Folder.File("acme.txt")));
             export["_tsm_file_system"].PerformClick();
             Assert.Equal("Acme", File.ReadAllText(_s.Folder.File("acme.txt")));
+            // Saved over that file once its replacement is confirmed.
+            Select(List(record), "Other");
+            _answers.Enqueue(f => f.BeginInvoke(new Action(() => FileName(f, _s.Folder.File("acme.txt")))));
+            export["_tsm_file_system"].PerformClick();
+            Assert.Equal("Other", File.ReadAllText(_s.Folder.File("acme.txt")));
             Select(List(record), "Scan");
             _answers.Enqueue(f => { f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDownList).SelectedIndex = 1; FileName(f, _s.Folder.File("scan.pdf")); });
             export["_tsm_file_system"].PerformClick();
