@@ -54,9 +54,9 @@ namespace DMS.Forms
         private void Preferences_Load(object sender, EventArgs e)
         {
             _chk_reset_message_box.Visible = true;
-            // Starts from a resource bitmap, so BackgroundImage is set even if the user never
-            // picks a file. SaveAllWindowSettings then writes this image unless a file was chosen.
-            BackgroundImage = CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__splasher_clearest" + ProductSettings.ImageSuffix];
+            // Starts from the stored background, else a resource bitmap, so BackgroundImage is set even if
+            // the user never picks a file. SaveAllWindowSettings then writes this image unless a file was chosen.
+            BackgroundImage = Globus.UserSettings[UserSettingTitles.BackgroundImage.ToString()] as Image ?? CoreSingletonManager.CoreGlobals.Current_Resource_Manager.Bitmaps["__splasher_clearest" + ProductSettings.ImageSuffix];
             LoadToolBarDisplayStyle();
             LoadZoomModes();
             LoadTabLayoutStyles();
@@ -131,7 +131,7 @@ namespace DMS.Forms
             try
             {
                 // The steps run in order inside one try. If a step throws, the later saves, the
-                // reload, the message and SettingModified are all skipped.
+                // reload, the message and SettingModified are all skipped, and the failure is shown.
                 SaveAllWindowSettings();
                 SaveWindowsOptions();
                 SaveWorkspacePreferences();
@@ -149,8 +149,10 @@ namespace DMS.Forms
                 // values.
                 if (SettingModified != null) this.SettingModified(this, new StatusEventArgs(0, "Settings Modified", this));   
             }
-            catch
+            catch (Exception ex)
             {
+                f.Close();
+                DMSMessage.ShowMessage("Your settings could not be saved. " + ex.Message, "OPT94", "Error", MessageResponseType.OK);
             }
             if (f != null) f.Close();
         }
@@ -220,10 +222,8 @@ namespace DMS.Forms
         }
         private void SaveMDIPreferences()
         {
-            // SelectedItem is null until a tab layout is chosen or loaded, so this call throws in
-            // that case. It runs last, so every other setting is already written when that
-            // happens.
-            Globus.AddUserConfiguration<object>(UserSettingTitles.CabinetStyle.ToString(), _cmb_tab_layout.SelectedItem.ToString());
+            // SelectedItem is null until a tab layout is chosen or loaded; no layout is stored then.
+            if (_cmb_tab_layout.SelectedItem != null) Globus.AddUserConfiguration<object>(UserSettingTitles.CabinetStyle.ToString(), _cmb_tab_layout.SelectedItem.ToString());
         }
 
         private void LoadThemes()

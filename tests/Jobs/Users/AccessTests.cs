@@ -65,6 +65,18 @@ namespace DMS.Tests.Jobs.Users
         }
 
         [Fact]
+        public void A_preference_saved_without_a_new_background_or_a_tab_layout_keeps_the_stored_background()
+        {
+            Globus.AddUserConfiguration<object>(UserSettingTitles.BackgroundImage.ToString(), new Bitmap(7, 5));
+            Preferences form = _office.Menu<Preferences>("_mnu_personalize");
+            Get<CheckBox>(form, "_chk_hide_cabinet").Checked = true;
+            Get<Button>(form, "_btn_save").PerformClick();
+            Assert.Contains("Settings Saved", _office.Messages);
+            Assert.True(Globus.GetUserConfiguration<bool>(UserSettingTitles.HIDE_CABINET));
+            Assert.Equal(new Size(7, 5), ((Image)new UserSettingManager().Get(Office.Current.ID, UserSettingTitles.BackgroundImage.ToString()).Value).Size);
+        }
+
+        [Fact]
         public void The_password_is_changed_after_the_current_one_is_given()
         {
             bool refused = false;
