@@ -285,6 +285,7 @@ namespace DMS.Forms
 			foreach (IField field in fields)
 			{
 				object _value = null;
+				string column = field.Name;
 				Control item = control.Controls[string.Concat("__cnt_", field.Name)];
 				// Wildcards decide the comparison only for string fields; other types keep
 				// whatever comparison the previous field left behind.
@@ -322,7 +323,7 @@ namespace DMS.Forms
 					else
 					{
 						hashtables.Remove(field.Name.Substring(0, field.Name.Length - 1));
-						field.Name = field.Name.Substring(0, field.Name.Length - 1);
+						column = field.Name.Substring(0, field.Name.Length - 1);
 						equalComparism = ComparismType.BetweenRightComparism;
 					}
 					// A masked date that fails to parse becomes "" and is skipped below, yet it
@@ -393,7 +394,7 @@ namespace DMS.Forms
 				// checked.
 				if (_value != null)
 				{
-					if (_value.ToString() != "" && _value.ToString() != "(Auto Increment Value)") searchParameters.Add(new SearchParameter(new DataColumn(field.Name), _value, equalComparism, flag));
+					if (_value.ToString() != "" && _value.ToString() != "(Auto Increment Value)") searchParameters.Add(new SearchParameter(new DataColumn(column), _value, equalComparism, flag));
 					flag = false;
 				}
 			}

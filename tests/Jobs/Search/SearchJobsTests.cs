@@ -184,6 +184,25 @@ namespace DMS.Tests.Jobs.Search
             Assert.Contains(sql, CoreSingletonManager.CoreGlobals.Current_Host.BuildSearchCommand("Invoices", criteria).CommandText);
         }
 
+        /// <summary>
+        /// A field list that already holds a date range's end field (the search type adds its own pair instead) is left
+        /// as it was, so reading it again gives the same search.
+        /// </summary>
+        [Fact]
+        public void A_date_range_read_twice_from_the_same_fields_gives_the_same_search()
+        {
+            DMS.Forms.Search search = new DMS.Forms.Search(new CabinetManager().Get(_cab.ID, true)) { MdiParent = _s.Mdi };
+            search.Show();
+            Pump();
+            search.ControlsPanel.Controls["__cnt_Due"].Text = Typed(new DateTime(2024, 4, 1));
+            search.ControlsPanel.Controls["__cnt_Due1"].Text = Typed(new DateTime(2024, 5, 31));
+            IField due = search.Cabinet.Fields.Single(f => f.Name == "Due");
+            Collection<IField> range = new Collection<IField> { due, new Field(due.ID, due.CabinetID, "Due1", "Due (End)", due.Type, due.AllowNull, due.IsKey, due.IsUnique, due.IsAutoIncrement, due.DefaultValue, due.DataType, due.Size, due.Description) };
+            Func<string> read = () => CoreSingletonManager.CoreGlobals.Current_Host.BuildSearchCommand("Invoices", new FormSetupManager().ReadSearchParams(search.ControlsPanel, range, FormType.Edit)).CommandText;
+            Assert.Equal(read(), read());
+            Assert.Equal("Due1", range[1].Name);
+        }
+
         [Fact]
         public void The_quick_search_of_the_ribbon_lists_the_matches()
         {
