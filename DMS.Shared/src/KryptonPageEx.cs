@@ -88,8 +88,8 @@ namespace DMS.Shared
             // and navigator.
             base.OnCreateControl();
 
-            // FindForm returns null while the page is not yet on a form; SetMainMenu then does
-            // nothing.
+            // FindForm returns null while the page is not yet on a form, and a page may have no
+            // menu; SetMainMenu then does nothing.
             Form form = FindForm();
             SetMainMenu(form, MenuStrip);
 
@@ -131,7 +131,7 @@ namespace DMS.Shared
         /// <param name="menu">MenuStrip</param>
         private void SetMainMenu(Form _form, MenuStrip menu)
         {
-            if (_form != null)
+            if (_form != null && menu != null)
             {
                 // Only one page menu may sit on the form at a time; the previous one is found by
                 // its fixed name and removed before the new one is added.
@@ -245,8 +245,8 @@ namespace DMS.Shared
         /// <param name="statusstrip">StatusStrip</param>
         public KryptonPageEx(Control viewer, ToolStrip toolstrip, ContextMenuStrip contextmenustrip, StatusStrip statusstrip)
         {
-            // MenuStrip stays null in this overload; SetMainMenu then sets properties on a null
-            // menu when the page is created on a form.
+            // MenuStrip stays null in this overload; SetMainMenu then leaves the form's menu as it
+            // is.
             StatusStrip = statusstrip;
             ToolStrip = toolstrip;
             this.ContextMenuStrip = contextmenustrip;

@@ -10,6 +10,7 @@ using Atalasoft.Annotate.UI;
 using Atalasoft.Imaging;
 using Atalasoft.Imaging.Metadata;
 using Atalasoft.Imaging.WinControls;
+using DMS.Components.Navigator;
 using DMS.Core;
 using DMS.Imaging;
 using DMS.Imaging.Components;
@@ -232,6 +233,31 @@ namespace DMS.Tests.Imaging
             {
                 File.Delete(saved);
             }
+        }
+
+        /// <summary>Errors on the form's thread reach Application.ThreadException.</summary>
+        [Fact]
+        public void An_image_page_without_a_menu_is_shown_on_a_form()
+        {
+            Exception error = null;
+            ThreadExceptionEventHandler onError = (o, e) => error = e.Exception;
+            Application.ThreadException += onError;
+            try
+            {
+                using (Form form = new Form())
+                {
+                    KryptonNavigator navigator = new KryptonNavigator();
+                    form.Controls.Add(navigator);
+                    navigator.Pages.Add(new ImagePageEx());
+                    form.Show();
+                    Application.DoEvents();
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= onError;
+            }
+            Assert.Null(error);
         }
 
         [Fact]
