@@ -85,6 +85,7 @@ namespace DMS.Shared
             DefaultDataHostID = JET_MODULE_ID;
             ProductURL = string.Format(CultureInfo.InvariantCulture, "http://www.{0}.example/", product.ToLowerInvariant());
             ProductPluginURL = string.Format(CultureInfo.InvariantCulture, "http://www.{0}.example/modules/", product.ToLowerInvariant());
+            ProductType = ProductType.Personal_Plus;
             // The product type name has underscores and spaces removed before it is appended. For
             // example, Personal_Plus becomes "PersonalPlus", giving ".../update/PersonalPlus/".
             ProductUpdateURL = string.Format(CultureInfo.InvariantCulture, "http://www.{0}.example/update/", product.ToLowerInvariant()) + ProductType.ToString().Replace("_", "").Replace(" ", "") + "/".ToLowerInvariant();
@@ -113,7 +114,6 @@ namespace DMS.Shared
             ImageSuffix = "_" + ProductSettingType.ToString().Substring(0, 1).ToLowerInvariant();
 
 
-            ProductType = ProductType.Personal_Plus;
             IsSingleUserProductType = true;
             LimitCheck = CheckType.RecordCount;
             

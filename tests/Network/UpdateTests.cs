@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using DMS.Forms;
 using DMS.Network;
@@ -79,6 +80,15 @@ namespace DMS.Tests.Network
         {
             ProductSettings.Initialize();
             Assert.Equal(new Version(ProductSettings.ProductVersion + ".0.0"), typeof(MDI).Assembly.GetName().Version);
+        }
+
+        /// <summary>The product's own update address, as a program's first Initialize sets it, before any product type is set</summary>
+        [Fact]
+        public void ProductUpdateAddressNamesTheProductType()
+        {
+            typeof(ProductSettings).GetField("_product_type", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, default(ProductType));
+            ProductSettings.Initialize();
+            Assert.EndsWith("/update/" + ProductSettings.ProductType.ToString().Replace("_", "") + "/", ProductSettings.ProductUpdateURL);
         }
 
         [Fact]
