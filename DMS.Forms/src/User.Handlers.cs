@@ -126,7 +126,9 @@ namespace DMS.Forms
         private void _mnu_delete_group_Click(object sender, EventArgs e)
         {
             // The group list item stores the IGroup in its Tag. _selected_group stays null until a
-            // row has been selected.
+            // row has been selected, and until then there is nothing to delete.
+            if (this._selected_group == null)
+                return;
             IGroup group = (IGroup)this._selected_group.Tag;
 
             GroupManager grp_mgr = new GroupManager();
@@ -141,6 +143,8 @@ namespace DMS.Forms
         /// </summary>
         private void _mnu_delete_user_Click(object sender, EventArgs e)
         {
+            if (this._selected_user == null)
+                return;
             IUser user = (IUser)this._selected_user.Tag;
 
             UserManager usr_mgr = new UserManager();

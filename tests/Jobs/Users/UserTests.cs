@@ -173,6 +173,9 @@ namespace DMS.Tests.Jobs.Users
 
             Call(form, "_tsb_search_user_Click", form, EventArgs.Empty);
             Assert.True(Pump(() => !search.IsBusy));
+            // Delete before any row is selected deletes nothing, for users and for groups.
+            Get<ToolStripMenuItem>(form, "_mnu_delete_user").PerformClick();
+            Assert.Single(users.Items);
             users.Items.Cast<ListViewItem>().Single(i => i.Text == "clerk").Selected = true;
             Call(form, "_ctm_manage_user_Opening", form, new CancelEventArgs());
             Assert.Equal("Lock", Get<ToolStripMenuItem>(form, "_mnu_lock").Text);
@@ -182,6 +185,8 @@ namespace DMS.Tests.Jobs.Users
             Get<ToolStripTextBox>(form, "_tst_search_group").Text = "Sales";
             Call(form, "_tsb_search_group_Click", form, EventArgs.Empty);
             Assert.True(Pump(() => !Get<BackgroundWorker>(form, "_bgw_group_search_worker").IsBusy));
+            Get<ToolStripMenuItem>(form, "_mnu_delete_group").PerformClick();
+            Assert.True(new GroupManager().Exist("Sales"));
             Get<ListView>(form, "_lvw_group_list").Items.Cast<ListViewItem>().Single(i => i.Text == "Sales").Selected = true;
             Get<ToolStripMenuItem>(form, "_mnu_delete_group").PerformClick();
             Assert.False(new GroupManager().Exist("Sales"));
